@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class NormalLimbClothing
+{
+	//armlimb
+	public GameObject clothLeftArm;
+	public GameObject clothRightArm;
+	public GameObject clothLeftElbow;
+	public GameObject clothRightElbow;
+	//leglimb
+	public GameObject clothLeftHips;
+	public GameObject clothRightHips;
+	public GameObject clothLeftKnee;
+	public GameObject clothRightKnee;
+	public GameObject clothLeftFootUp;
+	public GameObject clothRightFootUp;
+	public GameObject clothLeftFoot;
+	public GameObject clothRightFoot;
+}
