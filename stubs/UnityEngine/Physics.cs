@@ -1,0 +1,314 @@
+// Stand-in for Unity's physics, kept plain: every collider is an axis-aligned box; rigidbodies
+// fall and move by their velocity; each fixed step sends trigger and collision messages.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+
+    public class Collider : Component
+    {
+        public bool enabled = true, isTrigger;
+        public Vector3 center;
+        internal virtual Vector3 LocalSize { get { return Vector3.one; } }
+        public Bounds bounds
+        {
+            get
+            {
+                Vector3 s = transform.lossyScale;
+                Vector3 size = Vector3.Scale(LocalSize, new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z)));
+                return new Bounds(transform.TransformPoint(center), size);
+            }
+        }
+        public Rigidbody attachedRigidbody
+        {
+            get { for (Transform t = transform; t != null; t = t.parent) { Rigidbody r = t.GetComponent<Rigidbody>(); if (r != null) return r; } return null; }
+        }
+        internal bool Moves { get { return attachedRigidbody != null || this is CharacterController; } }
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 size = Vector3.one;
+        internal override Vector3 LocalSize { get { return size; } }
+    }
+
+    public class SphereCollider : Collider
+    {
+        public float radius = 0.5f;
+        internal override Vector3 LocalSize { get { return Vector3.one * radius * 2; } }
+    }
+
+    public class CapsuleCollider : Collider
+    {
+        public float radius = 0.5f, height = 2;
+        internal override Vector3 LocalSize { get { return new Vector3(radius * 2, height, radius * 2); } }
+    }
+
+    public class CharacterController : Collider
+    {
+        public float radius = 0.5f, height = 2, slopeLimit = 45, stepOffset = 0.3f;
+        public bool isGrounded { get; private set; }
+        public Vector3 velocity { get; private set; }
+        internal override Vector3 LocalSize { get { return new Vector3(radius * 2, height, radius * 2); } }
+
+        public CollisionFlags Move(Vector3 motion)
+        {
+            Vector3 start = transform.position;
+            transform.position = start + motion;
+            CollisionFlags flags = Physics.PushOut(this);
+            isGrounded = (flags & CollisionFlags.Below) != 0;
+            velocity = Time.deltaTime > 0 ? (transform.position - start) / Time.deltaTime : Vector3.zero;
+            return flags;
+        }
+    }
+
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity, angularVelocity;
+        public float mass = 1, drag, angularDrag = 0.05f;
+        public bool useGravity = true, isKinematic, freezeRotation;
+
+        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
+        public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
+        public void AddForce(Vector3 force, ForceMode mode)
+        {
+            if (isKinematic) return;
+            if (mode == ForceMode.Force) velocity += force / mass * Time.fixedDeltaTime;
+            else if (mode == ForceMode.Acceleration) velocity += force * Time.fixedDeltaTime;
+            else if (mode == ForceMode.Impulse) velocity += force / mass;
+            else velocity += force;
+        }
+        public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force)); }
+        public void AddTorque(Vector3 torque) { if (!isKinematic && !freezeRotation) angularVelocity += torque / mass * Time.fixedDeltaTime; }
+        public void AddTorque(float x, float y, float z) { AddTorque(new Vector3(x, y, z)); }
+        public void AddExplosionForce(float force, Vector3 position, float radius) { AddExplosionForce(force, position, radius, 0); }
+        public void AddExplosionForce(float force, Vector3 position, float radius, float upwardsModifier)
+        {
+            Vector3 away = transform.position - (position - Vector3.up * upwardsModifier);
+            float distance = Vector3.Distance(transform.position, position);
+            if (radius > 0 && distance > radius) return;
+            float falloff = radius > 0 ? 1 - distance / radius : 1;
+            AddForce(away.normalized * force * falloff);
+        }
+
+        internal void Integrate()
+        {
+            if (isKinematic) return;
+            float dt = Time.fixedDeltaTime;
+            if (useGravity) velocity += Physics.gravity * dt;
+            velocity *= Mathf.Max(0, 1 - drag * dt);
+            transform.position += velocity * dt;
+            if (!freezeRotation && angularVelocity.sqrMagnitude > 0)
+                transform.rotation = Quaternion.Euler(angularVelocity * Mathf.Rad2Deg * dt) * transform.rotation;
+        }
+    }
+
+    public struct Bounds
+    {
+        public Vector3 center, size;
+        public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
+        public Vector3 extents { get { return size / 2; } }
+        public Vector3 min { get { return center - extents; } }
+        public Vector3 max { get { return center + extents; } }
+        public bool Intersects(Bounds b)
+        {
+            return min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y && min.z <= b.max.z && max.z >= b.min.z;
+        }
+        public bool Contains(Vector3 p) { return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y && p.z >= min.z && p.z <= max.z; }
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider { get; internal set; }
+        public Vector3 point { get; internal set; }
+        public Vector3 normal { get; internal set; }
+        public float distance { get; internal set; }
+        public Transform transform { get { return collider.transform; } }
+        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
+    }
+
+    public struct ContactPoint
+    {
+        public Vector3 point { get; internal set; }
+        public Vector3 normal { get; internal set; }
+        public Collider thisCollider { get; internal set; }
+        public Collider otherCollider { get; internal set; }
+    }
+
+    public class Collision
+    {
+        public Collider collider { get; internal set; }
+        public Vector3 relativeVelocity { get; internal set; }
+        public ContactPoint[] contacts { get; internal set; }
+        public GameObject gameObject { get { return collider.gameObject; } }
+        public Transform transform { get { return collider.transform; } }
+        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
+    }
+
+    public static class Physics
+    {
+        public static Vector3 gravity = new Vector3(0, -9.81f, 0);
+        static HashSet<(Collider, Collider)> triggers = new HashSet<(Collider, Collider)>(), touching = new HashSet<(Collider, Collider)>();
+
+        internal static void Reset() { gravity = new Vector3(0, -9.81f, 0); triggers.Clear(); touching.Clear(); }
+
+        static List<Collider> Colliders()
+        {
+            List<Collider> list = new List<Collider>();
+            foreach (Component c in Host.live)
+                if (c is Collider && !c.destroyed && ((Collider)c).enabled && c.gameObject.activeInHierarchy) list.Add((Collider)c);
+            return list;
+        }
+
+        internal static void Step()
+        {
+            foreach (Component c in Host.live.ToArray())
+            {
+                Rigidbody body = c as Rigidbody;
+                if (body == null || body.destroyed || !body.gameObject.activeInHierarchy || body.isKinematic) continue;
+                body.Integrate();
+                foreach (Collider own in body.gameObject.components.FindAll(x => x is Collider).ConvertAll(x => (Collider)x))
+                    if (!own.isTrigger && own.enabled && (PushOut(own) & CollisionFlags.Below) != 0 && body.velocity.y < 0)
+                    {
+                        Vector3 v = body.velocity; v.y = 0; body.velocity = v;
+                    }
+            }
+        }
+
+        // Moves a moving collider out of the solid, still colliders it overlaps, along the shallowest axis.
+        internal static CollisionFlags PushOut(Collider mover)
+        {
+            CollisionFlags flags = CollisionFlags.None;
+            foreach (Collider other in Colliders())
+            {
+                if (other == mover || other.isTrigger || other.Moves || other.transform.root == mover.transform.root) continue;
+                Bounds a = mover.bounds, b = other.bounds;
+                if (!a.Intersects(b)) continue;
+                float up = b.max.y - a.min.y, down = a.max.y - b.min.y, right = b.max.x - a.min.x, left = a.max.x - b.min.x;
+                float best = Mathf.Min(Mathf.Min(up, down), Mathf.Min(right, left));
+                Vector3 shift = best == up ? new Vector3(0, up) : best == down ? new Vector3(0, -down) : best == right ? new Vector3(right, 0) : new Vector3(-left, 0);
+                Transform moved = mover.attachedRigidbody != null ? mover.attachedRigidbody.transform : mover.transform;
+                moved.position += shift;
+                flags |= best == up ? CollisionFlags.Below : best == down ? CollisionFlags.Above : CollisionFlags.Sides;
+            }
+            return flags;
+        }
+
+        // Sends OnTriggerEnter/Stay/Exit and OnCollisionEnter to both sides of each overlapping pair.
+        internal static void Contacts()
+        {
+            List<Collider> all = Colliders();
+            HashSet<(Collider, Collider)> nowTriggers = new HashSet<(Collider, Collider)>(), nowTouching = new HashSet<(Collider, Collider)>();
+            for (int i = 0; i < all.Count; i++)
+                for (int j = i + 1; j < all.Count; j++)
+                {
+                    Collider a = all[i], b = all[j];
+                    if (!a.Moves && !b.Moves) continue;
+                    if (a.attachedRigidbody != null && a.attachedRigidbody == b.attachedRigidbody) continue;
+                    Bounds ba = a.bounds, bb = b.bounds;
+                    if (!ba.Intersects(bb)) continue;
+                    (Collider, Collider) pair = (a, b);
+                    if (a.isTrigger || b.isTrigger)
+                    {
+                        nowTriggers.Add(pair);
+                        string message = triggers.Contains(pair) ? "OnTriggerStay" : "OnTriggerEnter";
+                        Host.Send(a.gameObject, message, b);
+                        Host.Send(b.gameObject, message, a);
+                    }
+                    else
+                    {
+                        nowTouching.Add(pair);
+                        if (touching.Contains(pair)) continue;
+                        Vector3 point = (ba.center + bb.center) / 2;
+                        Host.Send(a.gameObject, "OnCollisionEnter", Hit(b, a, point));
+                        Host.Send(b.gameObject, "OnCollisionEnter", Hit(a, b, point));
+                    }
+                }
+            foreach ((Collider, Collider) pair in triggers)
+                if (!nowTriggers.Contains(pair) && pair.Item1 && pair.Item2)
+                {
+                    Host.Send(pair.Item1.gameObject, "OnTriggerExit", pair.Item2);
+                    Host.Send(pair.Item2.gameObject, "OnTriggerExit", pair.Item1);
+                }
+            triggers = nowTriggers; touching = nowTouching;
+        }
+
+        static Collision Hit(Collider other, Collider self, Vector3 point)
+        {
+            Rigidbody ra = other.attachedRigidbody, rb = self.attachedRigidbody;
+            Vector3 relative = (ra != null ? ra.velocity : Vector3.zero) - (rb != null ? rb.velocity : Vector3.zero);
+            return new Collision
+            {
+                collider = other, relativeVelocity = relative,
+                contacts = new[] { new ContactPoint { point = point, normal = (self.bounds.center - other.bounds.center).normalized, thisCollider = self, otherCollider = other } }
+            };
+        }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
+        {
+            hit = new RaycastHit();
+            Vector3 d = direction.normalized;
+            float nearest = distance;
+            bool found = false;
+            foreach (Collider c in Colliders())
+            {
+                Bounds b = c.bounds;
+                if (b.Contains(origin)) continue;
+                float tMin = 0, tMax = nearest;
+                Vector3 normal = Vector3.zero, n = Vector3.zero;
+                bool miss = false;
+                for (int axis = 0; axis < 3 && !miss; axis++)
+                {
+                    if (Mathf.Abs(d[axis]) < 1e-7f) { miss = origin[axis] < b.min[axis] || origin[axis] > b.max[axis]; continue; }
+                    float t1 = (b.min[axis] - origin[axis]) / d[axis], t2 = (b.max[axis] - origin[axis]) / d[axis];
+                    n = Vector3.zero; n[axis] = d[axis] > 0 ? -1 : 1;
+                    if (t1 > t2) { float s = t1; t1 = t2; t2 = s; }
+                    if (t1 > tMin) { tMin = t1; normal = n; }
+                    tMax = Mathf.Min(tMax, t2);
+                    miss = tMin > tMax;
+                }
+                if (miss || tMin > nearest) continue;
+                nearest = tMin; found = true;
+                hit = new RaycastHit { collider = c, point = origin + d * tMin, normal = normal, distance = tMin };
+            }
+            return found;
+        }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { RaycastHit hit; return Raycast(origin, direction, out hit, distance); }
+        public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray.origin, ray.direction, out hit, distance); }
+
+        public static Collider[] OverlapSphere(Vector3 position, float radius)
+        {
+            List<Collider> found = new List<Collider>();
+            foreach (Collider c in Colliders())
+            {
+                Bounds b = c.bounds;
+                Vector3 closest = new Vector3(Mathf.Clamp(position.x, b.min.x, b.max.x), Mathf.Clamp(position.y, b.min.y, b.max.y), Mathf.Clamp(position.z, b.min.z, b.max.z));
+                if (Vector3.Distance(closest, position) <= radius) found.Add(c);
+            }
+            return found.ToArray();
+        }
+    }
+
+    public class NavMeshAgent : Behaviour
+    {
+        public float speed = 3.5f, stoppingDistance;
+        Vector3 target;
+        bool moving;
+        public Vector3 destination { get { return target; } set { target = value; moving = true; } }
+        public void SetDestination(Vector3 value) { destination = value; }
+        public bool hasPath { get { return moving && transform.position != target; } }
+        // The stand-in has no off-mesh links.
+        public bool isOnOffMeshLink { get { return false; } }
+        public void Stop() { moving = false; }
+        public void Resume() { moving = true; }
+        internal override void Tick()
+        {
+            if (!enabled || !moving) return;
+            Vector3 to = target - transform.position;
+            float step = speed * Time.deltaTime;
+            transform.position = to.magnitude <= step ? target : transform.position + to.normalized * step;
+        }
+    }
+}
