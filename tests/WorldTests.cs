@@ -173,3 +173,26 @@ static class Messages
 {
     public static void SendMessageTo(this Component c, string message) { Host.Call(c, message, null); }
 }
+
+public class FootstepsTests : Scene
+{
+    [Fact]
+    public void StepsSoundByTheSurfaceTrodOn()
+    {
+        Footsteps foot = Build(() =>
+        {
+            Make("Planks", typeof(BoxCollider)).tag = "Wood";
+            GameObject street = Make("Street", typeof(BoxCollider));
+            street.tag = "Concrete";
+            street.transform.position = new Vector3(10, 0, 0);
+            GameObject f = Make("Foot", typeof(Rigidbody), typeof(AudioSource), typeof(Footsteps));
+            ((BoxCollider)f.AddComponent(typeof(BoxCollider))).isTrigger = true;
+            f.rigidbody.isKinematic = true;
+            return Host.Placeholders((Footsteps)f.GetComponent(typeof(Footsteps)));
+        });
+        Host.Frames(30);
+        foot.transform.position = new Vector3(10, 0, 0);
+        Host.Frames(30);
+        Assert.Equal(new[] { "stepWood", "stepConcrete" }, foot.audio.played.ConvertAll(c => c.name));
+    }
+}

@@ -30,7 +30,7 @@ public class Footsteps : MonoBehaviour
 			}
 			if (other.gameObject.tag == "Wood" && !played)
 			{
-				audio.PlayOneShot(stepConcrete);
+				audio.PlayOneShot(stepWood);
 				StartCoroutine(LoadPlay());
 				played = true;
 			}
