@@ -413,7 +413,7 @@ public partial class MenuScreen : MonoBehaviour {
 		oldWarmUpTime = PlayerPrefs.GetInt ("Warm Up Time");
 
 		waveDelay = PlayerPrefs.GetInt ("Delay Between Waves");
-		firstWave = PlayerPrefs.GetInt ("Fist Wave");
+		firstWave = PlayerPrefs.GetInt ("First Wave");
 		waveMultiplayer = PlayerPrefs.GetFloat ("Wave Multiplayer");
 		waveLimit = PlayerPrefs.GetInt ("Wave Limit");
 		gamemode = PlayerPrefs.GetString ("Gamemode");

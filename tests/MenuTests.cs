@@ -1,0 +1,163 @@
+using UnityEngine;
+using Xunit;
+
+// The main menu as the start builds it (example/Scenes.cs), driven by clicks.
+public class MenuTests : Scene
+{
+    static MenuScreen Menu()
+    {
+        Scenes.Register();
+        PlayerPrefs.SetString("Language", "eng");
+        Host.LoadNow("MainMenu");
+        Host.Frames(2);
+        return (MenuScreen)GameObject.FindWithTag("MainCamera").GetComponent(typeof(MenuScreen));
+    }
+
+    static void Press(string text)
+    {
+        Assert.True(GUI.Click(text), text);
+        Host.Frames(2);
+    }
+
+    static string Texts() { return string.Join("|", GUI.drawn.ConvertAll(i => i.text)); }
+
+    [Fact]
+    public void FirstTimePromptMainBarSettingsAndEscape()
+    {
+        Menu();
+        Assert.Contains("Is this your first time playing?", Texts());
+        Press("No");
+        Assert.Equal(1, PlayerPrefs.GetInt("FirstTimePlaying"));
+        Assert.DoesNotContain("first time", Texts());
+        Press("Settings");
+        Assert.Contains("Customize Player", Texts());
+        Assert.Equal(1, PlayerPrefs.GetInt("TimesInSetts"));
+        Input.QueueKey(KeyCode.Escape);
+        Host.Frames(2);
+        Assert.Equal(new[] { "Settings", "Map", "Stats", "engFlag" }, GUI.drawn.ConvertAll(i => i.text));
+    }
+
+    [Fact]
+    public void PlayOnAChosenMapLoadsItThroughTheLoadingScreen()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        Menu();
+        Press("Map");
+        Assert.DoesNotContain("Play", Texts());
+        Vector3 dot = Camera.main.WorldToScreenPoint(GameObject.FindWithTag("Dot Suburb").transform.position);
+        Input.QueueTouch(dot.x, dot.y, 1);
+        Host.Frames(2);
+        Assert.Contains("imageSuburb", Texts());
+        Press("Play");
+        Assert.Equal("LoadingScreen", Application.loadedLevelName);
+        Assert.Equal("Suburb", PlayerPrefs.GetString("MapToLoad"));
+        Assert.Equal("Loading\nSuburb.", ((TextMesh)GameObject.Find("Loading Text").GetComponent(typeof(TextMesh))).text);
+        Host.Frame();
+        Assert.True(GUI.drawn[1].rect.width > 0 && GUI.drawn[1].rect.width < GUI.drawn[0].rect.width);
+        Host.Frames(4);
+        Assert.Equal("Suburb", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void StatisticsPagesResetCurrentAndAll()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        PlayerPrefs.SetInt("Deaths", 4);
+        PlayerPrefs.SetInt("PistolShotsFired", 7);
+        PlayerPrefs.SetInt("NormalSpawned", 9);
+        Menu();
+        Press("Stats");
+        Assert.Contains("Deaths: 4", Texts());
+        Press("Weapons");
+        Press("Reset Current");
+        Press("Yes");
+        Press("Yes!");
+        Assert.Equal(0, PlayerPrefs.GetInt("PistolShotsFired"));
+        Assert.Equal(4, PlayerPrefs.GetInt("Deaths"));
+        Press("Reset All");
+        Press("Yes");
+        Press("Yes!");
+        Assert.Equal(0, PlayerPrefs.GetInt("Deaths"));
+        Assert.Equal(0, PlayerPrefs.GetInt("NormalSpawned"));
+        Press("Player");
+        Assert.Contains("Deaths: 0", Texts());
+    }
+
+    [Fact]
+    public void ChestColourPickedShowsOnThePreview()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        PlayerPrefs.SetInt("ChestUsingCurrent", 1);
+        PlayerPrefs.SetInt("ChestUsingSleeves", 1);
+        MenuScreen menu = Menu();
+        Press("Settings");
+        Press("Customize Player");
+        Press("red");
+        Assert.Equal("Red", PlayerPrefs.GetString("Chest Colour"));
+        Host.Frames(2);
+        GameObject chest = menu.previewPlayer.clone.transform.Find("Chest/Upper Body").gameObject;
+        Assert.Equal("Red", chest.renderer.material.mainTexture.name);
+        Press("blue");
+        Host.Frames(2);
+        Assert.Equal("Blue", menu.previewPlayer.clone.transform.Find("Chest/Upper Body").renderer.material.mainTexture.name);
+        Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Player Model(Clone)");
+        Press("Save");
+        Assert.Contains("Customize Player", Texts());
+    }
+
+    [Fact]
+    public void ZombieSaveWithChancesNotAt100ShowsTheInfoAndWritesNothing()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        Menu();
+        Press("Settings");
+        Press("Customize Zombies");
+        Press("Zombie Limit");
+        Press("plus");
+        Press("Save");
+        Assert.Contains("All spawn chanses must equal 100%.", Texts());
+        Assert.False(PlayerPrefs.HasKey("Zombie Limit"));
+        Press("Ok");
+        Press("Normal Spawn Chanse");
+        for (int i = 0; i < 100; i++) { GUI.Click("plus"); Host.Frame(); }
+        Host.Frame();
+        Press("Save");
+        Assert.Equal(1, PlayerPrefs.GetInt("Zombie Limit"));
+        Assert.Equal(100, PlayerPrefs.GetInt("Normal Chanse"));
+    }
+
+    [Fact]
+    public void GamemodeChosenAndSavedReadsBackAfterARestart()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        Menu();
+        Press("Settings");
+        Press("Costomize Gamemodes");
+        Assert.Contains("Chosen!", Texts());
+        Press("arrowRight");
+        Assert.Contains("Delay Between Waves: 0", Texts());
+        Press("plus");
+        Assert.Contains("Delay Between Waves: 1", Texts());
+        Assert.True(GUI.Click(GUI.drawn.FindIndex(GUI.drawn.FindIndex(i => i.text == "plus") + 1, i => i.text == "plus")));
+        Host.Frames(2);
+        Assert.Contains("First Wave Zombie Limit: 2", Texts());
+        Press("arrowRight");
+        Press("arrowRight");
+        Press("Choose Gamemode");
+        Assert.Contains("Chosen!", Texts());
+        Press("Save");
+        Assert.Equal("Points", PlayerPrefs.GetString("Gamemode"));
+
+        MenuScreen restarted = Menu();
+        Assert.Equal("Points", restarted.gamemode);
+        Assert.Equal(1, restarted.waveDelay);
+        Assert.Equal(2, restarted.firstWave);
+        Press("Settings");
+        Press("Costomize Gamemodes");
+        Press("arrowRight");
+        Press("Choose Gamemode");
+        Press("Quit");
+        Assert.Equal("Points", restarted.gamemode);
+        Assert.Equal("Points", PlayerPrefs.GetString("Gamemode"));
+    }
+}
