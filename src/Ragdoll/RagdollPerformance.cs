@@ -20,9 +20,9 @@ public class RagdollPerformance : MonoBehaviour
 	public bool hasLegRight = true;
 	public bool ignite;
 	public bool beenIgnited;
-	public di burn1;
-	public di burn2;
-	public di burn3;
+	public Igniter burn1;
+	public Igniter burn2;
+	public Igniter burn3;
 	public bool dissolve;
 	public bool beenDissolved;
 	public AudioClip dissolution;
@@ -585,9 +585,9 @@ public class RagdollPerformance : MonoBehaviour
 			knockMultiplayer = 4;
 		if (slowDeath)
 			StartCoroutine(ZombieIsDyingForSlowMode());
-		burn1 = (di)((Transform)transform.Find("Burning/Flames1")).GetComponent(typeof(di));
-		burn2 = (di)((Transform)transform.Find("Burning/Flames2")).GetComponent(typeof(di));
-		burn3 = (di)((Transform)transform.Find("Burning/Flames3")).GetComponent(typeof(di));
+		burn1 = (Igniter)((Transform)transform.Find("Burning/Flames1")).GetComponent(typeof(Igniter));
+		burn2 = (Igniter)((Transform)transform.Find("Burning/Flames2")).GetComponent(typeof(Igniter));
+		burn3 = (Igniter)((Transform)transform.Find("Burning/Flames3")).GetComponent(typeof(Igniter));
 		float loweredY = ((float)transform.position.y - (float)0.15f);
 		Vector3 position = transform.position;
 		float newY;

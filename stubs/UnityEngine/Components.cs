@@ -142,16 +142,28 @@ namespace UnityEngine
         }
     }
 
+    // Particles fly along localVelocity (turned with the emitter) plus worldVelocity for maxEnergy
+    // seconds; the first collider on that path and the emitter both get OnParticleCollision.
     public class ParticleEmitter : Component
     {
         public bool emit, enabled = true;
-        public float minEmission, maxEmission;
+        public float minEmission, maxEmission, minEnergy = 3, maxEnergy = 3;
         public Vector3 worldVelocity, localVelocity;
         /// <summary>Host: how many particles Emit gave out.</summary>
         public int emitted;
-        public void Emit() { emitted += Mathf.Max(1, (int)maxEmission); }
-        public void Emit(int count) { emitted += count; }
-        internal override void Tick() { if (emit && enabled) emitted += Mathf.Max(1, (int)(maxEmission * Time.deltaTime)); }
+        public void Emit() { Emit(Mathf.Max(1, (int)maxEmission)); }
+        public void Emit(int count)
+        {
+            emitted += count;
+            Vector3 velocity = transform.TransformDirection(localVelocity) + worldVelocity;
+            RaycastHit hit;
+            if (velocity.magnitude > 0 && Physics.Raycast(transform.position, velocity, out hit, velocity.magnitude * maxEnergy))
+            {
+                Host.Send(hit.collider.gameObject, "OnParticleCollision", gameObject);
+                Host.Send(gameObject, "OnParticleCollision", hit.collider.gameObject);
+            }
+        }
+        internal override void Tick() { if (emit && enabled) Emit(Mathf.Max(1, (int)(maxEmission * Time.deltaTime))); }
     }
 
     public class GUIText : Behaviour

@@ -298,7 +298,7 @@ namespace UnityEngine
         bool moving;
         public Vector3 destination { get { return target; } set { target = value; moving = true; } }
         public void SetDestination(Vector3 value) { destination = value; }
-        public bool hasPath { get { return moving && transform.position != target; } }
+        public bool hasPath { get { Vector3 to = target - transform.position; to.y = 0; return moving && to.magnitude > 1e-4f; } }
         // The stand-in has no off-mesh links.
         public bool isOnOffMeshLink { get { return false; } }
         public void Stop() { moving = false; }
@@ -306,9 +306,12 @@ namespace UnityEngine
         internal override void Tick()
         {
             if (!enabled || !moving) return;
+            // Walks on the ground plane it stands on, facing where it goes.
             Vector3 to = target - transform.position;
+            to.y = 0;
             float step = speed * Time.deltaTime;
-            transform.position = to.magnitude <= step ? target : transform.position + to.normalized * step;
+            if (to.magnitude > 1e-4f) transform.rotation = Quaternion.LookRotation(to);
+            if (to.magnitude > stoppingDistance) transform.position += to.magnitude <= step ? to : to.normalized * step;
         }
     }
 }

@@ -48,9 +48,9 @@ public class NormalAI : MonoBehaviour
     public NormalLimbClothing limbClothing;
     public bool setOnFire;
     public bool beenSetOnFire = false;
-    public di burn1;
-    public di burn2;
-    public di burn3;
+    public Igniter burn1;
+    public Igniter burn2;
+    public Igniter burn3;
     // Takedown
     public bool fragmentate;
     public bool beenFragmentated;
@@ -85,9 +85,9 @@ public class NormalAI : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        burn1 = transform.Find("Burning/Flames1").GetComponent<di>();
-        burn2 = transform.Find("Burning/Flames2").GetComponent<di>();
-        burn3 = transform.Find("Burning/Flames3").GetComponent<di>();
+        burn1 = transform.Find("Burning/Flames1").GetComponent<Igniter>();
+        burn2 = transform.Find("Burning/Flames2").GetComponent<Igniter>();
+        burn3 = transform.Find("Burning/Flames3").GetComponent<Igniter>();
 
         gamemode = PlayerPrefs.GetString("Gamemode");
 

@@ -95,11 +95,11 @@ public class HeavyAI : MonoBehaviour
 
 	public bool beenSetOnFire;
 
-	public di burn1;
+	public Igniter burn1;
 
-	public di burn2;
+	public Igniter burn2;
 
-	public di burn3;
+	public Igniter burn3;
 
 	public bool dissolve;
 
@@ -170,9 +170,9 @@ public class HeavyAI : MonoBehaviour
 
 	public virtual void Start()
 	{
-		burn1 = (di)transform.Find("Burning/Flames1").GetComponent(typeof(di));
-		burn2 = (di)transform.Find("Burning/Flames2").GetComponent(typeof(di));
-		burn3 = (di)transform.Find("Burning/Flames3").GetComponent(typeof(di));
+		burn1 = (Igniter)transform.Find("Burning/Flames1").GetComponent(typeof(Igniter));
+		burn2 = (Igniter)transform.Find("Burning/Flames2").GetComponent(typeof(Igniter));
+		burn3 = (Igniter)transform.Find("Burning/Flames3").GetComponent(typeof(Igniter));
 		gamemode = PlayerPrefs.GetString("Gamemode");
 		head = transform.Find("Character/MiddleSpine/Chest/Head");
 		armLeft = transform.Find("Character/MiddleSpine/Chest/LeftArm");

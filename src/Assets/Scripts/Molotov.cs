@@ -8,7 +8,7 @@ public class Molotov : MonoBehaviour {
 	public Collider molotovCollider;
 	public Collider topCollider;
 	public Transform molotovDummy;
-	public Burner burner;
+	public Igniter burner;
 	
 	// Use this for initialization
 	virtual public void Start () {
@@ -16,7 +16,7 @@ public class Molotov : MonoBehaviour {
 		molotovDummy=GameObject.FindWithTag("ThrowDummy").transform;
 		molotovCollider=GetComponent(typeof(Collider)) as Collider;
 		topCollider=(transform.Find("Top").GetComponent(typeof(Collider))) as Collider;
-		burner=(transform.Find("Top/Burning").GetComponent(typeof(Burner))) as Burner;
+		burner=(transform.Find("Top/Burning").GetComponent(typeof(Igniter))) as Igniter;
 		molotovCollider.enabled=false;
 		topCollider.enabled=false;
 		rigidbody.isKinematic=true;

@@ -87,11 +87,11 @@ public class FastAI : MonoBehaviour
 
 	public bool beenSetOnFire;
 
-	public di burn1;
+	public Igniter burn1;
 
-	public di burn2;
+	public Igniter burn2;
 
-	public di burn3;
+	public Igniter burn3;
 
 	public bool dissolve;
 
@@ -149,9 +149,9 @@ public class FastAI : MonoBehaviour
 
 	public virtual void Start()
 	{
-		burn1 = (di)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames1")).GetComponent(typeof(di));
-		burn2 = (di)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames2")).GetComponent(typeof(di));
-		burn3 = (di)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames3")).GetComponent(typeof(di));
+		burn1 = (Igniter)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames1")).GetComponent(typeof(Igniter));
+		burn2 = (Igniter)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames2")).GetComponent(typeof(Igniter));
+		burn3 = (Igniter)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames3")).GetComponent(typeof(Igniter));
 		gamemode = PlayerPrefs.GetString("Gamemode");
 		head = ((UnityEngine.Component)this).transform.Find("Character/MiddleSpine/Chest/Head");
 		armLeft = ((UnityEngine.Component)this).transform.Find("Character/MiddleSpine/Chest/LeftArm");

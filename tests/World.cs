@@ -1,0 +1,219 @@
+using System;
+using UnityEngine;
+
+// The in-game objects that a level would hold (the example leaves the maps empty), with the
+// public fields set as a scene would set them and blank placeholder art.
+public static class World
+{
+    public static GameObject Obj(string name, Transform parent, params Type[] components)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null) go.transform.parent = parent;
+        foreach (Type t in components) Host.Placeholders(go.AddComponent(t));
+        return go;
+    }
+
+    public static T Get<T>(GameObject go) where T : Component { return (T)go.GetComponent(typeof(T)); }
+
+    static GameObject Trigger(string name, Vector3 size, params Type[] components)
+    {
+        GameObject go = Obj(name, null, components);
+        BoxCollider box = (BoxCollider)go.AddComponent(typeof(BoxCollider));
+        box.isTrigger = true;
+        box.size = size;
+        return go;
+    }
+
+    // Language, camera, pause menu, statistics, floor and throw dummy; time runs once the pause menu lets it.
+    public static void Basics()
+    {
+        PlayerPrefs.SetString("Language", "eng");
+        Obj("Language", null, typeof(Language)).tag = "Language";
+        GameObject camera = Obj("Main Camera", null, typeof(Camera));
+        camera.tag = "MainCamera";
+        camera.transform.position = new Vector3(0, 1, -10);
+        GameObject menu = Obj("PauseMenu", null, typeof(AudioSource), typeof(PauseMenu));
+        menu.tag = "PauseMenu";
+        Get<PauseMenu>(menu).lePauseButton = Get<Joystick>(Obj("PauseButton", null, typeof(Joystick)));
+        Obj("WeaponStats", null, typeof(WeaponStats)).tag = "WeaponStats";
+        GameObject floor = Obj("Floor", null, typeof(BoxCollider));
+        floor.tag = "Concrete";
+        floor.transform.position = new Vector3(0, -0.5f, 0);
+        floor.transform.localScale = new Vector3(200, 1, 20);
+        Obj("ThrowDummy", null).tag = "ThrowDummy";
+    }
+
+    public static GameObject Bullet(string name)
+    {
+        GameObject bullet = Obj(name, null, typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource), typeof(PistolBullet));
+        bullet.tag = "BulletPistol";
+        bullet.transform.localScale = Vector3.one * 0.2f;
+        Get<PistolBullet>(bullet).bloodParticles = Host.Prefab(Obj("Blood", null));
+        Get<PistolBullet>(bullet).brickParticles = Host.Prefab(Obj("Bricks", null));
+        return Host.Prefab(bullet);
+    }
+
+    // The rocket's explosion: a trigger tagged Explosion, its Fire pushing rigidbodies away.
+    public static GameObject Explosion()
+    {
+        GameObject explosion = Trigger("Explosion", Vector3.one * 6, typeof(ParticleEmitter), typeof(Light), typeof(DissappearRightAfterLoadExp));
+        explosion.tag = "Explosion";
+        Obj("Fire", explosion.transform, typeof(ParticleEmitter), typeof(ExplosionForce));
+        Obj("Smoke", explosion.transform, typeof(ParticleEmitter));
+        return Host.Prefab(explosion);
+    }
+
+    // The player: root "Player" and its chest (tagged PlayerChest) with fists and every weapon.
+    public static PlayerChest Player()
+    {
+        GameObject player = Obj("Player", null, typeof(CharacterController), typeof(SidescrollControl));
+        player.tag = "Player";
+        player.transform.position = new Vector3(0, 1, 0);
+        GameObject chestObject = Obj("Chest", player.transform, typeof(Animation), typeof(PlayerChest));
+        chestObject.tag = "PlayerChest";
+        chestObject.transform.localPosition = new Vector3(0, 0.5f, 0);
+        PlayerChest chest = Get<PlayerChest>(chestObject);
+        chest.dummy = Obj("Dummy", player.transform);
+        chest.raycastPosition = Obj("RaycastPosition", chestObject.transform).transform;
+        chest.leWeaponButton = Get<Joystick>(Obj("WeaponButton", null, typeof(Joystick)));
+        chest.leWeaponButton.touchZone = new Rect(Screen.width - 100, Screen.height - 50, 100, 50);
+        chest.leAmmoButton = Get<Joystick>(Obj("AmmoButton", null, typeof(Joystick)));
+        chest.leAmmoButton.touchZone = new Rect(Screen.width - 200, Screen.height - 50, 100, 50);
+        chest.leAmmoText = Get<GUIText>(Obj("AmmoText", null, typeof(GUIText)));
+        chest.windowSkin = new GUISkin();
+        chest.blockArea = Host.Prefab(Obj("Block", null));
+        chest.blockSpawn = Obj("BlockSpawn", chestObject.transform);
+        GameObject fist = Host.Prefab(Obj("Fist", null));
+        GameObject shove = Host.Prefab(Trigger("Shove", Vector3.one, typeof(AudioSource), typeof(Shove)));
+        chest.rightFist = Hand("RightFist", chestObject.transform, fist, shove);
+        chest.leftFist = Hand("LeftFist", chestObject.transform, fist, shove);
+
+        GameObject bullet = Bullet("Bullet"), critical = Bullet("CriticalBullet"), shell = Host.Prefab(Obj("Shell", null));
+        Pistol pistol = Get<Pistol>(Weapon("Pistol", chestObject, typeof(Pistol)));
+        pistol.particle = bullet; pistol.criticalParticle = critical; pistol.shell = shell;
+        pistol.pistolClip = pistol.uziClip = Host.Prefab(Obj("Clip", null));
+        pistol.chest = chestObject;
+        pistol.end = pistol.shellPos = pistol.transform;
+        pistol.pistolLeft = Obj("PistolLeft", pistol.transform, typeof(MeshRenderer));
+        pistol.pistolRight = Obj("PistolRight", pistol.transform, typeof(MeshRenderer));
+        pistol.pistolDamage = 25;
+        chest.weapPistol = pistol.gameObject;
+        chest.heldWeapon = pistol.gameObject;
+        chest.weapDesertEagle = Weapon("DesertEagle", chestObject);
+        chest.weapRevolver = Weapon("Revolver", chestObject);
+        chest.weapMagnum = Weapon("Magnum", chestObject);
+        chest.weapUzi = Weapon("UZI", chestObject);
+        HeavyHands ak = Get<HeavyHands>(Weapon("AK47", chestObject, typeof(HeavyHands)));
+        ak.particle = bullet; ak.criticalParticle = critical; ak.shell = shell; ak.chest = chestObject; ak.player = player;
+        ak.end = ak.gameObject; ak.clipLocation = ak.shellPos = ak.transform;
+        ak.akClip = ak.maClip = ak.mgClip = ak.pistolClip = Host.Prefab(Obj("HeavyClip", null));
+        ak.leftRenderer = Obj("AkLeft", ak.transform, typeof(MeshRenderer));
+        ak.rightRenderer = Obj("AkRight", ak.transform, typeof(MeshRenderer));
+        chest.weapAk = ak.gameObject;
+        chest.weapMa = Weapon("M4A1", chestObject);
+        chest.weapMg = Weapon("MG42", chestObject);
+        Shotgun shotgun = Get<Shotgun>(Weapon("Shotgun", chestObject, typeof(Shotgun)));
+        shotgun.particle = bullet; shotgun.criticalParticle = critical; shotgun.shell = shell; shotgun.chest = chestObject;
+        shotgun.end = shotgun.shellPos = shotgun.transform;
+        chest.weapShotgun = shotgun.gameObject;
+        chest.weapAa = Weapon("AA12", chestObject);
+        RocketLauncher launcher = Get<RocketLauncher>(Weapon("RocketLauncher", chestObject, typeof(RocketLauncher)));
+        GameObject rocket = Obj("Rocket", null, typeof(Rigidbody), typeof(BoxCollider), typeof(Rocket));
+        rocket.rigidbody.useGravity = false;
+        rocket.transform.localScale = Vector3.one * 0.3f;
+        Get<Rocket>(rocket).explosion = Explosion();
+        launcher.rocket = Host.Prefab(rocket);
+        launcher.chest = chestObject;
+        launcher.end = launcher.transform;
+        launcher.end.localPosition = new Vector3(0.6f, 0, 0);
+        chest.weapRocketLauncher = launcher.gameObject;
+        chest.weapFlameThrower = Weapon("FlameThrower", chestObject);
+        chest.weapLaserBlaster = Weapon("LaserBlaster", chestObject);
+        chest.weapGrenade = Weapon("Grenade", chestObject);
+        chest.weapMolotov = Weapon("Molotov", chestObject);
+        return chest;
+    }
+
+    static GameObject Hand(string name, Transform chest, GameObject fist, GameObject shove)
+    {
+        HandFist hand = Get<HandFist>(Obj(name, chest, typeof(HandFist)));
+        hand.transform.localPosition = new Vector3(0.5f, 0, 0);
+        hand.fist = fist;
+        hand.shove = shove;
+        return hand.gameObject;
+    }
+
+    static GameObject Weapon(string name, GameObject chest, params Type[] scripts)
+    {
+        GameObject weapon = Obj(name, chest.transform, typeof(AudioSource));
+        weapon.tag = "HeldWeapon";
+        foreach (Type t in scripts) Host.Placeholders(weapon.AddComponent(t));
+        return weapon;
+    }
+
+    // Burning/Flames1-3 and the limbs that the zombies and their ragdolls look up by path.
+    static void Body(GameObject root, string spinePath)
+    {
+        GameObject burning = Obj("Burning", root.transform);
+        for (int i = 1; i <= 3; i++) Obj("Flames" + i, burning.transform, typeof(ParticleEmitter), typeof(Igniter));
+        Transform spine = root.transform;
+        foreach (string part in spinePath.Split('/')) spine = Limb(part, spine);
+        Transform chest = Limb("Chest", spine);
+        Limb("LeftElbow", Limb("LeftArm", chest, typeof(ZombieKnockback)));
+        Limb("RightElbow", Limb("RightArm", chest, typeof(ZombieKnockback)));
+        Limb("Head", chest, typeof(ZombieKnockback));
+        Limb("LeftKnee", Limb("LeftHips", spine));
+        Limb("RightKnee", Limb("RightHips", spine));
+    }
+
+    static Transform Limb(string name, Transform parent, params Type[] scripts)
+    {
+        GameObject limb = Obj(name, parent, typeof(Rigidbody));
+        limb.rigidbody.isKinematic = true;
+        foreach (Type t in scripts) limb.AddComponent(t);
+        return limb.transform;
+    }
+
+    public static GameObject Ragdoll()
+    {
+        GameObject ragdoll = Obj("ZombieRagdoll", null, typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource), typeof(RagdollPerformance));
+        Body(ragdoll, "MiddleSpine");
+        Obj("Renderer", ragdoll.transform, typeof(MeshRenderer), typeof(PaintZombie));
+        RagdollPerformance performance = Get<RagdollPerformance>(ragdoll);
+        performance.disappear = Host.Prefab(Obj("Disappear", null));
+        performance.dissolveParticles = Host.Prefab(Obj("DissolveParticles", null));
+        performance.knockHead = ragdoll.transform.Find("MiddleSpine/Chest/Head").gameObject;
+        performance.knockArmLeft = ragdoll.transform.Find("MiddleSpine/Chest/LeftArm").gameObject;
+        performance.knockArmRight = ragdoll.transform.Find("MiddleSpine/Chest/RightArm").gameObject;
+        return Host.Prefab(ragdoll);
+    }
+
+    // A zombie prefab: name Zombie, FastZombie or HeavyZombie, with its AI script.
+    public static GameObject Zombie(string name, Type ai)
+    {
+        GameObject zombie = Obj(name, null, typeof(CharacterController), typeof(NavMeshAgent), typeof(Animation), typeof(AudioSource), ai);
+        zombie.tag = "Zombie";
+        ((NavMeshAgent)zombie.GetComponent(typeof(NavMeshAgent))).stoppingDistance = 0.9f;
+        Body(zombie, "Character/MiddleSpine");
+        Obj("Parachute", zombie.transform);
+        GameObject chest = Obj("ZombieChest", zombie.transform, typeof(Animation), typeof(ZombieChest));
+        GameObject fist = Obj("ZombieFist", null, typeof(Rigidbody), typeof(ZombieFist));
+        fist.rigidbody.isKinematic = true;
+        ((BoxCollider)fist.AddComponent(typeof(BoxCollider))).isTrigger = true;
+        HandFist hand = Get<HandFist>(Obj("ZombieHand", chest.transform, typeof(HandFist)));
+        hand.transform.localPosition = new Vector3(0, 0.5f, 0.7f);
+        hand.fist = Host.Prefab(fist);
+        Get<ZombieChest>(chest).hand = hand;
+        if (ai == typeof(HeavyAI))
+        {
+            GameObject reach = Obj("AttackTrigger", zombie.transform, typeof(AttackTrigger));
+            reach.transform.localPosition = new Vector3(0, 0, 0.8f);
+            ((BoxCollider)reach.AddComponent(typeof(BoxCollider))).isTrigger = true;
+        }
+        GameObject limb = Host.Prefab(Obj("Limb", null));
+        foreach (System.Reflection.FieldInfo field in ai.GetFields())
+            if (field.FieldType == typeof(GameObject) && field.GetValue(zombie.GetComponent(ai)) == null)
+                field.SetValue(zombie.GetComponent(ai), field.Name.EndsWith("Ragdoll") ? Ragdoll() : field.Name == "chest" ? chest : limb);
+        return Host.Prefab(zombie);
+    }
+}
