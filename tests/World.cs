@@ -8,7 +8,12 @@ public static class World
     public static GameObject Obj(string name, Transform parent, params Type[] components)
     {
         GameObject go = new GameObject(name);
-        if (parent != null) go.transform.parent = parent;
+        if (parent != null)
+        {
+            go.transform.parent = parent;
+            go.transform.localPosition = Vector3.zero;
+            go.transform.localRotation = Quaternion.identity;
+        }
         foreach (Type t in components) Host.Placeholders(go.AddComponent(t));
         return go;
     }
@@ -40,13 +45,18 @@ public static class World
         floor.tag = "Concrete";
         floor.transform.position = new Vector3(0, -0.5f, 0);
         floor.transform.localScale = new Vector3(200, 1, 20);
-        Obj("ThrowDummy", null).tag = "ThrowDummy";
+        GameObject dummy = Obj("ThrowDummy", null);
+        dummy.tag = "ThrowDummy";
+        dummy.transform.position = new Vector3(6, 3, 0);
+        PlayerPrefs.SetInt("GUISize", 3);
+        Physics.IgnoreLayerCollision(8, 8, true);
     }
 
     public static GameObject Bullet(string name)
     {
         GameObject bullet = Obj(name, null, typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource), typeof(PistolBullet));
         bullet.tag = "BulletPistol";
+        bullet.layer = 8;
         bullet.transform.localScale = Vector3.one * 0.2f;
         Get<PistolBullet>(bullet).bloodParticles = Host.Prefab(Obj("Blood", null));
         Get<PistolBullet>(bullet).brickParticles = Host.Prefab(Obj("Bricks", null));
@@ -93,7 +103,7 @@ public static class World
         pistol.particle = bullet; pistol.criticalParticle = critical; pistol.shell = shell;
         pistol.pistolClip = pistol.uziClip = Host.Prefab(Obj("Clip", null));
         pistol.chest = chestObject;
-        pistol.end = pistol.shellPos = pistol.transform;
+        pistol.end = pistol.shellPos = Muzzle(pistol.gameObject);
         pistol.pistolLeft = Obj("PistolLeft", pistol.transform, typeof(MeshRenderer));
         pistol.pistolRight = Obj("PistolRight", pistol.transform, typeof(MeshRenderer));
         pistol.pistolDamage = 25;
@@ -105,7 +115,7 @@ public static class World
         chest.weapUzi = Weapon("UZI", chestObject);
         HeavyHands ak = Get<HeavyHands>(Weapon("AK47", chestObject, typeof(HeavyHands)));
         ak.particle = bullet; ak.criticalParticle = critical; ak.shell = shell; ak.chest = chestObject; ak.player = player;
-        ak.end = ak.gameObject; ak.clipLocation = ak.shellPos = ak.transform;
+        ak.end = Muzzle(ak.gameObject).gameObject; ak.clipLocation = ak.shellPos = ak.transform;
         ak.akClip = ak.maClip = ak.mgClip = ak.pistolClip = Host.Prefab(Obj("HeavyClip", null));
         ak.leftRenderer = Obj("AkLeft", ak.transform, typeof(MeshRenderer));
         ak.rightRenderer = Obj("AkRight", ak.transform, typeof(MeshRenderer));
@@ -114,7 +124,7 @@ public static class World
         chest.weapMg = Weapon("MG42", chestObject);
         Shotgun shotgun = Get<Shotgun>(Weapon("Shotgun", chestObject, typeof(Shotgun)));
         shotgun.particle = bullet; shotgun.criticalParticle = critical; shotgun.shell = shell; shotgun.chest = chestObject;
-        shotgun.end = shotgun.shellPos = shotgun.transform;
+        shotgun.end = shotgun.shellPos = Muzzle(shotgun.gameObject);
         chest.weapShotgun = shotgun.gameObject;
         chest.weapAa = Weapon("AA12", chestObject);
         RocketLauncher launcher = Get<RocketLauncher>(Weapon("RocketLauncher", chestObject, typeof(RocketLauncher)));
@@ -124,20 +134,74 @@ public static class World
         Get<Rocket>(rocket).explosion = Explosion();
         launcher.rocket = Host.Prefab(rocket);
         launcher.chest = chestObject;
-        launcher.end = launcher.transform;
-        launcher.end.localPosition = new Vector3(0.6f, 0, 0);
+        launcher.end = Muzzle(launcher.gameObject);
         chest.weapRocketLauncher = launcher.gameObject;
-        chest.weapFlameThrower = Weapon("FlameThrower", chestObject);
-        chest.weapLaserBlaster = Weapon("LaserBlaster", chestObject);
-        chest.weapGrenade = Weapon("Grenade", chestObject);
-        chest.weapMolotov = Weapon("Molotov", chestObject);
+        Flame flame = Get<Flame>(Weapon("FlameThrower", chestObject, typeof(Flame)));
+        flame.end = Nozzle(flame.gameObject, typeof(SetOnFire));
+        flame.chest = chestObject; flame.player = player;
+        flame.leftRenderer = flame.rightRenderer = Obj("FlameRenderer", flame.transform, typeof(MeshRenderer));
+        flame.clipLocation = flame.transform;
+        flame.flameThrowerClip = Host.Prefab(Obj("FlameClip", null));
+        chest.weapFlameThrower = flame.gameObject;
+        Laser laser = Get<Laser>(Weapon("LaserBlaster", chestObject, typeof(Laser)));
+        laser.end = Nozzle(laser.gameObject, typeof(Dissolve));
+        laser.laserLine = Get<LaserLine>(Obj("LaserLine", laser.transform, typeof(ParticleEmitter), typeof(LaserLine)));
+        laser.chest = chestObject; laser.player = player;
+        laser.leftRenderer = laser.rightRenderer = Obj("LaserRenderer", laser.transform, typeof(MeshRenderer));
+        laser.clipLocation = laser.transform;
+        laser.laserBlasterClip = Host.Prefab(Obj("LaserClip", null));
+        chest.weapLaserBlaster = laser.gameObject;
+        GrenadeHand grenades = Get<GrenadeHand>(Weapon("Grenade", chestObject, typeof(GrenadeHand)));
+        GameObject grenade = Throwable("Grenade", typeof(Grenade));
+        Get<Grenade>(grenade).explosion = Explosion();
+        Get<Grenade>(grenade).beepLight = Obj("BeepLight", grenade.transform, typeof(Light));
+        Get<Grenade>(grenade).beepRate = 1;
+        grenades.grenade = Host.Prefab(grenade);
+        chest.weapGrenade = grenades.gameObject;
+        MolotovHand molotovs = Get<MolotovHand>(Weapon("Molotov", chestObject, typeof(MolotovHand)));
+        GameObject molotov = Throwable("Molotov", typeof(Molotov));
+        Obj("Burning", molotov.transform.Find("Top"), typeof(ParticleEmitter), typeof(Igniter));
+        GameObject fire = Obj("FireExplosion", null, typeof(DissappearRightAfterLoadFlm));
+        Obj("FlameExplosion", fire.transform, typeof(ParticleEmitter), typeof(SetOnFire));
+        Get<Molotov>(molotov).explosion = Host.Prefab(fire);
+        molotovs.molotov = Host.Prefab(molotov);
+        chest.weapMolotov = molotovs.gameObject;
         return chest;
+    }
+
+    // Where a gun's shots leave it, clear of the player's own collider.
+    static Transform Muzzle(GameObject weapon)
+    {
+        Transform muzzle = Obj("Muzzle", weapon.transform).transform;
+        muzzle.localPosition = new Vector3(0.4f, 0, 0);
+        return muzzle;
+    }
+
+    // The weapon's end, whose particles fly ahead and reach what they hit through the given script.
+    static GameObject Nozzle(GameObject weapon, Type hit)
+    {
+        GameObject end = Obj("End", weapon.transform, typeof(ParticleEmitter), hit);
+        end.transform.localPosition = new Vector3(0.4f, 0, 0);
+        end.particleEmitter.localVelocity = new Vector3(5, 0, 0);
+        return end;
+    }
+
+    // A grenade or molotov as its prefab is authored: held still, colliders off until thrown.
+    static GameObject Throwable(string name, Type script)
+    {
+        GameObject thing = Obj(name, null, typeof(Rigidbody), typeof(BoxCollider), script);
+        thing.transform.localScale = Vector3.one * 0.3f;
+        thing.rigidbody.isKinematic = true;
+        thing.collider.enabled = false;
+        GameObject part = Obj(name == "Grenade" ? "Pin" : "Top", thing.transform, typeof(BoxCollider));
+        part.collider.enabled = false;
+        return thing;
     }
 
     static GameObject Hand(string name, Transform chest, GameObject fist, GameObject shove)
     {
         HandFist hand = Get<HandFist>(Obj(name, chest, typeof(HandFist)));
-        hand.transform.localPosition = new Vector3(0.5f, 0, 0);
+        hand.transform.localPosition = new Vector3(0.8f, 0, 0);
         hand.fist = fist;
         hand.shove = shove;
         return hand.gameObject;
@@ -147,6 +211,7 @@ public static class World
     {
         GameObject weapon = Obj(name, chest.transform, typeof(AudioSource));
         weapon.tag = "HeldWeapon";
+        weapon.transform.localPosition = new Vector3(0.8f, 0, 0);
         foreach (Type t in scripts) Host.Placeholders(weapon.AddComponent(t));
         return weapon;
     }
@@ -188,6 +253,13 @@ public static class World
         return Host.Prefab(ragdoll);
     }
 
+    static GameObject Shoe(string name, Transform feet)
+    {
+        GameObject shoe = Obj(name, feet, typeof(MeshRenderer), typeof(PaintZombieFeet));
+        Get<PaintZombieFeet>(shoe).up = Obj(name + "Up", shoe.transform, typeof(MeshRenderer));
+        return shoe;
+    }
+
     // A zombie prefab: name Zombie, FastZombie or HeavyZombie, with its AI script.
     public static GameObject Zombie(string name, Type ai)
     {
@@ -196,6 +268,16 @@ public static class World
         ((NavMeshAgent)zombie.GetComponent(typeof(NavMeshAgent))).stoppingDistance = 0.9f;
         Body(zombie, "Character/MiddleSpine");
         Obj("Parachute", zombie.transform);
+        Obj("Renderer", zombie.transform, typeof(MeshRenderer), typeof(PaintZombie));
+        PaintZombieChest clothes = Get<PaintZombieChest>(Obj("Clothes", zombie.transform, typeof(MeshRenderer), typeof(PaintZombieChest)));
+        clothes.upperBody = Obj("UpperBody", clothes.transform, typeof(MeshRenderer));
+        clothes.sleeveHighR = Obj("SleeveHighR", clothes.transform, typeof(MeshRenderer));
+        clothes.sleeveLowR = Obj("SleeveLowR", clothes.transform, typeof(MeshRenderer));
+        clothes.sleeveHighL = Obj("SleeveHighL", clothes.transform, typeof(MeshRenderer));
+        clothes.sleeveLowL = Obj("SleeveLowL", clothes.transform, typeof(MeshRenderer));
+        PaintZombieFeetRolls feet = Get<PaintZombieFeetRolls>(Obj("Feet", zombie.transform, typeof(PaintZombieFeetRolls)));
+        feet.shoe1 = Shoe("ShoeL", feet.transform);
+        feet.shoe2 = Shoe("ShoeR", feet.transform);
         GameObject chest = Obj("ZombieChest", zombie.transform, typeof(Animation), typeof(ZombieChest));
         GameObject fist = Obj("ZombieFist", null, typeof(Rigidbody), typeof(ZombieFist));
         fist.rigidbody.isKinematic = true;

@@ -23,32 +23,35 @@ public class ZombieTests : Scene
     }
 
     [Fact]
-    public void ZombieSetOnFireBurnsThenDiesIntoABurningRagdoll()
+    public void ZombieIsDressedFromTheMenuChoices()
     {
-        GameObject prefab = Build(() =>
-        {
-            World.Basics();
-            World.Player();
-            GameObject flame = World.Obj("Flame", null, typeof(ParticleEmitter), typeof(SetOnFire));
-            flame.transform.position = new Vector3(-3, 1, 0);
-            flame.particleEmitter.localVelocity = new Vector3(5, 0, 0);
-            return World.Zombie("Zombie", typeof(NormalAI));
-        });
-        GameObject zombie = Spawn(prefab, -6);
-        Host.Frames(20);
-        GameObject.Find("Flame").particleEmitter.emit = true;
-        for (int i = 0; i < 60 && zombie && !World.Get<NormalAI>(zombie).beenSetOnFire; i++) Host.Frame();
-        GameObject.Find("Flame").particleEmitter.emit = false;
-        Assert.True(zombie.transform.Find("Burning/Flames1").particleEmitter.emit);
-        Assert.Equal(1, PlayerPrefs.GetInt("FlameThrowerFlamesHit"));
-        Host.Frames(80);
-        Assert.False(zombie);
-        GameObject ragdoll = GameObject.Find("ZombieRagdoll(Clone)");
-        Assert.True(World.Get<RagdollPerformance>(ragdoll).ignite);
-        Assert.True(ragdoll.transform.Find("Burning/Flames2").particleEmitter.emit);
-        Assert.Equal(1, PlayerPrefs.GetInt("NormalDeaths"));
-        Assert.Equal(1, PlayerPrefs.GetInt("FistsKills"));
-        Host.Frames(150);
-        Assert.False(ragdoll);
+        PlayerPrefs.SetString("Zombie Colour", "Green");
+        PlayerPrefs.SetInt("ZombieChestAttribute ChestWear", 1);
+        PlayerPrefs.SetInt("ZombieChestColor Red", 1);
+        PlayerPrefs.SetInt("ZombieChestAttribute Long", 1);
+        PlayerPrefs.SetInt("ZombieFeetAttribute FeetWear", 1);
+        PlayerPrefs.SetInt("ZombieFeetColor Blue", 1);
+        PlayerPrefs.SetInt("ZombieFeetAttribute ToAnkles", 1);
+        GameObject prefab = Build(() => { World.Basics(); World.Player(); return World.Zombie("Zombie", typeof(NormalAI)); });
+        GameObject zombie = Spawn(prefab, 6);
+        Host.Frames(2);
+        NormalAI ai = World.Get<NormalAI>(zombie);
+        Assert.Equal("green", zombie.transform.Find("Renderer").renderer.material.mainTexture.name);
+        Assert.True(ai.usingChest);
+        Assert.Equal("Red", ai.chestColor);
+        Assert.Equal("Long", ai.chestAttribute);
+        Assert.Equal("Red", zombie.transform.Find("Clothes/SleeveLowR").renderer.material.mainTexture.name);
+        Assert.True(ai.usingFeet);
+        Assert.Equal("Blue", ai.feetColor);
+        Assert.Equal("ToAnkles", ai.feetAttribute);
+        Assert.Equal("Blue", zombie.transform.Find("Feet/ShoeL").renderer.material.mainTexture.name);
+        Host.Frame();
+        Assert.Null(zombie.transform.Find("Feet/ShoeL/ShoeLUp"));
+
+        PlayerPrefs.SetInt("ZombieChestAttribute ChestWear", 0);
+        GameObject plain = Spawn(prefab, 8);
+        Host.Frames(2);
+        Assert.False(World.Get<NormalAI>(plain).usingChest);
+        Assert.Null(plain.transform.Find("Clothes"));
     }
 }

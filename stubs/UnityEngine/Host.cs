@@ -31,7 +31,7 @@ namespace UnityEngine
         {
             objects.Clear(); live.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); scenes.Clear(); log.Clear();
             pendingLevel = null; pendingAsync = null; building = 0; frameCount = 0;
-            Time.Reset(); Input.Reset(); GUI.Reset(); PlayerPrefs.Reset(); Physics.Reset(); Screen.SetResolution(960, 640, true);
+            Time.Reset(); Input.Reset(); GUI.Reset(); PlayerPrefs.Reset(); Physics.ResetSettings(); Screen.SetResolution(960, 640, true);
             Application.loadedLevelName = ""; Random.InitState(1);
         }
 
@@ -80,6 +80,7 @@ namespace UnityEngine
                 Physics.Step();
                 Broadcast("FixedUpdate");
                 Physics.Contacts();
+                Physics.Resolve();
             }
             Broadcast("Update");
             foreach (Component c in live.ToArray()) if (!c.destroyed && c.gameObject.activeInHierarchy) c.Tick();

@@ -150,9 +150,18 @@ namespace UnityEngine
     public static class Physics
     {
         public static Vector3 gravity = new Vector3(0, -9.81f, 0);
+        static HashSet<(int, int)> ignoredLayers = new HashSet<(int, int)>();
         static HashSet<(Collider, Collider)> triggers = new HashSet<(Collider, Collider)>(), touching = new HashSet<(Collider, Collider)>();
 
-        internal static void Reset() { gravity = new Vector3(0, -9.81f, 0); triggers.Clear(); touching.Clear(); }
+        internal static void Reset() { triggers.Clear(); touching.Clear(); }
+        internal static void ResetSettings() { Reset(); gravity = new Vector3(0, -9.81f, 0); ignoredLayers.Clear(); }
+
+        // The project's layer collision matrix: pairs of layers whose colliders pass through each other.
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
+        {
+            if (ignore) { ignoredLayers.Add((layer1, layer2)); ignoredLayers.Add((layer2, layer1)); }
+            else { ignoredLayers.Remove((layer1, layer2)); ignoredLayers.Remove((layer2, layer1)); }
+        }
 
         static List<Collider> Colliders()
         {
@@ -167,8 +176,17 @@ namespace UnityEngine
             foreach (Component c in Host.live.ToArray())
             {
                 Rigidbody body = c as Rigidbody;
+                if (body != null && !body.destroyed && body.gameObject.activeInHierarchy) body.Integrate();
+            }
+        }
+
+        // After the contacts of the step were sent: moving rigidbodies rest on the still colliders they reached.
+        internal static void Resolve()
+        {
+            foreach (Component c in Host.live.ToArray())
+            {
+                Rigidbody body = c as Rigidbody;
                 if (body == null || body.destroyed || !body.gameObject.activeInHierarchy || body.isKinematic) continue;
-                body.Integrate();
                 foreach (Collider own in body.gameObject.components.FindAll(x => x is Collider).ConvertAll(x => (Collider)x))
                     if (!own.isTrigger && own.enabled && (PushOut(own) & CollisionFlags.Below) != 0 && body.velocity.y < 0)
                     {
@@ -205,7 +223,7 @@ namespace UnityEngine
                 for (int j = i + 1; j < all.Count; j++)
                 {
                     Collider a = all[i], b = all[j];
-                    if (!a.Moves && !b.Moves) continue;
+                    if (!a.Moves && !b.Moves || ignoredLayers.Contains((a.gameObject.layer, b.gameObject.layer))) continue;
                     if (a.attachedRigidbody != null && a.attachedRigidbody == b.attachedRigidbody) continue;
                     Bounds ba = a.bounds, bb = b.bounds;
                     if (!ba.Intersects(bb)) continue;

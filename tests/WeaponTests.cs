@@ -1,0 +1,198 @@
+using UnityEngine;
+using Xunit;
+
+public class WeaponTests : Scene
+{
+    static PlayerChest Level(System.Action more = null)
+    {
+        PlayerChest chest = Build(() => { World.Basics(); if (more != null) more(); return World.Player(); });
+        Host.Frames(15);
+        return chest;
+    }
+
+    // Opens the weapon wheel with the weapon button and picks a weapon, as the player does.
+    static void Choose(PlayerChest chest, string type, string weapon)
+    {
+        Rect zone = chest.leWeaponButton.touchZone;
+        Input.QueueTouch(zone.center.x, zone.center.y, 1);
+        Host.Frames(2);
+        Assert.True(GUI.Click(type), type);
+        Host.Frames(2);
+        Assert.True(GUI.Click(weapon), weapon);
+        Host.Frames(60);
+    }
+
+    static GameObject Spawn(GameObject prefab, float x) { return (GameObject)Object.Instantiate(prefab, new Vector3(x, 1, 0), Quaternion.identity); }
+
+    [Fact]
+    public void WeaponWheelSwitchesTheHeldWeaponAndAmmoButtonBlocks()
+    {
+        PlayerChest chest = Level();
+        Assert.False(chest.weapPistol.activeInHierarchy);
+        Choose(chest, "Two Handed", "shotgun");
+        Assert.Equal("shotgun", chest.weapon);
+        Assert.Same(chest.weapShotgun, chest.heldWeapon);
+        Assert.True(chest.weapShotgun.activeInHierarchy);
+        Assert.Equal("8/8", chest.leAmmoText.text);
+        Assert.Contains(GUI.drawn, i => i.text == "shotgun");
+        Choose(chest, "Melee", "fists");
+        Assert.False(chest.weapShotgun.activeInHierarchy);
+        Assert.Equal("Block", chest.leAmmoText.text);
+        Rect zone = chest.leAmmoButton.touchZone;
+        Input.QueueTouch(zone.center.x, zone.center.y, 10);
+        Host.Frames(5);
+        Assert.True(chest.blocking);
+        Assert.NotNull(GameObject.Find("Block(Clone)"));
+        Host.Frames(10);
+        Assert.False(chest.blocking);
+        Assert.Equal(1, PlayerPrefs.GetInt("FistsBlocks"));
+    }
+
+    [Fact]
+    public void ShotgunFiresFourPelletsAShotUntilTheClipIsEmptyThenReloads()
+    {
+        PlayerChest chest = Level();
+        Choose(chest, "Two Handed", "shotgun");
+        Shotgun shotgun = World.Get<Shotgun>(chest.weapShotgun);
+        shotgun.ShotgunAcitve();
+        Host.Frames(2);
+        Assert.Equal(4, GameObject.FindGameObjectsWithTag("BulletPistol").Length);
+        Assert.Equal(7, shotgun.ammo);
+        for (int i = 0; i < 600 && PlayerPrefs.GetInt("ShotgunTimesReloaded") == 0; i++) { shotgun.ShotgunAcitve(); Host.Frame(); }
+        Assert.Equal(8, PlayerPrefs.GetInt("ShotgunShotsFired"));
+        Assert.Equal(1, PlayerPrefs.GetInt("ShotgunTimesReloaded"));
+        Assert.Equal(8, shotgun.ammo);
+        Host.Frame();
+        Assert.Equal("8/8", chest.leAmmoText.text);
+    }
+
+    [Fact]
+    public void RocketExplosionKillsAZombieInRangeAndPushesRigidbodies()
+    {
+        GameObject prefab = null, crate = null;
+        PlayerChest chest = Level(() =>
+        {
+            prefab = World.Zombie("Zombie", typeof(NormalAI));
+            crate = World.Obj("Crate", null, typeof(Rigidbody), typeof(BoxCollider));
+            crate.transform.position = new Vector3(8, 0.5f, 0);
+        });
+        Choose(chest, "Heavy", "rocketLauncher");
+        GameObject zombie = Spawn(prefab, 7);
+        RocketLauncher launcher = World.Get<RocketLauncher>(chest.weapRocketLauncher);
+        launcher.RocketLauncherAcitve();
+        Host.Frames(20);
+        Assert.False(zombie);
+        Assert.NotNull(GameObject.Find("ZombieRagdoll(Clone)"));
+        Assert.True(crate.rigidbody.velocity.x > 0);
+        Assert.Equal(1, PlayerPrefs.GetInt("RocketLauncherShotsFired"));
+        for (int i = 0; i < 300 && PlayerPrefs.GetInt("RocketLauncherTimesReloaded") == 0; i++) { launcher.RocketLauncherAcitve(); Host.Frame(); }
+        Assert.Equal(1, launcher.ammo);
+    }
+
+    [Fact]
+    public void LaserDissolvesAZombieAndFragmentsAnother()
+    {
+        GameObject prefab = null;
+        PlayerChest chest = Level(() =>
+        {
+            prefab = World.Zombie("Zombie", typeof(NormalAI));
+            GameObject fragmenter = World.Obj("Fragmenter", null, typeof(ParticleEmitter), typeof(Fragmentation));
+            fragmenter.transform.position = new Vector3(-3, 1, 0);
+            fragmenter.particleEmitter.localVelocity = new Vector3(-5, 0, 0);
+        });
+        Choose(chest, "Two Handed", "laserBlaster");
+        GameObject zombie = Spawn(prefab, 4), other = Spawn(prefab, -6);
+        Laser laser = World.Get<Laser>(chest.weapLaserBlaster);
+        for (int i = 0; i < 10; i++) { laser.LaserAcitve(); Host.Frame(); }
+        Assert.False(zombie);
+        RagdollPerformance ragdoll = World.Get<RagdollPerformance>(GameObject.Find("ZombieRagdoll(Clone)"));
+        Assert.True(ragdoll.dissolve);
+        Assert.Equal("black", ragdoll.transform.Find("Renderer").renderer.material.mainTexture.name);
+        Assert.Equal(1, PlayerPrefs.GetInt("LaserBlasterLasersHit"));
+        GameObject.Find("Fragmenter").particleEmitter.Emit();
+        Host.Frames(2);
+        Assert.False(other);
+        Assert.Equal(2, System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "ZombieRagdoll(Clone)").Length);
+    }
+
+    [Fact]
+    public void FlameSetsAZombieOnFireItBurnsAndDiesIntoABurningRagdoll()
+    {
+        GameObject prefab = null;
+        PlayerChest chest = Level(() => prefab = World.Zombie("Zombie", typeof(NormalAI)));
+        Choose(chest, "Heavy", "flameThrower");
+        GameObject zombie = Spawn(prefab, 4);
+        Flame flame = World.Get<Flame>(chest.weapFlameThrower);
+        for (int i = 0; i < 10; i++) { flame.FlameAcitve(); Host.Frame(); }
+        Assert.True(World.Get<NormalAI>(zombie).beenSetOnFire);
+        Assert.True(zombie.transform.Find("Burning/Flames1").particleEmitter.emit);
+        Assert.True(PlayerPrefs.GetInt("FlameThrowerFlames") > 0);
+        Assert.True(PlayerPrefs.GetInt("FlameThrowerFlamesHit") >= 1);
+        Host.Frames(80);
+        Assert.False(zombie);
+        GameObject ragdoll = GameObject.Find("ZombieRagdoll(Clone)");
+        Assert.True(ragdoll.transform.Find("Burning/Flames2").particleEmitter.emit);
+        Assert.Equal(1, PlayerPrefs.GetInt("NormalDeaths"));
+        Assert.Equal(1, PlayerPrefs.GetInt("FlameThrowerKills"));
+        Host.Frames(150);
+        Assert.False(ragdoll);
+    }
+
+    [Fact]
+    public void GrenadePinThrowAndExplosion()
+    {
+        PlayerChest chest = Level();
+        Choose(chest, "Throwable", "grenade");
+        GrenadeHand hand = World.Get<GrenadeHand>(chest.weapGrenade);
+        GameObject grenade = hand.curGrenade;
+        Assert.NotNull(grenade);
+        hand.GrenadeActive();
+        Host.Frames(10);
+        hand.Throw();
+        Host.Frames(40);
+        Assert.Null(grenade.transform.parent);
+        Assert.True(grenade.transform.position.x > 1.5f);
+        Assert.Null(GameObject.Find("Explosion(Clone)"));
+        Host.Frames(110);
+        Assert.False(grenade);
+        Assert.NotNull(GameObject.Find("Explosion(Clone)"));
+        Assert.Equal(1, PlayerPrefs.GetInt("GrenadePinsReleased"));
+        Assert.Equal(1, PlayerPrefs.GetInt("GrenadeGrenadesThrown"));
+        Assert.NotNull(hand.curGrenade);
+    }
+
+    [Fact]
+    public void MolotovIsLitThrownAndBurstsIntoFire()
+    {
+        PlayerChest chest = Level();
+        chest.weapMolotov.SetActiveRecursively(true);
+        MolotovHand hand = World.Get<MolotovHand>(chest.weapMolotov);
+        hand.MolotovStart();
+        Host.Frames(2);
+        GameObject molotov = hand.curMolotov;
+        hand.MolotovActive();
+        Assert.True(molotov.transform.Find("Top/Burning").particleEmitter.emit);
+        hand.Throw();
+        for (int i = 0; i < 200 && molotov; i++) Host.Frame();
+        Assert.False(molotov);
+        GameObject fire = GameObject.Find("FireExplosion(Clone)");
+        Assert.True(fire.transform.position.x > 1);
+        Host.Frame();
+        Assert.True(fire.transform.Find("FlameExplosion").particleEmitter.emit);
+        Host.Frames(110);
+        Assert.False(fire);
+    }
+
+    [Fact]
+    public void BulletThatHitsAWallCountsAMissForTheHeldWeapon()
+    {
+        PlayerChest chest = Level(() => World.Obj("Wall", null, typeof(BoxCollider)).transform.position = new Vector3(4, 1.5f, 0));
+        Choose(chest, "One Handed", "pistol");
+        Pistol pistol = World.Get<Pistol>(chest.weapPistol);
+        pistol.PistolAcitve();
+        Host.Frames(20);
+        Assert.Equal(1, PlayerPrefs.GetInt("PistolShotsFired"));
+        Assert.Equal(1, PlayerPrefs.GetInt("PistolShotsMissed"));
+        Assert.Empty(GameObject.FindGameObjectsWithTag("BulletPistol"));
+    }
+}
