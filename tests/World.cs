@@ -84,7 +84,10 @@ public static class World
         chestObject.transform.localPosition = new Vector3(0, 0.5f, 0);
         PlayerChest chest = Get<PlayerChest>(chestObject);
         chest.dummy = Obj("Dummy", player.transform);
+        RotateToTouch aim = (RotateToTouch)GameObject.Find("Main Camera").AddComponent(typeof(RotateToTouch));
+        aim.fpc = chest.dummy;
         chest.raycastPosition = Obj("RaycastPosition", chestObject.transform).transform;
+        chest.raycastPosition.localPosition = new Vector3(0, 0, 0.3f);
         chest.leWeaponButton = Get<Joystick>(Obj("WeaponButton", null, typeof(Joystick)));
         chest.leWeaponButton.touchZone = new Rect(Screen.width - 100, Screen.height - 50, 100, 50);
         chest.leAmmoButton = Get<Joystick>(Obj("AmmoButton", null, typeof(Joystick)));

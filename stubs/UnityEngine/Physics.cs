@@ -205,8 +205,10 @@ namespace UnityEngine
                 Bounds a = mover.bounds, b = other.bounds;
                 if (!a.Intersects(b)) continue;
                 float up = b.max.y - a.min.y, down = a.max.y - b.min.y, right = b.max.x - a.min.x, left = a.max.x - b.min.x;
-                float best = Mathf.Min(Mathf.Min(up, down), Mathf.Min(right, left));
-                Vector3 shift = best == up ? new Vector3(0, up) : best == down ? new Vector3(0, -down) : best == right ? new Vector3(right, 0) : new Vector3(-left, 0);
+                float back = b.max.z - a.min.z, front = a.max.z - b.min.z;
+                float best = Mathf.Min(Mathf.Min(Mathf.Min(up, down), Mathf.Min(right, left)), Mathf.Min(back, front));
+                Vector3 shift = best == up ? new Vector3(0, up) : best == down ? new Vector3(0, -down) : best == right ? new Vector3(right, 0)
+                    : best == left ? new Vector3(-left, 0) : best == back ? new Vector3(0, 0, back) : new Vector3(0, 0, -front);
                 Transform moved = mover.attachedRigidbody != null ? mover.attachedRigidbody.transform : mover.transform;
                 moved.position += shift;
                 flags |= best == up ? CollisionFlags.Below : best == down ? CollisionFlags.Above : CollisionFlags.Sides;

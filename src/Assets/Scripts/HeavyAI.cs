@@ -644,6 +644,7 @@ public class HeavyAI : MonoBehaviour
 	{
 		if (!(collision.gameObject.tag != "BulletPistol"))
 		{
+			health -= ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
 			float num;
 			Vector3 vector;
 			float num2;

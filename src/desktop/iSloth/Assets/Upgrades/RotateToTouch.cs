@@ -20,5 +20,7 @@ public class RotateToTouch : MonoBehaviour
         worldPos = camera.ScreenToWorldPoint(new Vector3(mouseX, mouseY, cameraDif));
         fpc.transform.LookAt(worldPos);
         //Change the rotation of the playerChest with which the fingure touch and point at.
+        if (Input.touchCount > 0)
+            ((PlayerChest)GameObject.FindWithTag("PlayerChest").GetComponent(typeof(PlayerChest))).RotateToTouch();
 	}
 }
