@@ -256,6 +256,13 @@ public static class World
         return Host.Prefab(ragdoll);
     }
 
+    static GameObject Leg(string name, Transform legs)
+    {
+        GameObject leg = Obj(name, legs, typeof(MeshRenderer), typeof(PaintZombieLegs));
+        Get<PaintZombieLegs>(leg).down = Obj(name + "Down", leg.transform, typeof(MeshRenderer));
+        return leg;
+    }
+
     static GameObject Shoe(string name, Transform feet)
     {
         GameObject shoe = Obj(name, feet, typeof(MeshRenderer), typeof(PaintZombieFeet));
@@ -281,6 +288,9 @@ public static class World
         PaintZombieFeetRolls feet = Get<PaintZombieFeetRolls>(Obj("Feet", zombie.transform, typeof(PaintZombieFeetRolls)));
         feet.shoe1 = Shoe("ShoeL", feet.transform);
         feet.shoe2 = Shoe("ShoeR", feet.transform);
+        PaintZombieLegsRolls legs = Get<PaintZombieLegsRolls>(Obj("Legs", zombie.transform, typeof(PaintZombieLegsRolls)));
+        legs.leg1 = Leg("LegL", legs.transform);
+        legs.leg2 = Leg("LegR", legs.transform);
         GameObject chest = Obj("ZombieChest", zombie.transform, typeof(Animation), typeof(ZombieChest));
         GameObject fist = Obj("ZombieFist", null, typeof(Rigidbody), typeof(ZombieFist));
         fist.rigidbody.isKinematic = true;

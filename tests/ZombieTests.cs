@@ -23,6 +23,25 @@ public class ZombieTests : Scene
     }
 
     [Fact]
+    public void ZombieLegsTakeTheOnlyEnabledColourAndAttribute()
+    {
+        PlayerPrefs.SetInt("ZombieLegsAttribute LegsWear", 1);
+        PlayerPrefs.SetInt("ZombieLegsColor Violet", 1);
+        PlayerPrefs.SetInt("ZombieLegsAttribute Short", 1);
+        GameObject prefab = Build(() => { World.Basics(); World.Player(); return World.Zombie("FastZombie", typeof(FastAI)); });
+        GameObject zombie = Spawn(prefab, 6);
+        Host.Frames(2);
+        FastAI ai = World.Get<FastAI>(zombie);
+        Assert.True(ai.usingLegs);
+        Assert.Equal("Violet", ai.legsColor);
+        Assert.Equal("Short", ai.legsAttribute);
+        Assert.Equal("Violet", zombie.transform.Find("Legs/LegL").renderer.material.mainTexture.name);
+        Assert.Equal("Violet", zombie.transform.Find("Legs/LegR").renderer.material.mainTexture.name);
+        Assert.Null(zombie.transform.Find("Legs/LegL/LegLDown"));
+        Assert.Null(zombie.transform.Find("Legs/LegR/LegRDown"));
+    }
+
+    [Fact]
     public void ZombieIsDressedFromTheMenuChoices()
     {
         PlayerPrefs.SetString("Zombie Colour", "Green");
