@@ -270,6 +270,30 @@ public static class World
         return shoe;
     }
 
+    // A teammate: walks with a NavMeshAgent, aims with its rotation dummy, checks front and back, shoots from its chest.
+    public static TeamAI Teammate()
+    {
+        GameObject team = Obj("Team", null, typeof(CharacterController), typeof(NavMeshAgent), typeof(Animation), typeof(TeamAI));
+        ((NavMeshAgent)team.GetComponent(typeof(NavMeshAgent))).stoppingDistance = 1.5f;
+        TeamAI ai = Get<TeamAI>(team);
+        ai.rotationDummy = Obj("RotationDummy", team.transform, typeof(TeamDummyRotation));
+        ai.chest = Obj("TeamChest", team.transform, typeof(AudioSource), typeof(TeamChest));
+        TeamChest chest = Get<TeamChest>(ai.chest);
+        chest.bullet = Bullet("TeamBullet");
+        chest.end = Obj("End", ai.chest.transform).transform;
+        chest.end.localPosition = new Vector3(0, 0.5f, 1);
+        chest.end.localRotation = Quaternion.Euler(0, -90, 0);
+        GameObject front = Obj("Front", team.transform, typeof(TeamCheckFront));
+        front.transform.localPosition = new Vector3(0, 0, 1.5f);
+        ((BoxCollider)front.AddComponent(typeof(BoxCollider))).isTrigger = true;
+        Get<TeamCheckFront>(front).chest = ai.chest;
+        GameObject back = Obj("Back", team.transform, typeof(TeamCheckBack));
+        back.transform.localPosition = new Vector3(0, 0, -1.5f);
+        ((BoxCollider)back.AddComponent(typeof(BoxCollider))).isTrigger = true;
+        ai.teamRagdoll = Host.Prefab(Obj("TeamRagdoll", null, typeof(Rigidbody), typeof(BoxCollider)));
+        return ai;
+    }
+
     // A zombie prefab: name Zombie, FastZombie or HeavyZombie, with its AI script.
     public static GameObject Zombie(string name, Type ai)
     {

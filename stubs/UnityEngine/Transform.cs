@@ -11,7 +11,17 @@ namespace UnityEngine
         internal List<Transform> children = new List<Transform>();
         Transform parentTransform;
         public Vector3 localPosition;
-        public Quaternion localRotation = Quaternion.identity;
+        Quaternion local = Quaternion.identity;
+        // As Unity does, a rotation set from raw components is normalized.
+        public Quaternion localRotation
+        {
+            get { return local; }
+            set
+            {
+                float m = Mathf.Sqrt(value.x * value.x + value.y * value.y + value.z * value.z + value.w * value.w);
+                local = m < 1e-6f ? Quaternion.identity : new Quaternion(value.x / m, value.y / m, value.z / m, value.w / m);
+            }
+        }
         public Vector3 localScale = Vector3.one;
 
         public Transform parent
