@@ -21,7 +21,7 @@ public class TeamTests : Scene
         Assert.InRange(team.transform.position.x, -3f, -1f);
         Assert.Null(World.Get<TeamDummyRotation>(team.rotationDummy).target);
 
-        GameObject zombie = (GameObject)Object.Instantiate(zombiePrefab, new Vector3(-10, 1, 0), Quaternion.identity);
+        GameObject zombie = World.Spawn(zombiePrefab, -10);
         Host.Frames(3);
         Assert.Same(zombie.transform, World.Get<TeamDummyRotation>(team.rotationDummy).target);
         Assert.Same(zombie, team.target);

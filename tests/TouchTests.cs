@@ -4,28 +4,10 @@ using Xunit;
 // From a touch on the screen, through RotateToTouch and PlayerChest, to the weapons.
 public class TouchTests : Scene
 {
-    static PlayerChest Level(System.Action more = null)
-    {
-        PlayerChest chest = Build(() => { World.Basics(); if (more != null) more(); return World.Player(); });
-        Host.Frames(15);
-        return chest;
-    }
-
-    static void Choose(PlayerChest chest, string type, string weapon)
-    {
-        Rect zone = chest.leWeaponButton.touchZone;
-        Input.QueueTouch(zone.center.x, zone.center.y, 1);
-        Host.Frames(2);
-        GUI.Click(type);
-        Host.Frames(2);
-        Assert.True(GUI.Click(weapon), weapon);
-        Host.Frames(60);
-    }
-
     [Fact]
     public void TapWithFistsOutSwingsAFist()
     {
-        PlayerChest chest = Level();
+        PlayerChest chest = World.Level();
         Input.QueueTouch(600, 300, 1);
         Host.Frame();
         Assert.True(chest.animation.IsPlaying("FFist") || chest.animation.IsPlaying("SFist"));
@@ -35,13 +17,13 @@ public class TouchTests : Scene
     [Fact]
     public void TapCloseToAWallShovesInsteadOfShooting()
     {
-        PlayerChest chest = Level(() =>
+        PlayerChest chest = World.Level(() =>
         {
             GameObject wall = World.Obj("Wall", null, typeof(BoxCollider));
             wall.tag = "Concrete";
             wall.transform.position = new Vector3(0, 1.5f, 1);
         });
-        Choose(chest, "One Handed", "pistol");
+        World.Choose(chest, "One Handed", "pistol");
         Assert.True(chest.shoveInstead);
         Input.QueueTouch(600, 300, 1);
         Host.Frame();
@@ -55,9 +37,9 @@ public class TouchTests : Scene
     public void PistolTapsFireBulletsThatKillANormalZombie()
     {
         GameObject prefab = null;
-        PlayerChest chest = Level(() => prefab = World.Zombie("Zombie", typeof(NormalAI)));
-        Choose(chest, "One Handed", "pistol");
-        GameObject zombie = (GameObject)Object.Instantiate(prefab, new Vector3(6, 1, 0), Quaternion.identity);
+        PlayerChest chest = World.Level(() => prefab = World.Zombie("Zombie", typeof(NormalAI)));
+        World.Choose(chest, "One Handed", "pistol");
+        GameObject zombie = World.Spawn(prefab, 6);
         Host.Frame();
         NormalAI ai = World.Get<NormalAI>(zombie);
         Input.QueueTouch(600, 300, 1);
@@ -74,9 +56,9 @@ public class TouchTests : Scene
     public void BulletsHurtFastAndHeavyZombies(string name, System.Type ai)
     {
         GameObject prefab = null;
-        PlayerChest chest = Level(() => prefab = World.Zombie(name, ai));
-        Choose(chest, "One Handed", "pistol");
-        GameObject zombie = (GameObject)Object.Instantiate(prefab, new Vector3(6, 1, 0), Quaternion.identity);
+        PlayerChest chest = World.Level(() => prefab = World.Zombie(name, ai));
+        World.Choose(chest, "One Handed", "pistol");
+        GameObject zombie = World.Spawn(prefab, 6);
         Host.Frame();
         float before = (float)ai.GetField("health").GetValue(zombie.GetComponent(ai));
         Input.QueueTouch(600, 300, 1);
@@ -87,8 +69,8 @@ public class TouchTests : Scene
     [Fact]
     public void Ak47FiresWhileTouchedAndReloads()
     {
-        PlayerChest chest = Level();
-        Choose(chest, "Two Handed", "ak");
+        PlayerChest chest = World.Level();
+        World.Choose(chest, "Two Handed", "ak");
         HeavyHands ak = World.Get<HeavyHands>(chest.weapAk);
         Input.QueueTouch(600, 300, 40);
         Host.Frames(20);

@@ -3,39 +3,18 @@ using Xunit;
 
 public class WeaponTests : Scene
 {
-    static PlayerChest Level(System.Action more = null)
-    {
-        PlayerChest chest = Build(() => { World.Basics(); if (more != null) more(); return World.Player(); });
-        Host.Frames(15);
-        return chest;
-    }
-
-    // Opens the weapon wheel with the weapon button and picks a weapon, as the player does.
-    static void Choose(PlayerChest chest, string type, string weapon)
-    {
-        Rect zone = chest.leWeaponButton.touchZone;
-        Input.QueueTouch(zone.center.x, zone.center.y, 1);
-        Host.Frames(2);
-        Assert.True(GUI.Click(type), type);
-        Host.Frames(2);
-        Assert.True(GUI.Click(weapon), weapon);
-        Host.Frames(60);
-    }
-
-    static GameObject Spawn(GameObject prefab, float x) { return (GameObject)Object.Instantiate(prefab, new Vector3(x, 1, 0), Quaternion.identity); }
-
     [Fact]
     public void WeaponWheelSwitchesTheHeldWeaponAndAmmoButtonBlocks()
     {
-        PlayerChest chest = Level();
+        PlayerChest chest = World.Level();
         Assert.False(chest.weapPistol.activeInHierarchy);
-        Choose(chest, "Two Handed", "shotgun");
+        World.Choose(chest, "Two Handed", "shotgun");
         Assert.Equal("shotgun", chest.weapon);
         Assert.Same(chest.weapShotgun, chest.heldWeapon);
         Assert.True(chest.weapShotgun.activeInHierarchy);
         Assert.Equal("8/8", chest.leAmmoText.text);
         Assert.Contains(GUI.drawn, i => i.text == "shotgun");
-        Choose(chest, "Melee", "fists");
+        World.Choose(chest, "Melee", "fists");
         Assert.False(chest.weapShotgun.activeInHierarchy);
         Assert.Equal("Block", chest.leAmmoText.text);
         Rect zone = chest.leAmmoButton.touchZone;
@@ -51,8 +30,8 @@ public class WeaponTests : Scene
     [Fact]
     public void ShotgunFiresFourPelletsAShotUntilTheClipIsEmptyThenReloads()
     {
-        PlayerChest chest = Level();
-        Choose(chest, "Two Handed", "shotgun");
+        PlayerChest chest = World.Level();
+        World.Choose(chest, "Two Handed", "shotgun");
         Shotgun shotgun = World.Get<Shotgun>(chest.weapShotgun);
         shotgun.ShotgunAcitve();
         Host.Frames(2);
@@ -70,14 +49,14 @@ public class WeaponTests : Scene
     public void RocketExplosionKillsAZombieInRangeAndPushesRigidbodies()
     {
         GameObject prefab = null, crate = null;
-        PlayerChest chest = Level(() =>
+        PlayerChest chest = World.Level(() =>
         {
             prefab = World.Zombie("Zombie", typeof(NormalAI));
             crate = World.Obj("Crate", null, typeof(Rigidbody), typeof(BoxCollider));
             crate.transform.position = new Vector3(8, 0.5f, 0);
         });
-        Choose(chest, "Heavy", "rocketLauncher");
-        GameObject zombie = Spawn(prefab, 7);
+        World.Choose(chest, "Heavy", "rocketLauncher");
+        GameObject zombie = World.Spawn(prefab, 7);
         RocketLauncher launcher = World.Get<RocketLauncher>(chest.weapRocketLauncher);
         launcher.RocketLauncherAcitve();
         Host.Frames(20);
@@ -93,15 +72,15 @@ public class WeaponTests : Scene
     public void LaserDissolvesAZombieAndFragmentsAnother()
     {
         GameObject prefab = null;
-        PlayerChest chest = Level(() =>
+        PlayerChest chest = World.Level(() =>
         {
             prefab = World.Zombie("Zombie", typeof(NormalAI));
             GameObject fragmenter = World.Obj("Fragmenter", null, typeof(ParticleEmitter), typeof(Fragmentation));
             fragmenter.transform.position = new Vector3(-3, 1, 0);
             fragmenter.particleEmitter.localVelocity = new Vector3(-5, 0, 0);
         });
-        Choose(chest, "Two Handed", "laserBlaster");
-        GameObject zombie = Spawn(prefab, 4), other = Spawn(prefab, -6);
+        World.Choose(chest, "Two Handed", "laserBlaster");
+        GameObject zombie = World.Spawn(prefab, 4), other = World.Spawn(prefab, -6);
         Laser laser = World.Get<Laser>(chest.weapLaserBlaster);
         for (int i = 0; i < 10; i++) { laser.LaserAcitve(); Host.Frame(); }
         Assert.False(zombie);
@@ -119,9 +98,9 @@ public class WeaponTests : Scene
     public void FlameSetsAZombieOnFireItBurnsAndDiesIntoABurningRagdoll()
     {
         GameObject prefab = null;
-        PlayerChest chest = Level(() => prefab = World.Zombie("Zombie", typeof(NormalAI)));
-        Choose(chest, "Heavy", "flameThrower");
-        GameObject zombie = Spawn(prefab, 4);
+        PlayerChest chest = World.Level(() => prefab = World.Zombie("Zombie", typeof(NormalAI)));
+        World.Choose(chest, "Heavy", "flameThrower");
+        GameObject zombie = World.Spawn(prefab, 4);
         Flame flame = World.Get<Flame>(chest.weapFlameThrower);
         for (int i = 0; i < 10; i++) { flame.FlameAcitve(); Host.Frame(); }
         Assert.True(World.Get<NormalAI>(zombie).beenSetOnFire);
@@ -141,8 +120,8 @@ public class WeaponTests : Scene
     [Fact]
     public void GrenadePinThrowAndExplosion()
     {
-        PlayerChest chest = Level();
-        Choose(chest, "Throwable", "grenade");
+        PlayerChest chest = World.Level();
+        World.Choose(chest, "Throwable", "grenade");
         GrenadeHand hand = World.Get<GrenadeHand>(chest.weapGrenade);
         GameObject grenade = hand.curGrenade;
         Assert.NotNull(grenade);
@@ -164,7 +143,7 @@ public class WeaponTests : Scene
     [Fact]
     public void MolotovIsLitThrownAndBurstsIntoFire()
     {
-        PlayerChest chest = Level();
+        PlayerChest chest = World.Level();
         chest.weapMolotov.SetActiveRecursively(true);
         MolotovHand hand = World.Get<MolotovHand>(chest.weapMolotov);
         hand.MolotovStart();
@@ -186,8 +165,8 @@ public class WeaponTests : Scene
     [Fact]
     public void BulletThatHitsAWallCountsAMissForTheHeldWeapon()
     {
-        PlayerChest chest = Level(() => World.Obj("Wall", null, typeof(BoxCollider)).transform.position = new Vector3(4, 1.5f, 0));
-        Choose(chest, "One Handed", "pistol");
+        PlayerChest chest = World.Level(() => World.Obj("Wall", null, typeof(BoxCollider)).transform.position = new Vector3(4, 1.5f, 0));
+        World.Choose(chest, "One Handed", "pistol");
         Pistol pistol = World.Get<Pistol>(chest.weapPistol);
         pistol.PistolAcitve();
         Host.Frames(20);

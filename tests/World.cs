@@ -20,6 +20,32 @@ public static class World
 
     public static T Get<T>(GameObject go) where T : Component { return (T)go.GetComponent(typeof(T)); }
 
+    // A level with the player (and what more adds), once the pause menu has let time run.
+    public static PlayerChest Level(Action more = null)
+    {
+        PlayerChest chest = null;
+        Host.Build(() => { Basics(); if (more != null) more(); chest = Player(); });
+        Host.Frames(15);
+        return chest;
+    }
+
+    // Opens the weapon wheel with the weapon button and picks a weapon, as the player does.
+    public static void Choose(PlayerChest chest, string type, string weapon)
+    {
+        Rect zone = chest.leWeaponButton.touchZone;
+        Input.QueueTouch(zone.center.x, zone.center.y, 1);
+        Host.Frames(2);
+        Xunit.Assert.True(GUI.Click(type), type);
+        Host.Frames(2);
+        Xunit.Assert.True(GUI.Click(weapon), weapon);
+        Host.Frames(60);
+    }
+
+    public static GameObject Spawn(GameObject prefab, float x)
+    {
+        return (GameObject)UnityEngine.Object.Instantiate(prefab, new Vector3(x, 1, 0), Quaternion.identity);
+    }
+
     static GameObject Trigger(string name, Vector3 size, params Type[] components)
     {
         GameObject go = Obj(name, null, components);

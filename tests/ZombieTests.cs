@@ -3,11 +3,6 @@ using Xunit;
 
 public class ZombieTests : Scene
 {
-    static GameObject Spawn(GameObject prefab, float x)
-    {
-        return (GameObject)Object.Instantiate(prefab, new Vector3(x, 1, 0), Quaternion.identity);
-    }
-
     [Theory]
     [InlineData("Zombie", typeof(NormalAI), "NormalAttacks")]
     [InlineData("FastZombie", typeof(FastAI), "FastAttacks")]
@@ -15,7 +10,7 @@ public class ZombieTests : Scene
     public void ZombieWalksToThePlayerAndItsFistHits(string name, System.Type ai, string attacks)
     {
         GameObject prefab = Build(() => { World.Basics(); World.Player(); return World.Zombie(name, ai); });
-        GameObject zombie = Spawn(prefab, 6);
+        GameObject zombie = World.Spawn(prefab, 6);
         Host.Frames(200);
         Assert.True(zombie.transform.position.x < 4, "walked toward the player");
         Assert.Equal(-1, Mathf.RoundToInt(zombie.transform.forward.x));
@@ -29,7 +24,7 @@ public class ZombieTests : Scene
         PlayerPrefs.SetInt("ZombieLegsColor Violet", 1);
         PlayerPrefs.SetInt("ZombieLegsAttribute Short", 1);
         GameObject prefab = Build(() => { World.Basics(); World.Player(); return World.Zombie("FastZombie", typeof(FastAI)); });
-        GameObject zombie = Spawn(prefab, 6);
+        GameObject zombie = World.Spawn(prefab, 6);
         Host.Frames(2);
         FastAI ai = World.Get<FastAI>(zombie);
         Assert.True(ai.usingLegs);
@@ -52,7 +47,7 @@ public class ZombieTests : Scene
         PlayerPrefs.SetInt("ZombieFeetColor Blue", 1);
         PlayerPrefs.SetInt("ZombieFeetAttribute ToAnkles", 1);
         GameObject prefab = Build(() => { World.Basics(); World.Player(); return World.Zombie("Zombie", typeof(NormalAI)); });
-        GameObject zombie = Spawn(prefab, 6);
+        GameObject zombie = World.Spawn(prefab, 6);
         Host.Frames(2);
         NormalAI ai = World.Get<NormalAI>(zombie);
         Assert.Equal("green", zombie.transform.Find("Renderer").renderer.material.mainTexture.name);
@@ -68,7 +63,7 @@ public class ZombieTests : Scene
         Assert.Null(zombie.transform.Find("Feet/ShoeL/ShoeLUp"));
 
         PlayerPrefs.SetInt("ZombieChestAttribute ChestWear", 0);
-        GameObject plain = Spawn(prefab, 8);
+        GameObject plain = World.Spawn(prefab, 8);
         Host.Frames(2);
         Assert.False(World.Get<NormalAI>(plain).usingChest);
         Assert.Null(plain.transform.Find("Clothes"));

@@ -3,60 +3,26 @@ using System.Collections;
 
 // The rocket launcher (PlayerChest's "rocketLauncher"): fires the Rocket prefab, one a clip.
 [System.Serializable]
-public class RocketLauncher : MonoBehaviour {
+public class RocketLauncher : Firearm {
 	public GameObject rocket;
-	public GameObject chest;
-	public Transform end;
-	public AudioClip fireSound;
-	public int clipCapacity = 1;
-	public int ammo = 1;
-	public float shootRate = 0.5f;
-	public float reloadSpeedMultiplayer = 1;
-	public bool once;
-	public bool difOnce = true;
-	public bool canShoot = true;
 	public int rocketLauncherShots;
 	public int rocketLauncherReloads;
-	public PauseMenu menu;
-	public bool noRld;
 
-	public virtual void Start ()
+	public RocketLauncher () { clipCapacity = 1; ammo = 1; shootRate = 0.5f; }
+
+	public override void Start ()
 	{
-		menu = (PauseMenu) GameObject.FindWithTag("PauseMenu").GetComponent(typeof(PauseMenu));
+		base.Start();
 		rocketLauncherShots = PlayerPrefs.GetInt("RocketLauncherShotsFired");
 		rocketLauncherReloads = PlayerPrefs.GetInt("RocketLauncherTimesReloaded");
 	}
 
 	public virtual void RocketLauncherAcitve ()
 	{
-		noRld = menu.noReload;
-		if (Time.timeScale != 0) {
-			if (canShoot) {
-				canShoot = false;
-				if (ammo <= 0) {
-					if (!once) {
-						if (!noRld) {
-							StartCoroutine(Reload());
-							once = true;
-						} else {
-							ammo = clipCapacity;
-							((PlayerChest)chest.GetComponent(typeof(PlayerChest))).AmmoFeedback();
-						}
-					}
-				} else {
-					StartCoroutine(Shoot());
-				}
-				if (once) {
-					StartCoroutine(ChargeReload());
-				}
-			} else if (difOnce) {
-				StartCoroutine(ChargeShoot());
-				difOnce = false;
-			}
-		}
+		FirearmAcitve();
 	}
 
-	public virtual IEnumerator Shoot ()
+	public override IEnumerator Shoot ()
 	{
 		yield return null;
 		audio.PlayOneShot(fireSound);
@@ -68,7 +34,7 @@ public class RocketLauncher : MonoBehaviour {
 		PlayerPrefs.SetInt("RocketLauncherShotsFired", rocketLauncherShots);
 	}
 
-	public virtual IEnumerator Reload ()
+	public override IEnumerator Reload ()
 	{
 		chest.animation["DoubleHandReload"].speed = 1 + reloadSpeedMultiplayer;
 		chest.animation.Play("DoubleHandReload");
@@ -77,18 +43,5 @@ public class RocketLauncher : MonoBehaviour {
 		((PlayerChest)chest.GetComponent(typeof(PlayerChest))).AmmoFeedback();
 		rocketLauncherReloads++;
 		PlayerPrefs.SetInt("RocketLauncherTimesReloaded", rocketLauncherReloads);
-	}
-
-	public virtual IEnumerator ChargeReload ()
-	{
-		yield return new WaitForSeconds(1);
-		once = false;
-	}
-
-	public virtual IEnumerator ChargeShoot ()
-	{
-		yield return new WaitForSeconds(shootRate);
-		canShoot = true;
-		difOnce = true;
 	}
 }

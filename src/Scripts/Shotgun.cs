@@ -4,22 +4,12 @@ using System.Collections;
 // The shotgun and the AA12 (PlayerChest's "shotgun" and "aa"): each shot fires four pellets,
 // their damage in their names as Pistol does; reloads when the clip is empty.
 [System.Serializable]
-public class Shotgun : MonoBehaviour {
+public class Shotgun : Firearm {
 	public GameObject particle;
 	public GameObject criticalParticle;
-	public GameObject chest;
-	public Transform end;
 	public GameObject shell;
 	public Transform shellPos;
-	public AudioClip fireSound;
-	public int clipCapacity = 8;
-	public int ammo = 8;
-	public float shootRate = 0.6f;
-	public float reloadSpeedMultiplayer = 1;
 	public float spread = 4;
-	public bool once;
-	public bool difOnce = true;
-	public bool canShoot = true;
 	public float shotgunDamage = 12;
 	public float aaDamage = 9;
 	public int shotgunShots;
@@ -28,12 +18,12 @@ public class Shotgun : MonoBehaviour {
 	public int aaCritShots;
 	public int shotgunReloads;
 	public int aaReloads;
-	public PauseMenu menu;
-	public bool noRld;
 
-	public virtual void Start ()
+	public Shotgun () { clipCapacity = 8; ammo = 8; shootRate = 0.6f; }
+
+	public override void Start ()
 	{
-		menu = (PauseMenu) GameObject.FindWithTag("PauseMenu").GetComponent(typeof(PauseMenu));
+		base.Start();
 		shotgunShots = PlayerPrefs.GetInt("ShotgunShotsFired");
 		aaShots = PlayerPrefs.GetInt("AA12ShotsFired");
 		shotgunCritShots = PlayerPrefs.GetInt("ShotgunCriticalShots");
@@ -44,34 +34,10 @@ public class Shotgun : MonoBehaviour {
 
 	public virtual void ShotgunAcitve ()
 	{
-		noRld = menu.noReload;
-		if (Time.timeScale != 0) {
-			if (canShoot) {
-				canShoot = false;
-				if (ammo <= 0) {
-					if (!once) {
-						if (!noRld) {
-							StartCoroutine(Reload());
-							once = true;
-						} else {
-							ammo = clipCapacity;
-							((PlayerChest)chest.GetComponent(typeof(PlayerChest))).AmmoFeedback();
-						}
-					}
-				} else {
-					StartCoroutine(Shoot());
-				}
-				if (once) {
-					StartCoroutine(ChargeReload());
-				}
-			} else if (difOnce) {
-				StartCoroutine(ChargeShoot());
-				difOnce = false;
-			}
-		}
+		FirearmAcitve();
 	}
 
-	public virtual IEnumerator Shoot ()
+	public override IEnumerator Shoot ()
 	{
 		float critModifier = 1.5f;
 		float criticalChanse = UnityEngine.Random.value;
@@ -107,7 +73,7 @@ public class Shotgun : MonoBehaviour {
 		}
 	}
 
-	public virtual IEnumerator Reload ()
+	public override IEnumerator Reload ()
 	{
 		chest.animation["DoubleHandReload"].speed = 1 + reloadSpeedMultiplayer;
 		chest.animation.Play("DoubleHandReload");
@@ -121,18 +87,5 @@ public class Shotgun : MonoBehaviour {
 			shotgunReloads++;
 			PlayerPrefs.SetInt("ShotgunTimesReloaded", shotgunReloads);
 		}
-	}
-
-	public virtual IEnumerator ChargeReload ()
-	{
-		yield return new WaitForSeconds(1);
-		once = false;
-	}
-
-	public virtual IEnumerator ChargeShoot ()
-	{
-		yield return new WaitForSeconds(shootRate);
-		canShoot = true;
-		difOnce = true;
 	}
 }
