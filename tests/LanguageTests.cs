@@ -96,6 +96,7 @@ public class LanguageTests : Scene
     public void PauseMenuPausesResumesAndSizesTheHud()
     {
         HUDSize pauseButton = null;
+        Host.RegisterScene("MainMenu", () => { });
         PauseMenu menu = Build(() =>
         {
             Speaking("eng");
@@ -135,5 +136,20 @@ public class LanguageTests : Scene
         Host.Frames(60);
         Assert.False(menu.paused);
         Assert.Equal(1, Time.timeScale);
+
+        Input.QueueTouch(10, Screen.height - 10, 1);
+        Host.Frames(40);
+        foreach (string button in new[] { "Options >", "Fun >", "Weapons >", "No Reload" })
+        {
+            Assert.True(GUI.Click(button), button);
+            Host.Frames(2);
+        }
+        Assert.True(menu.noReload);
+        foreach (string button in new[] { "< Go Back", "< Go Back", "< Go Back", "< Quit to Main Menu", "Yes" })
+        {
+            Assert.True(GUI.Click(button), button);
+            Host.Frames(2);
+        }
+        Assert.Equal("MainMenu", Application.loadedLevelName);
     }
 }

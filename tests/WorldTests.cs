@@ -133,8 +133,12 @@ public class WorldTests : Scene
     public void EffectsRunTheirCourse()
     {
         LockZ locked = null; ShellForce shell = null; Disappear puff = null; LaserLine laser = null; Igniter igniter = null;
+        DissappearRightAfterLoad blood = null; DissappearRightAfterLoadShell casing = null;
         Host.Build(() =>
         {
+            Make("Player").transform.position = new Vector3(-5, 0, 0);
+            blood = (DissappearRightAfterLoad)Make("Blood", typeof(ParticleEmitter), typeof(DissappearRightAfterLoad)).GetComponent(typeof(DissappearRightAfterLoad));
+            casing = (DissappearRightAfterLoadShell)Make("Casing", typeof(ParticleEmitter), typeof(DissappearRightAfterLoadShell)).GetComponent(typeof(DissappearRightAfterLoadShell));
             locked = (LockZ)Make("Locked", typeof(LockZ)).GetComponent(typeof(LockZ));
             locked.transform.position = new Vector3(1, 2, 3);
             shell = (ShellForce)Make("Shell", typeof(Rigidbody), typeof(ShellForce)).GetComponent(typeof(ShellForce));
@@ -146,6 +150,9 @@ public class WorldTests : Scene
         Assert.Equal(0, locked.transform.position.z);
         Assert.True(shell.transform.position.y > 0);
         Assert.True(puff.particleEmitter.emit);
+        Assert.Equal(new Vector3(-1, -2.5f, 0), blood.particleEmitter.worldVelocity);
+        Assert.Equal(-0.25f, blood.transform.position.x);
+        Assert.True(casing.particleEmitter.emit);
         Assert.False(laser.particleEmitter.emit);
         laser.SendMessageTo("EnableLaser");
         igniter.Ignite();
@@ -155,9 +162,13 @@ public class WorldTests : Scene
         Assert.False(puff.particleEmitter.emit);
         Host.Frames(100);
         Assert.False(puff);
+        Assert.False(blood.particleEmitter.emit);
+        Assert.True(casing);
         Assert.True(shell);
         Host.Frames(150);
         Assert.False(shell);
+        Assert.False(blood);
+        Assert.False(casing);
     }
 
     [Fact]
