@@ -49,23 +49,14 @@ namespace UnityEngine
     }
 
     public class MeshRenderer : Renderer { }
-    public class LineRenderer : Renderer
-    {
-        public List<Vector3> points = new List<Vector3>();
-        public void SetVertexCount(int count) { while (points.Count < count) points.Add(Vector3.zero); if (points.Count > count) points.RemoveRange(count, points.Count - count); }
-        public void SetPosition(int index, Vector3 position) { points[index] = position; }
-        internal override void Cloned() { base.Cloned(); points = new List<Vector3>(points); }
-    }
 
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1, pitch = 1;
-        public bool loop, mute, playOnAwake;
         /// <summary>Host: every clip this source played, in order.</summary>
         public List<AudioClip> played = new List<AudioClip>();
         float playingUntil = -1;
-        public bool isPlaying { get { return loop && playingUntil >= 0 || Time.time < playingUntil; } }
+        public bool isPlaying { get { return Time.time < playingUntil; } }
         public void Play() { played.Add(clip); playingUntil = Time.time + (clip != null ? clip.length : 0); }
         public void Stop() { playingUntil = -1; }
         public void PlayOneShot(AudioClip c) { played.Add(c); }
@@ -73,25 +64,21 @@ namespace UnityEngine
         internal override void Cloned() { played = new List<AudioClip>(); }
     }
 
-    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2, ClampForever = 8 }
 
     public class AnimationState
     {
         public string name;
-        public float speed = 1, time, weight = 1;
+        public float speed = 1, time;
         public float length = 1;
         public bool enabled;
-        public int layer;
         public WrapMode wrapMode;
-        public float normalizedTime { get { return time / length; } set { time = value * length; } }
     }
 
     public class Animation : Behaviour
     {
         Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         public WrapMode wrapMode;
-        public string clip;
 
         public AnimationState this[string name]
         {
@@ -104,12 +91,11 @@ namespace UnityEngine
         }
         public bool isPlaying { get { foreach (AnimationState s in states.Values) if (s.enabled) return true; return false; } }
         public bool IsPlaying(string name) { AnimationState s; return states.TryGetValue(name, out s) && s.enabled; }
-        public bool Play() { return clip != null && Play(clip); }
-        public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
-        public bool Play(string name, PlayMode mode)
+        // One layer: playing a state stops the others.
+        public bool Play(string name)
         {
             AnimationState s = this[name];
-            foreach (AnimationState other in states.Values) if (other != s && (mode == PlayMode.StopAll || other.layer == s.layer)) { other.enabled = false; other.time = 0; }
+            foreach (AnimationState other in states.Values) if (other != s) { other.enabled = false; other.time = 0; }
             if (!s.enabled) s.time = 0;
             s.enabled = true;
             return true;
@@ -122,7 +108,7 @@ namespace UnityEngine
         {
             Dictionary<string, AnimationState> copy = new Dictionary<string, AnimationState>();
             foreach (KeyValuePair<string, AnimationState> kv in states)
-                copy[kv.Key] = new AnimationState { name = kv.Key, speed = kv.Value.speed, wrapMode = kv.Value.wrapMode, length = kv.Value.length, layer = kv.Value.layer };
+                copy[kv.Key] = new AnimationState { name = kv.Key, speed = kv.Value.speed, wrapMode = kv.Value.wrapMode, length = kv.Value.length };
             states = copy;
         }
 
@@ -135,7 +121,7 @@ namespace UnityEngine
                 s.time += Time.deltaTime * s.speed;
                 WrapMode mode = s.wrapMode == WrapMode.Default ? wrapMode : s.wrapMode;
                 if (s.time < s.length) continue;
-                if (mode == WrapMode.Loop || mode == WrapMode.PingPong) s.time -= s.length;
+                if (mode == WrapMode.Loop) s.time -= s.length;
                 else if (mode == WrapMode.ClampForever) s.time = s.length;
                 else { s.enabled = false; s.time = 0; }
             }
@@ -147,7 +133,7 @@ namespace UnityEngine
     public class ParticleEmitter : Component
     {
         public bool emit, enabled = true;
-        public float minEmission, maxEmission, minEnergy = 3, maxEnergy = 3;
+        public float minEmission, maxEmission, maxEnergy = 3;
         public Vector3 worldVelocity, localVelocity;
         /// <summary>Host: how many particles Emit gave out.</summary>
         public int emitted;
@@ -191,16 +177,11 @@ namespace UnityEngine
         public int fontSize;
     }
 
-    public class Light : Behaviour
-    {
-        public float intensity = 1, range = 10;
-        public Color color = Color.white;
-    }
+    public class Light : Behaviour { }
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60, orthographicSize = 5, nearClipPlane = 0.3f;
-        public bool orthographic;
+        public float fieldOfView = 60, nearClipPlane = 0.3f;
 
         public static Camera main
         {
@@ -212,7 +193,7 @@ namespace UnityEngine
             }
         }
 
-        float HalfHeight(float depth) { return orthographic ? orthographicSize : depth * Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2); }
+        float HalfHeight(float depth) { return depth * Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2); }
         float Aspect { get { return (float)Screen.width / Screen.height; } }
 
         public Vector3 WorldToViewportPoint(Vector3 p)

@@ -5,28 +5,11 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-
-    [Serializable]
-    public class GUIStyleState
-    {
-        public Texture2D background;
-        public Color textColor = Color.black;
-    }
-
+    // The scripts set only the font of their styles; drawing is recorded, not rendered.
     [Serializable]
     public class GUIStyle
     {
-        public string name = "";
-        public GUIStyleState normal = new GUIStyleState(), hover = new GUIStyleState(), active = new GUIStyleState();
         public Font font;
-        public int fontSize;
-        public FontStyle fontStyle;
-        public TextAnchor alignment;
-        public bool wordWrap;
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { name = other.name; normal = other.normal; hover = other.hover; active = other.active; font = other.font; fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; wordWrap = other.wordWrap; }
     }
 
     public class GUISkin : Object
@@ -61,7 +44,6 @@ namespace UnityEngine
         static float slideValue;
         static readonly Stack<Vector2> offsets = new Stack<Vector2>();
         static readonly Stack<int> windows = new Stack<int>();
-        public static Color color = Color.white;
         public static bool enabled = true;
 
         /// <summary>Host: what the last OnGUI pass drew, in order.</summary>
@@ -72,7 +54,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             current = null; builtIn = new GUISkin { name = "BuiltIn" }; pass = new List<GUIItem>(); drawn = new List<GUIItem>();
-            click = slide = null; offsets.Clear(); windows.Clear(); color = Color.white; enabled = true;
+            click = slide = null; offsets.Clear(); windows.Clear(); enabled = true;
         }
         internal static void BeginPass() { pass = new List<GUIItem>(); current = null; }
         internal static void EndPass() { drawn = pass; click = slide = null; }
@@ -107,7 +89,6 @@ namespace UnityEngine
         public static void Box(Rect r, string text, GUIStyle style) { Record("Box", r, text); }
         public static void Box(Rect r, Texture image) { Record("Box", r, Name(image)); }
         public static void Box(Rect r, Texture image, GUIStyle style) { Record("Box", r, Name(image)); }
-        public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, Name(image)); }
 
         static bool Pressed(GUIItem item)
         {

@@ -109,7 +109,7 @@ namespace UnityEngine
         /// <summary>Loads a registered scene at once, as Application.LoadLevel does at the end of the frame.</summary>
         public static void LoadNow(string name)
         {
-            foreach (GameObject go in objects.ToArray()) if (!go.keep && go.transform.parent == null) DestroyNow(go);
+            foreach (GameObject go in objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
             Physics.Reset();
             Application.loadedLevelName = name;
             Time.timeSinceLevelLoad = 0;
@@ -176,7 +176,7 @@ namespace UnityEngine
             object result;
             try { result = m.Invoke(target, m.GetParameters().Length == 1 ? new[] { arg } : null); }
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-            if (result is IEnumerator && target is MonoBehaviour && m.ReturnType == typeof(IEnumerator) && message != "__routine") StartCoroutine((MonoBehaviour)target, (IEnumerator)result);
+            if (result is IEnumerator && target is MonoBehaviour) StartCoroutine((MonoBehaviour)target, (IEnumerator)result);
             return result;
         }
 

@@ -29,13 +29,12 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Host.Clone(original, position, rotation); }
         public static void Destroy(Object obj) { Host.Destroy(obj, 0); }
         public static void Destroy(Object obj, float t) { Host.Destroy(obj, t); }
-        public static void DontDestroyOnLoad(Object obj) { GameObject go = obj as GameObject ?? (obj as Component).gameObject; go.transform.root.gameObject.keep = true; }
     }
 
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool isPrefab, keep;
+        internal bool isPrefab;
         internal bool activeSelf = true;
         public string tag = "Untagged";
         public int layer;
@@ -57,9 +56,7 @@ namespace UnityEngine
         public Collider collider { get { return GetComponent<Collider>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
         public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
-        public bool active { get { return activeSelf; } set { SetActive(value); } }
         public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-        public void SetActive(bool value) { activeSelf = value; if (value) Host.WakeTree(this); }
         public void SetActiveRecursively(bool value)
         {
             activeSelf = value;
@@ -91,7 +88,6 @@ namespace UnityEngine
         }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
-        public bool CompareTag(string t) { return tag == t; }
         public static GameObject Find(string name)
         {
             foreach (GameObject go in Host.objects) if (!go.destroyed && go.name == name && go.activeInHierarchy) return go;
@@ -126,7 +122,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
         public Component GetComponent(string type) { return gameObject.GetComponent(type); }
-        public bool CompareTag(string t) { return gameObject.tag == t; }
 
         // Called on a fresh copy made by Instantiate, after its fields were copied.
         internal virtual void Cloned() { }
@@ -148,13 +143,8 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-        public Coroutine StartCoroutine(string method) { return Host.StartCoroutine(this, (IEnumerator)Host.Call(this, method, null)); }
-        public void StopAllCoroutines() { Host.coroutines.RemoveAll(c => c.owner == this); }
         public void Invoke(string method, float time) { Host.invokes.Add(new Host.Timer { owner = this, method = method, due = Time.time + time, repeat = -1 }); }
         public void InvokeRepeating(string method, float time, float repeatRate) { Host.invokes.Add(new Host.Timer { owner = this, method = method, due = Time.time + time, repeat = repeatRate }); }
-        public void CancelInvoke() { Host.invokes.RemoveAll(t => t.owner == this); }
-        public void CancelInvoke(string method) { Host.invokes.RemoveAll(t => t.owner == this && t.method == method); }
-        public bool IsInvoking(string method) { return Host.invokes.Exists(t => t.owner == this && t.method == method); }
         public static void print(object message) { Debug.Log(message); }
     }
 

@@ -34,21 +34,9 @@ namespace UnityEngine
         internal override Vector3 LocalSize { get { return size; } }
     }
 
-    public class SphereCollider : Collider
-    {
-        public float radius = 0.5f;
-        internal override Vector3 LocalSize { get { return Vector3.one * radius * 2; } }
-    }
-
-    public class CapsuleCollider : Collider
-    {
-        public float radius = 0.5f, height = 2;
-        internal override Vector3 LocalSize { get { return new Vector3(radius * 2, height, radius * 2); } }
-    }
-
     public class CharacterController : Collider
     {
-        public float radius = 0.5f, height = 2, slopeLimit = 45, stepOffset = 0.3f;
+        public float radius = 0.5f, height = 2;
         public bool isGrounded { get; private set; }
         public Vector3 velocity { get; private set; }
         internal override Vector3 LocalSize { get { return new Vector3(radius * 2, height, radius * 2); } }
@@ -67,8 +55,8 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity, angularVelocity;
-        public float mass = 1, drag, angularDrag = 0.05f;
-        public bool useGravity = true, isKinematic, freezeRotation;
+        public float mass = 1, drag;
+        public bool useGravity = true, isKinematic;
 
         public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
@@ -80,8 +68,7 @@ namespace UnityEngine
             else if (mode == ForceMode.Impulse) velocity += force / mass;
             else velocity += force;
         }
-        public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force)); }
-        public void AddTorque(Vector3 torque) { if (!isKinematic && !freezeRotation) angularVelocity += torque / mass * Time.fixedDeltaTime; }
+        public void AddTorque(Vector3 torque) { if (!isKinematic) angularVelocity += torque / mass * Time.fixedDeltaTime; }
         public void AddTorque(float x, float y, float z) { AddTorque(new Vector3(x, y, z)); }
         public void AddExplosionForce(float force, Vector3 position, float radius) { AddExplosionForce(force, position, radius, 0); }
         public void AddExplosionForce(float force, Vector3 position, float radius, float upwardsModifier)
@@ -100,7 +87,7 @@ namespace UnityEngine
             if (useGravity) velocity += Physics.gravity * dt;
             velocity *= Mathf.Max(0, 1 - drag * dt);
             transform.position += velocity * dt;
-            if (!freezeRotation && angularVelocity.sqrMagnitude > 0)
+            if (angularVelocity.sqrMagnitude > 0)
                 transform.rotation = Quaternion.Euler(angularVelocity * Mathf.Rad2Deg * dt) * transform.rotation;
         }
     }
@@ -317,12 +304,9 @@ namespace UnityEngine
         Vector3 target;
         bool moving;
         public Vector3 destination { get { return target; } set { target = value; moving = true; } }
-        public void SetDestination(Vector3 value) { destination = value; }
         public bool hasPath { get { Vector3 to = target - transform.position; to.y = 0; return moving && to.magnitude > 1e-4f; } }
         // The stand-in has no off-mesh links.
         public bool isOnOffMeshLink { get { return false; } }
-        public void Stop() { moving = false; }
-        public void Resume() { moving = true; }
         internal override void Tick()
         {
             if (!enabled || !moving) return;

@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float timeSinceLevelLoad { get; internal set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static int frameCount { get { return Host.frameCount; } }
         internal static void Reset() { timeScale = 1; deltaTime = 0; time = 0; timeSinceLevelLoad = 0; realtimeSinceStartup = 0; }
         internal static void Advance()
         {
@@ -28,11 +27,8 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; internal set; }
         public Vector2 position { get; internal set; }
-        public Vector2 deltaPosition { get; internal set; }
         public TouchPhase phase { get; internal set; }
-        public int tapCount { get; internal set; }
     }
 
     public static class Input
@@ -57,7 +53,7 @@ namespace UnityEngine
             {
                 Finger f = fingers[i];
                 TouchPhase phase = f.age == 0 ? TouchPhase.Began : f.age >= f.frames ? TouchPhase.Ended : TouchPhase.Stationary;
-                touches.Add(new Touch { fingerId = i, position = f.position, phase = phase, tapCount = 1 });
+                touches.Add(new Touch { position = f.position, phase = phase });
                 if (i == 0) mousePosition = f.position;
                 f.age++;
             }
@@ -65,12 +61,10 @@ namespace UnityEngine
         internal static void EndFrame() { fingers.RemoveAll(f => f.age > f.frames); }
 
         public static int touchCount { get { return touches.Count; } }
-        public static Touch[] allTouches { get { return touches.ToArray(); } }
         public static Touch GetTouch(int index) { return touches[index]; }
         public static bool GetKey(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return down.Contains(key); }
-        public static bool GetMouseButton(int button) { return button == 0 && touches.Count > 0; }
     }
 
     public static class Screen
