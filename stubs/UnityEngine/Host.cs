@@ -278,10 +278,7 @@ namespace UnityEngine
 
         static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
         {
-            building++;
             GameObject go = new GameObject(parent == null ? source.name + "(Clone)" : source.name);
-            building--;
-            objects.Remove(go); objects.Add(go);
             live.Remove(go.transform);
             go.tag = source.tag; go.layer = source.layer; go.activeSelf = source.activeSelf;
             Transform t = go.transform, s = source.transform;
