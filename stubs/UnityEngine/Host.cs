@@ -23,14 +23,13 @@ namespace UnityEngine
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
         public const float FrameTime = 0.02f;
-        public static int frameCount;
         /// <summary>Lines that Debug.Log / print wrote.</summary>
         public static List<string> log = new List<string>();
 
         public static void Reset()
         {
             objects.Clear(); live.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); scenes.Clear(); log.Clear();
-            pendingLevel = null; pendingAsync = null; building = 0; frameCount = 0;
+            pendingLevel = null; pendingAsync = null; building = 0;
             Time.Reset(); Input.Reset(); GUI.Reset(); PlayerPrefs.Reset(); Physics.ResetSettings(); Screen.SetResolution(960, 640, true);
             Application.loadedLevelName = ""; Random.InitState(1);
         }
@@ -71,7 +70,6 @@ namespace UnityEngine
 
         public static void Frame()
         {
-            frameCount++;
             Time.Advance();
             Input.BeginFrame();
             foreach (MonoBehaviour b in Behaviours()) if (!b.started) { b.started = true; Call(b, "Start", null); }

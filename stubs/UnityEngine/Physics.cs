@@ -110,28 +110,19 @@ namespace UnityEngine
     {
         public Collider collider { get; internal set; }
         public Vector3 point { get; internal set; }
-        public Vector3 normal { get; internal set; }
-        public float distance { get; internal set; }
         public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
     }
 
     public struct ContactPoint
     {
         public Vector3 point { get; internal set; }
-        public Vector3 normal { get; internal set; }
-        public Collider thisCollider { get; internal set; }
-        public Collider otherCollider { get; internal set; }
     }
 
     public class Collision
     {
         public Collider collider { get; internal set; }
-        public Vector3 relativeVelocity { get; internal set; }
         public ContactPoint[] contacts { get; internal set; }
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
     }
 
     public static class Physics
@@ -229,8 +220,9 @@ namespace UnityEngine
                         nowTouching.Add(pair);
                         if (touching.Contains(pair)) continue;
                         Vector3 point = (ba.center + bb.center) / 2;
-                        Host.Send(a.gameObject, "OnCollisionEnter", Hit(b, a, point));
-                        Host.Send(b.gameObject, "OnCollisionEnter", Hit(a, b, point));
+                        ContactPoint[] contacts = { new ContactPoint { point = point } };
+                        Host.Send(a.gameObject, "OnCollisionEnter", new Collision { collider = b, contacts = contacts });
+                        Host.Send(b.gameObject, "OnCollisionEnter", new Collision { collider = a, contacts = contacts });
                     }
                 }
             foreach ((Collider, Collider) pair in triggers)
@@ -240,17 +232,6 @@ namespace UnityEngine
                     Host.Send(pair.Item2.gameObject, "OnTriggerExit", pair.Item1);
                 }
             triggers = nowTriggers; touching = nowTouching;
-        }
-
-        static Collision Hit(Collider other, Collider self, Vector3 point)
-        {
-            Rigidbody ra = other.attachedRigidbody, rb = self.attachedRigidbody;
-            Vector3 relative = (ra != null ? ra.velocity : Vector3.zero) - (rb != null ? rb.velocity : Vector3.zero);
-            return new Collision
-            {
-                collider = other, relativeVelocity = relative,
-                contacts = new[] { new ContactPoint { point = point, normal = (self.bounds.center - other.bounds.center).normalized, thisCollider = self, otherCollider = other } }
-            };
         }
 
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
@@ -264,25 +245,22 @@ namespace UnityEngine
                 Bounds b = c.bounds;
                 if (b.Contains(origin)) continue;
                 float tMin = 0, tMax = nearest;
-                Vector3 normal = Vector3.zero, n = Vector3.zero;
                 bool miss = false;
                 for (int axis = 0; axis < 3 && !miss; axis++)
                 {
                     if (Mathf.Abs(d[axis]) < 1e-7f) { miss = origin[axis] < b.min[axis] || origin[axis] > b.max[axis]; continue; }
                     float t1 = (b.min[axis] - origin[axis]) / d[axis], t2 = (b.max[axis] - origin[axis]) / d[axis];
-                    n = Vector3.zero; n[axis] = d[axis] > 0 ? -1 : 1;
                     if (t1 > t2) { float s = t1; t1 = t2; t2 = s; }
-                    if (t1 > tMin) { tMin = t1; normal = n; }
+                    tMin = Mathf.Max(tMin, t1);
                     tMax = Mathf.Min(tMax, t2);
                     miss = tMin > tMax;
                 }
                 if (miss || tMin > nearest) continue;
                 nearest = tMin; found = true;
-                hit = new RaycastHit { collider = c, point = origin + d * tMin, normal = normal, distance = tMin };
+                hit = new RaycastHit { collider = c, point = origin + d * tMin };
             }
             return found;
         }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { RaycastHit hit; return Raycast(origin, direction, out hit, distance); }
         public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray.origin, ray.direction, out hit, distance); }
 
         public static Collider[] OverlapSphere(Vector3 position, float radius)
