@@ -10,12 +10,7 @@ public abstract class Scene : IDisposable
     protected Scene() { Host.Reset(); }
     public void Dispose() { Host.Reset(); }
 
-    protected static GameObject Make(string name, params Type[] components)
-    {
-        GameObject go = new GameObject(name);
-        foreach (Type t in components) go.AddComponent(t);
-        return go;
-    }
+    protected static GameObject Make(string name, params Type[] components) { return World.Obj(name, null, components); }
 
     protected static T Build<T>(Func<T> builder)
     {

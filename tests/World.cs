@@ -7,7 +7,7 @@ public static class World
 {
     public static GameObject Obj(string name, Transform parent, params Type[] components)
     {
-        GameObject go = new GameObject(name);
+        GameObject go = Scenes.Make(name, "Untagged");
         if (parent != null)
         {
             go.transform.parent = parent;
