@@ -7,7 +7,7 @@ using UnityEngine;
 // commands until "quit" or the end of input.
 public static class Program
 {
-    const string Help = "commands: N (click item N) | TEXT (click the button with that text) | esc | tap X Y (y from the bottom) | slide N VALUE | wait N | dots | quit";
+    const string Help = "commands: N (click item N) | TEXT (click the button with that text) | esc | tap X Y (y from the bottom) | slide N VALUE | wait N | dots | quit (the start's own commands are lowercase; \"Quit\" clicks the button)";
     static string shown = "";
 
     public static int Main(string[] args)
@@ -25,7 +25,7 @@ public static class Program
             string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
             int n;
-            string command = words[0].ToLowerInvariant();
+            string command = words[0];
             if (command == "quit") break;
             if (command == "esc") Input.QueueKey(KeyCode.Escape);
             else if (command == "wait" && words.Length == 2 && int.TryParse(words[1], out n)) { Run(n); continue; }

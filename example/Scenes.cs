@@ -46,7 +46,37 @@ public static class Scenes
         menu.previewPlayer.model = PlayerModel();
         menu.previewZombie = (PreviewZombie)Make("Zombie Preview", "Untagged", typeof(PreviewZombie)).GetComponent(typeof(PreviewZombie));
         menu.previewZombie.transform.position = new Vector3(10, -100, 0);
-        menu.previewZombie.model = Host.Prefab(Make("Zombie Model", "Untagged", typeof(MeshRenderer), typeof(PaintZombie)));
+        GameObject zombie = Make("Zombie Model", "Untagged");
+        Child(zombie, "Renderer", typeof(MeshRenderer), typeof(PaintZombie));
+        ZombieClothes(zombie);
+        menu.previewZombie.model = Host.Prefab(zombie);
+    }
+
+    // The clothes that a zombie prefab holds: chest with sleeves, two legs and two shoes, each with the piece it may drop.
+    public static void ZombieClothes(GameObject zombie)
+    {
+        PaintZombieChest clothes = (PaintZombieChest)Child(zombie, "Clothes", typeof(MeshRenderer), typeof(PaintZombieChest)).GetComponent(typeof(PaintZombieChest));
+        clothes.upperBody = Child(clothes.gameObject, "UpperBody", typeof(MeshRenderer));
+        clothes.sleeveHighR = Child(clothes.gameObject, "SleeveHighR", typeof(MeshRenderer));
+        clothes.sleeveLowR = Child(clothes.gameObject, "SleeveLowR", typeof(MeshRenderer));
+        clothes.sleeveHighL = Child(clothes.gameObject, "SleeveHighL", typeof(MeshRenderer));
+        clothes.sleeveLowL = Child(clothes.gameObject, "SleeveLowL", typeof(MeshRenderer));
+        PaintZombieLegsRolls legs = (PaintZombieLegsRolls)Child(zombie, "Legs", typeof(PaintZombieLegsRolls)).GetComponent(typeof(PaintZombieLegsRolls));
+        legs.leg1 = Piece(legs.gameObject, "LegL", typeof(PaintZombieLegs));
+        legs.leg2 = Piece(legs.gameObject, "LegR", typeof(PaintZombieLegs));
+        PaintZombieFeetRolls feet = (PaintZombieFeetRolls)Child(zombie, "Feet", typeof(PaintZombieFeetRolls)).GetComponent(typeof(PaintZombieFeetRolls));
+        feet.shoe1 = Piece(feet.gameObject, "ShoeL", typeof(PaintZombieFeet));
+        feet.shoe2 = Piece(feet.gameObject, "ShoeR", typeof(PaintZombieFeet));
+    }
+
+    // A leg or shoe: painted by its script, with the lower or upper part that it may drop.
+    static GameObject Piece(GameObject parent, string name, Type paint)
+    {
+        GameObject piece = Child(parent, name, typeof(MeshRenderer), paint);
+        GameObject part = Child(piece, name + (paint == typeof(PaintZombieLegs) ? "Down" : "Up"), typeof(MeshRenderer));
+        if (paint == typeof(PaintZombieLegs)) ((PaintZombieLegs)piece.GetComponent(paint)).down = part;
+        else ((PaintZombieFeet)piece.GetComponent(paint)).up = part;
+        return piece;
     }
 
     static GameObject PlayerModel()

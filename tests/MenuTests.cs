@@ -51,8 +51,8 @@ public class MenuTests : Scene
         Press("Play");
         Assert.Equal("LoadingScreen", Application.loadedLevelName);
         Assert.Equal("Suburb", PlayerPrefs.GetString("MapToLoad"));
-        Assert.Equal("Loading\nSuburb.", ((TextMesh)GameObject.Find("Loading Text").GetComponent(typeof(TextMesh))).text);
         Host.Frame();
+        Assert.Equal("Loading\nSuburb.", ((TextMesh)GameObject.Find("Loading Text").GetComponent(typeof(TextMesh))).text);
         Assert.True(GUI.drawn[1].rect.width > 0 && GUI.drawn[1].rect.width < GUI.drawn[0].rect.width);
         Host.Frames(4);
         Assert.Equal("Suburb", Application.loadedLevelName);
@@ -103,6 +103,23 @@ public class MenuTests : Scene
         Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Player Model(Clone)");
         Press("Save");
         Assert.Contains("Customize Player", Texts());
+    }
+
+    [Fact]
+    public void ZombiePreviewWearsTheChestColourChosenInTheZombieWindow()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        MenuScreen menu = Menu();
+        Press("Settings");
+        Press("Customize Zombies");
+        Press("arrowRight");
+        Press("arrowRight");
+        Press("Cloth Attributes");
+        Press("Chest Wear");
+        Press("Generate Textures #1");
+        Press("red");
+        Press("Preview");
+        Assert.Equal("Red", menu.previewZombie.clone.transform.Find("Clothes/UpperBody").renderer.material.mainTexture.name);
     }
 
     [Fact]

@@ -4,15 +4,14 @@ using Xunit;
 public class TeamTests : Scene
 {
     [Fact]
-    public void TeammateFollowsThePlayerFightsANearZombieAndDiesToFists()
+    public void TeammateFollowsThePlayerFightsANearZombie()
     {
-        GameObject zombiePrefab = null, fist = null;
+        GameObject zombiePrefab = null;
         TeamAI team = Build(() =>
         {
             World.Basics();
             World.Player();
             zombiePrefab = World.Zombie("Zombie", typeof(NormalAI));
-            fist = World.Get<ZombieChest>(zombiePrefab.transform.Find("ZombieChest").gameObject).hand.fist;
             TeamAI t = World.Teammate();
             t.transform.position = new Vector3(-8, 1, 0);
             return t;
@@ -31,9 +30,26 @@ public class TeamTests : Scene
         Host.Frames(30);
         Assert.True(chest.audio.played.Count >= 2);
         Assert.True(!zombie || World.Get<NormalAI>(zombie).health < 100);
+    }
 
-        for (int i = 0; i < 12 && team; i++) { Object.Instantiate(fist, team.transform.position, Quaternion.identity); Host.Frames(2); }
+    [Fact]
+    public void TeammateTaggedPlayerDiesToAHeavyZombiesBlows()
+    {
+        GameObject heavy = null;
+        TeamAI team = Build(() =>
+        {
+            World.Basics();
+            heavy = World.Zombie("HeavyZombie", typeof(HeavyAI));
+            TeamAI t = World.Teammate();
+            t.name = "Player";
+            t.tag = "Player";
+            World.Get<TeamChest>(t.chest).enabled = false;
+            return t;
+        });
+        World.Spawn(heavy, 6);
+        for (int i = 0; i < 1000 && team; i++) Host.Frame();
         Assert.False(team);
+        Assert.Equal(10, PlayerPrefs.GetInt("HeavyAttacks"));
         Assert.Equal(1, PlayerPrefs.GetInt("TeamDeaths"));
         Assert.NotNull(GameObject.Find("TeamRagdoll(Clone)"));
     }

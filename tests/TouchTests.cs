@@ -67,10 +67,12 @@ public class TouchTests : Scene
     }
 
     [Fact]
-    public void Ak47FiresWhileTouchedAndReloads()
+    public void Ak47ChosenStraightAfterThePistolFiresWhileTouchedAndReloads()
     {
         PlayerChest chest = World.Level();
+        World.Choose(chest, "One Handed", "pistol");
         World.Choose(chest, "Two Handed", "ak");
+        Assert.Same(chest.weapAk, chest.heldWeapon);
         HeavyHands ak = World.Get<HeavyHands>(chest.weapAk);
         Input.QueueTouch(600, 300, 40);
         Host.Frames(20);

@@ -282,20 +282,6 @@ public static class World
         return Host.Prefab(ragdoll);
     }
 
-    static GameObject Leg(string name, Transform legs)
-    {
-        GameObject leg = Obj(name, legs, typeof(MeshRenderer), typeof(PaintZombieLegs));
-        Get<PaintZombieLegs>(leg).down = Obj(name + "Down", leg.transform, typeof(MeshRenderer));
-        return leg;
-    }
-
-    static GameObject Shoe(string name, Transform feet)
-    {
-        GameObject shoe = Obj(name, feet, typeof(MeshRenderer), typeof(PaintZombieFeet));
-        Get<PaintZombieFeet>(shoe).up = Obj(name + "Up", shoe.transform, typeof(MeshRenderer));
-        return shoe;
-    }
-
     // A teammate: walks with a NavMeshAgent, aims with its rotation dummy, checks front and back, shoots from its chest.
     public static TeamAI Teammate()
     {
@@ -329,18 +315,7 @@ public static class World
         Body(zombie, "Character/MiddleSpine");
         Obj("Parachute", zombie.transform);
         Obj("Renderer", zombie.transform, typeof(MeshRenderer), typeof(PaintZombie));
-        PaintZombieChest clothes = Get<PaintZombieChest>(Obj("Clothes", zombie.transform, typeof(MeshRenderer), typeof(PaintZombieChest)));
-        clothes.upperBody = Obj("UpperBody", clothes.transform, typeof(MeshRenderer));
-        clothes.sleeveHighR = Obj("SleeveHighR", clothes.transform, typeof(MeshRenderer));
-        clothes.sleeveLowR = Obj("SleeveLowR", clothes.transform, typeof(MeshRenderer));
-        clothes.sleeveHighL = Obj("SleeveHighL", clothes.transform, typeof(MeshRenderer));
-        clothes.sleeveLowL = Obj("SleeveLowL", clothes.transform, typeof(MeshRenderer));
-        PaintZombieFeetRolls feet = Get<PaintZombieFeetRolls>(Obj("Feet", zombie.transform, typeof(PaintZombieFeetRolls)));
-        feet.shoe1 = Shoe("ShoeL", feet.transform);
-        feet.shoe2 = Shoe("ShoeR", feet.transform);
-        PaintZombieLegsRolls legs = Get<PaintZombieLegsRolls>(Obj("Legs", zombie.transform, typeof(PaintZombieLegsRolls)));
-        legs.leg1 = Leg("LegL", legs.transform);
-        legs.leg2 = Leg("LegR", legs.transform);
+        Scenes.ZombieClothes(zombie);
         GameObject chest = Obj("ZombieChest", zombie.transform, typeof(Animation), typeof(ZombieChest));
         GameObject fist = Obj("ZombieFist", null, typeof(Rigidbody), typeof(ZombieFist));
         fist.rigidbody.isKinematic = true;

@@ -14,6 +14,7 @@ public class SidescrollControl : MonoBehaviour
         jump = false;
         velocity += Physics.gravity * Time.deltaTime;
         character.Move(velocity * Time.deltaTime);
-        if (character.isGrounded && velocity.y < 0) velocity.y = 0;
+        // Landed: the fall and any push end.
+        if (character.isGrounded && velocity.y < 0) velocity = Vector3.zero;
     }
 }

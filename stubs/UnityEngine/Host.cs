@@ -20,6 +20,7 @@ namespace UnityEngine
         static string pendingLevel;
         static AsyncOperation pendingAsync;
         static int building;
+        internal static int frame;
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
         public const float FrameTime = 0.02f;
@@ -29,7 +30,7 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear(); live.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); scenes.Clear(); log.Clear();
-            pendingLevel = null; pendingAsync = null; building = 0;
+            pendingLevel = null; pendingAsync = null; building = frame = 0;
             Time.Reset(); Input.Reset(); GUI.Reset(); PlayerPrefs.Reset(); Physics.ResetSettings(); Screen.SetResolution(960, 640, true);
             Application.loadedLevelName = ""; Random.InitState(1);
         }
@@ -70,6 +71,7 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            frame++;
             Time.Advance();
             Input.BeginFrame();
             foreach (MonoBehaviour b in Behaviours()) if (!b.started) { b.started = true; Call(b, "Start", null); }
@@ -164,7 +166,8 @@ namespace UnityEngine
             return methods[key] = m;
         }
 
-        /// <summary>Sends a message by name, as Unity does: a method returning IEnumerator runs as a coroutine.</summary>
+        /// <summary>Sends a message by name, as Unity does: a method returning IEnumerator runs as a coroutine;
+        /// an exception is logged and the frame goes on.</summary>
         public static object Call(Component target, string message, object arg)
         {
             MethodInfo m = arg == null ? Find(target.GetType(), message, 0) : null;
@@ -173,7 +176,7 @@ namespace UnityEngine
             if (m == null) return null;
             object result;
             try { result = m.Invoke(target, m.GetParameters().Length == 1 ? new[] { arg } : null); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { Debug.Log(e.InnerException); return null; }
             if (result is IEnumerator && target is MonoBehaviour) StartCoroutine((MonoBehaviour)target, (IEnumerator)result);
             return result;
         }
@@ -189,16 +192,21 @@ namespace UnityEngine
         {
             Coroutine co = new Coroutine { owner = owner, routine = routine };
             if (routine == null) { co.done = true; return co; }
-            coroutines.Add(co);
             Step(co);
             return co;
         }
 
+        // A coroutine whose wait begins goes to the end of the list, so that waits ending in the same frame resume in the order they began.
         static void Step(Coroutine co)
         {
-            if (!co.routine.MoveNext()) { co.done = true; coroutines.Remove(co); return; }
+            bool more = false;
+            try { more = co.routine.MoveNext(); }
+            catch (Exception e) { Debug.Log(e); }
+            coroutines.Remove(co);
+            if (!more) { co.done = true; return; }
+            coroutines.Add(co);
             object y = co.routine.Current;
-            co.waitFor = y;
+            co.waitFor = y; co.frame = frame;
             if (y is WaitForSeconds) co.resumeAt = Time.time + ((WaitForSeconds)y).seconds;
             else if (y is IEnumerator) co.waitFor = StartCoroutine(co.owner, (IEnumerator)y);
         }
@@ -210,6 +218,7 @@ namespace UnityEngine
                 if (co.done) continue;
                 if (co.owner.destroyed || !co.owner.gameObject.activeInHierarchy) { coroutines.Remove(co); continue; }
                 object w = co.waitFor;
+                if (w == null && co.frame == frame) continue;
                 if (w is WaitForSeconds && Time.time < co.resumeAt) continue;
                 if (w is AsyncOperation && !((AsyncOperation)w).isDone) continue;
                 if (w is Coroutine && !((Coroutine)w).done) continue;

@@ -154,6 +154,7 @@ namespace UnityEngine
         internal IEnumerator routine;
         internal object waitFor;
         internal float resumeAt;
+        internal int frame;
         internal bool done;
     }
 
