@@ -105,6 +105,7 @@ public class Laser : MonoBehaviour
 	{
 		ammo--;
 		((ParticleEmitter)end.GetComponent(typeof(ParticleEmitter))).emit = true;
+		laserLine.EnableLaser();
 		((Component)this).audio.PlayOneShot(fireSound);
 		laserBlasterLasers++;
 		PlayerPrefs.SetInt("LaserBlasterLasers", laserBlasterLasers);
@@ -112,6 +113,7 @@ public class Laser : MonoBehaviour
 		chest.animation.Play("DoubleHandFire");
 		yield return null;
 		((ParticleEmitter)end.GetComponent(typeof(ParticleEmitter))).emit = false;
+		laserLine.DisableLaser();
 	}
 
 	public virtual IEnumerator Reload()

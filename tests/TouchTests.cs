@@ -12,6 +12,7 @@ public class TouchTests : Scene
         Host.Frame();
         Assert.True(chest.animation.IsPlaying("FFist") || chest.animation.IsPlaying("SFist"));
         Assert.Single(System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Fist(Clone)"));
+        Assert.Equal(1, PlayerPrefs.GetInt("FistsSwings"));
     }
 
     [Fact]
@@ -34,6 +35,22 @@ public class TouchTests : Scene
     }
 
     [Fact]
+    public void TapCloseToAZombieShovesItBack()
+    {
+        GameObject prefab = null;
+        PlayerChest chest = World.Level(() => prefab = World.Zombie("Zombie", typeof(NormalAI)));
+        World.Choose(chest, "One Handed", "pistol");
+        GameObject zombie = (GameObject)Object.Instantiate(prefab, new Vector3(0.1f, 1, 1), Quaternion.identity);
+        Host.Frames(3);
+        Assert.True(chest.shoveInstead);
+        float x = zombie.transform.position.x;
+        Input.QueueTouch(600, 300, 1);
+        Host.Frames(10);
+        Assert.True(zombie.transform.position.y > 1.2f, "jumped");
+        Assert.True(zombie.transform.position.x > x + 0.1f, "away from the player");
+    }
+
+    [Fact]
     public void PistolTapsFireBulletsThatKillANormalZombie()
     {
         GameObject prefab = null;
@@ -48,6 +65,7 @@ public class TouchTests : Scene
         for (int i = 0; i < 8 && zombie; i++) { Input.QueueTouch(600, 300, 1); Host.Frames(15); }
         Assert.False(zombie);
         Assert.True(PlayerPrefs.GetInt("NormalDeaths") == 1);
+        Assert.InRange(PlayerPrefs.GetInt("NormalDamageTaken"), 100, 100 + 25 * 1.5f);
     }
 
     [Theory]
@@ -63,7 +81,9 @@ public class TouchTests : Scene
         float before = (float)ai.GetField("health").GetValue(zombie.GetComponent(ai));
         Input.QueueTouch(600, 300, 1);
         Host.Frames(10);
-        Assert.InRange(before - (float)ai.GetField("health").GetValue(zombie.GetComponent(ai)), 25, 25 * 1.5f);
+        float taken = before - (float)ai.GetField("health").GetValue(zombie.GetComponent(ai));
+        Assert.InRange(taken, 25, 25 * 1.5f);
+        Assert.Equal((int)taken, PlayerPrefs.GetInt(name.Replace("Zombie", "") + "DamageTaken"));
     }
 
     [Fact]

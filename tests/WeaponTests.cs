@@ -25,6 +25,7 @@ public class WeaponTests : Scene
         Host.Frames(10);
         Assert.False(chest.blocking);
         Assert.Equal(1, PlayerPrefs.GetInt("FistsBlocks"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Weapon Changed"));
     }
 
     [Fact]
@@ -69,7 +70,7 @@ public class WeaponTests : Scene
     }
 
     [Fact]
-    public void LaserDissolvesAZombieAndFragmentsAnother()
+    public void LaserWithItsLineDissolvesAZombieAndFragmentsAnother()
     {
         GameObject prefab = null;
         PlayerChest chest = World.Level(() =>
@@ -82,7 +83,11 @@ public class WeaponTests : Scene
         World.Choose(chest, "Two Handed", "laserBlaster");
         GameObject zombie = World.Spawn(prefab, 4), other = World.Spawn(prefab, -6);
         Laser laser = World.Get<Laser>(chest.weapLaserBlaster);
-        for (int i = 0; i < 10; i++) { laser.LaserAcitve(); Host.Frame(); }
+        Input.QueueTouch(600, 300, 10);
+        Host.Frame();
+        Assert.True(laser.laserLine.particleEmitter.emit);
+        Host.Frames(15);
+        Assert.False(laser.laserLine.particleEmitter.emit);
         Assert.False(zombie);
         RagdollPerformance ragdoll = World.Get<RagdollPerformance>(GameObject.Find("ZombieRagdoll(Clone)"));
         Assert.True(ragdoll.dissolve);
@@ -118,40 +123,44 @@ public class WeaponTests : Scene
     }
 
     [Fact]
-    public void GrenadePinThrowAndExplosion()
+    public void GrenadePinThrowAndExplosionRecordedUnderTheGrenade()
     {
-        PlayerChest chest = World.Level();
+        GameObject prefab = null;
+        PlayerChest chest = World.Level(() => prefab = World.Zombie("Zombie", typeof(NormalAI)));
         World.Choose(chest, "Throwable", "grenade");
         GrenadeHand hand = World.Get<GrenadeHand>(chest.weapGrenade);
         GameObject grenade = hand.curGrenade;
         Assert.NotNull(grenade);
-        hand.GrenadeActive();
-        Host.Frames(10);
-        hand.Throw();
-        Host.Frames(40);
+        Input.QueueTouch(600, 300, 10);
+        Host.Frames(50);
         Assert.Null(grenade.transform.parent);
         Assert.True(grenade.transform.position.x > 1.5f);
         Assert.Null(GameObject.Find("Explosion(Clone)"));
-        Host.Frames(110);
+        Host.Frames(100);
+        GameObject first = World.Spawn(prefab, grenade.transform.position.x), second = World.Spawn(prefab, grenade.transform.position.x + 1);
+        Host.Frames(10);
         Assert.False(grenade);
         Assert.NotNull(GameObject.Find("Explosion(Clone)"));
+        Assert.False(first);
+        Assert.False(second);
+        Assert.Equal(1, PlayerPrefs.GetInt("GrenadeMostExploded"));
+        Assert.Equal(0, PlayerPrefs.GetInt("RocketLauncherMostExploded"));
         Assert.Equal(1, PlayerPrefs.GetInt("GrenadePinsReleased"));
         Assert.Equal(1, PlayerPrefs.GetInt("GrenadeGrenadesThrown"));
         Assert.NotNull(hand.curGrenade);
     }
 
     [Fact]
-    public void MolotovIsLitThrownAndBurstsIntoFire()
+    public void MolotovPickedOnTheWheelIsLitThrownAndBurstsIntoFire()
     {
         PlayerChest chest = World.Level();
-        chest.weapMolotov.SetActiveRecursively(true);
-        MolotovHand hand = World.Get<MolotovHand>(chest.weapMolotov);
-        hand.MolotovStart();
-        Host.Frames(2);
-        GameObject molotov = hand.curMolotov;
-        hand.MolotovActive();
+        Assert.False(chest.weapMolotov.activeInHierarchy);
+        World.Choose(chest, "Throwable", "molotov");
+        Assert.Same(chest.weapMolotov, chest.heldWeapon);
+        GameObject molotov = World.Get<MolotovHand>(chest.weapMolotov).curMolotov;
+        Input.QueueTouch(600, 300, 5);
+        Host.Frame();
         Assert.True(molotov.transform.Find("Top/Burning").particleEmitter.emit);
-        hand.Throw();
         for (int i = 0; i < 200 && molotov; i++) Host.Frame();
         Assert.False(molotov);
         GameObject fire = GameObject.Find("FireExplosion(Clone)");

@@ -122,6 +122,7 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
         public Component GetComponent(string type) { return gameObject.GetComponent(type); }
+        public void SendMessage(string methodName) { Host.Send(gameObject, methodName, null); }
 
         // Called on a fresh copy made by Instantiate, after its fields were copied.
         internal virtual void Cloned() { }

@@ -627,6 +627,7 @@ public class NormalAI : MonoBehaviour
         if (collision.gameObject.tag == "BulletPistol")
         {
             health -= ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
+            PlayerPrefs.SetInt("NormalDamageTaken", PlayerPrefs.GetInt("NormalDamageTaken") + (int)((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage);
             int x;
 
             if (target.transform.position.x > transform.position.x)

@@ -645,6 +645,7 @@ public class HeavyAI : MonoBehaviour
 		if (!(collision.gameObject.tag != "BulletPistol"))
 		{
 			health -= ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
+			PlayerPrefs.SetInt("HeavyDamageTaken", PlayerPrefs.GetInt("HeavyDamageTaken") + (int)((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage);
 			float num;
 			Vector3 vector;
 			float num2;

@@ -23,6 +23,7 @@ public class Shove : MonoBehaviour {
 				if(rand==0) audio.PlayOneShot(bodyHit1);
 				if(rand==1) audio.PlayOneShot(bodyHit2);
 				if(rand==2) audio.PlayOneShot(bodyHit3);
+				other.transform.root.SendMessage("ShoveOff");
 		}
 	}
 }

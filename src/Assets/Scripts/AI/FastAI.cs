@@ -612,6 +612,7 @@ public class FastAI : MonoBehaviour
 			return;
 		}
 		health -= ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
+		PlayerPrefs.SetInt("FastDamageTaken", PlayerPrefs.GetInt("FastDamageTaken") + (int)((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage);
 		int roll;
 		if (!(target.transform.position.x <= ((UnityEngine.Component)this).transform.position.x))
 		{

@@ -40,6 +40,7 @@ public class PlayerChest : MonoBehaviour
 	public Texture2D magnum;
 	public Texture2D uzi;
 	public Texture2D grenade;
+	public Texture2D molotov;
 	public Texture2D ak;
 	public Texture2D ma;
 	public Texture2D shotgun;
@@ -635,6 +636,12 @@ public class PlayerChest : MonoBehaviour
 				weaponType = "throw";
 				StartCoroutine(this.ChangeWeapon());
 			}
+			if (GUI.Button(new Rect(chooseButton, 0, chooseButton, chooseButton), molotov, normalIconStyle)) {
+				selectWeapon = false;
+				weapon = "molotov";
+				weaponType = "throw";
+				StartCoroutine(this.ChangeWeapon());
+			}
 		}
 	}
 	
@@ -731,11 +738,13 @@ public class PlayerChest : MonoBehaviour
 						animation["FFist"].speed = playerFistsSpeed;
 						animation.Play("FFist");
 						((HandFist)rightFist.GetComponent(typeof(HandFist))).HandAttack();
+						PlayerPrefs.SetInt("FistsSwings", PlayerPrefs.GetInt("FistsSwings") + 1);
 					}
 					if (random <= .5f && !animation["FFist"].enabled) {
 						animation["SFist"].speed = playerFistsSpeed;
 						animation.Play("SFist");
 						((HandFist)leftFist.GetComponent(typeof(HandFist))).HandAttack();
+						PlayerPrefs.SetInt("FistsSwings", PlayerPrefs.GetInt("FistsSwings") + 1);
 					}
 				}
 			}
@@ -819,6 +828,7 @@ public class PlayerChest : MonoBehaviour
 			beenLit = false;
 		}
 		canThrowActive = false;
+		PlayerPrefs.SetInt("Weapon Changed", PlayerPrefs.GetInt("Weapon Changed") + 1);
 		StartCoroutine(this.DisableWeapons());
 		if (weaponType == "fists") {
 			animation.Play(prevWeaponType + "Hide");
@@ -1071,7 +1081,7 @@ public class PlayerChest : MonoBehaviour
 		weapRocketLauncher.SetActiveRecursively(false);
 		weapFlameThrower.SetActiveRecursively(false);
 		weapLaserBlaster.SetActiveRecursively(false);
-		weapGrenade.SetActiveRecursively(false);
+		weapMolotov.SetActiveRecursively(false);
 	}
 	
 	public GUISkin windowSkin;

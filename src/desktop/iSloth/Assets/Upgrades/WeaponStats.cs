@@ -69,10 +69,12 @@ public class WeaponStats : MonoBehaviour
 
     public virtual void HowManyExploded()
     {
-        if (mostExploded > mostExplodedRecord)
+        weapon = ((PlayerChest)GameObject.FindWithTag("PlayerChest").GetComponent(typeof(PlayerChest))).weapon;
+        string key = weapon == "grenade" ? "GrenadeMostExploded" : "RocketLauncherMostExploded";
+        if (mostExploded > PlayerPrefs.GetInt(key))
         {
             mostExplodedRecord = mostExploded;
-            PlayerPrefs.SetInt("RocketLauncherMostExploded", mostExploded);
+            PlayerPrefs.SetInt(key, mostExploded);
         }
     }
 
