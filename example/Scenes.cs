@@ -6,6 +6,9 @@ using UnityEngine;
 public static class Scenes
 {
     public static readonly string[] Maps = { "Tutorial", "Suburb", "Roofs", "Street", "The Mansion", "Metro" };
+    // The hats and hair styles of the player window, as it saves them in "Head Wear".
+    static readonly string[] HeadWear = { "Cap", "CowboyHat", "Cylinder", "ModernSoldierHelmet", "SoldierHelmet", "RoofCap", "RoofCapBackwards", "Russian", "Santa",
+        "SimpleHat", "DiversHelmet", "MotorcycleHelmet", "OldPilotHat", "RiotHelmet", "SpaceHelmet", "ShortHair", "StraightHair", "LongCurlyHair", "LongStraightHair" };
     public static readonly string[] Dots = { "Dot Tutorial", "Dot Suburb", "Dot Roofs", "Dot Street", "Dot The Mansion", "Dot Metro", "Dot Canals", "Dot Building", "Dot Two Buildings" };
 
     public static void Register()
@@ -92,6 +95,8 @@ public static class Scenes
         legs.down = Child(legs.gameObject, "Legs Down", typeof(MeshRenderer));
         PaintFeet feet = (PaintFeet)Child(body, "Feet", typeof(MeshRenderer), typeof(PaintFeet)).GetComponent(typeof(PaintFeet));
         feet.up = Child(feet.gameObject, "Feet Up", typeof(MeshRenderer));
+        GameObject head = Child(body, "Head", typeof(PaintHead));
+        foreach (string wear in HeadWear) Child(head, wear, typeof(MeshRenderer));
         return Host.Prefab(body);
     }
 

@@ -411,6 +411,8 @@ public partial class MenuScreen : MonoBehaviour
                 {
                     audio.PlayOneShot(tap);
                     playerWindow = true;
+                    prevHat = PlayerPrefs.GetString("Head Wear");
+                    prevColour = PlayerPrefs.GetString("Player Colour");
                 }
                 if (GUI.Button(new Rect(leftButtonX, 10, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizeZombies, longNormalStyle))
                 {

@@ -106,6 +106,55 @@ public class MenuTests : Scene
     }
 
     [Fact]
+    public void PreviewWearsTheChosenHeadAndQuitRestoresTheSavedChoices()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        PlayerPrefs.SetString("Head Wear", "Cap");
+        PlayerPrefs.SetString("Player Colour", "Green");
+        MenuScreen menu = Menu();
+        Press("Settings");
+        Press("Customize Player");
+        Press("arrowLeft");
+        Press("cowboyHat");
+        Assert.True(menu.previewPlayer.clone.transform.Find("Head/CowboyHat").gameObject.activeInHierarchy);
+        Assert.False(menu.previewPlayer.clone.transform.Find("Head/Cap").gameObject.activeInHierarchy);
+        Press("arrowRight");
+        Press("shortHair");
+        Press("redDye");
+        Press("shortHairRed");
+        Transform hair = menu.previewPlayer.clone.transform.Find("Head/ShortHair");
+        Assert.True(hair.gameObject.activeInHierarchy);
+        Assert.Equal("Red", hair.renderer.material.mainTexture.name);
+        Assert.False(menu.previewPlayer.clone.transform.Find("Head/CowboyHat").gameObject.activeInHierarchy);
+        Press("arrowRight");
+        Press("red");
+        Assert.Equal("Red", PlayerPrefs.GetString("Player Colour"));
+        Press("Quit");
+        Assert.Equal("Cap", PlayerPrefs.GetString("Head Wear"));
+        Assert.Equal("Green", PlayerPrefs.GetString("Player Colour"));
+    }
+
+    [Fact]
+    public void LegsToggleSwitchesLongAndShort()
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        PlayerPrefs.SetInt("LegsUsingCurrent", 1);
+        PlayerPrefs.SetInt("LegsUsingDown", 1);
+        MenuScreen menu = Menu();
+        Press("Settings");
+        Press("Customize Player");
+        for (int i = 0; i < 3; i++) Press("arrowRight");
+        Press("blue");
+        Assert.NotNull(menu.previewPlayer.clone.transform.Find("Legs/Legs Down"));
+        Press("Short");
+        Assert.Equal(0, PlayerPrefs.GetInt("LegsUsingDown"));
+        Assert.Null(menu.previewPlayer.clone.transform.Find("Legs/Legs Down"));
+        Press("Long");
+        Assert.Equal(1, PlayerPrefs.GetInt("LegsUsingDown"));
+        Assert.NotNull(menu.previewPlayer.clone.transform.Find("Legs/Legs Down"));
+    }
+
+    [Fact]
     public void ZombiePreviewWearsTheChestColourChosenInTheZombieWindow()
     {
         PlayerPrefs.SetInt("FirstTimePlaying", 1);
@@ -147,6 +196,7 @@ public class MenuTests : Scene
     public void GamemodeChosenAndSavedReadsBackAfterARestart()
     {
         PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        PlayerPrefs.SetFloat("Wave Multiplayer", 1.5f);
         Menu();
         Press("Settings");
         Press("Costomize Gamemodes");
@@ -175,6 +225,7 @@ public class MenuTests : Scene
         Press("Choose Gamemode");
         Press("Quit");
         Assert.Equal("Points", restarted.gamemode);
+        Assert.Equal(1.5f, restarted.waveMultiplayer);
         Assert.Equal("Points", PlayerPrefs.GetString("Gamemode"));
     }
 }

@@ -57,7 +57,7 @@ public partial class MenuScreen : MonoBehaviour {
 	public string gamemode = "Normal";
 	public int oldWaveDelay;
 	public float oldFirstWave;
-	public int oldWaveMultiplayer;
+	public float oldWaveMultiplayer;
 	public int oldWaveLimit;
 	public string oldGamemode;
 
@@ -210,6 +210,9 @@ public partial class MenuScreen : MonoBehaviour {
 	public bool useSleevesLong;
 	public bool usePants;
 	public bool useShorts;
+	// What the player window restores on Quit: taken when it opens.
+	public string prevHat;
+	public string prevColour;
 	public bool useBoots;
 	public bool toAnkles = true;
 
@@ -386,9 +389,9 @@ public partial class MenuScreen : MonoBehaviour {
 			usePants = false;
 
 		if(PlayerPrefs.GetInt("LegsUsingDown")==1)
-			useShorts = true;
-		else
 			useShorts = false;
+		else
+			useShorts = true;
 
 		if(PlayerPrefs.GetInt("FeetUsingCurrent")==1)
 			useBoots = true;
@@ -419,7 +422,7 @@ public partial class MenuScreen : MonoBehaviour {
 		gamemode = PlayerPrefs.GetString ("Gamemode");
 		oldWaveDelay = PlayerPrefs.GetInt ("Delay Between Waves");
 		oldFirstWave = PlayerPrefs.GetInt ("First Wave");
-		oldWaveMultiplayer = (int)PlayerPrefs.GetFloat ("Wave Multiplayer");
+		oldWaveMultiplayer = PlayerPrefs.GetFloat ("Wave Multiplayer");
 		oldWaveLimit = PlayerPrefs.GetInt ("Wave Limit");
 		oldGamemode = PlayerPrefs.GetString ("Gamemode");
 		

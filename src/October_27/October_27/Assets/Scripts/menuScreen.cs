@@ -4,9 +4,6 @@ public partial class MenuScreen : MonoBehaviour {
 	
 	//Player window FUNCTIONS
 	public virtual void PlayerWindow(int windowID) {
-		string prevHat = PlayerPrefs.GetString("Head Wear");
-		string prevColour = PlayerPrefs.GetString("Player Colour");
-		
 		// TOP bar
 		int backgroundThirdX = (Screen.width*15)/16;
 		int backgroundThirdY = (Screen.height*8)/9;
