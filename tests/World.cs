@@ -306,6 +306,19 @@ public static class World
         return ai;
     }
 
+    // The zombie spawner as a map places it: the three zombie prefabs and a spawn point at each side.
+    public static ZombieSpawner Spawner()
+    {
+        ZombieSpawner spawner = Get<ZombieSpawner>(Obj("ZombieSpawner", null, typeof(ZombieSpawner)));
+        spawner.normalZombie = Zombie("Zombie", typeof(NormalAI));
+        spawner.fastZombie = Zombie("FastZombie", typeof(FastAI));
+        spawner.heavyZombie = Zombie("HeavyZombie", typeof(HeavyAI));
+        spawner.spawnPoints = new[] { Obj("SpawnLeft", null).transform, Obj("SpawnRight", null).transform };
+        spawner.spawnPoints[0].position = new Vector3(-12, 1, 0);
+        spawner.spawnPoints[1].position = new Vector3(12, 1, 0);
+        return spawner;
+    }
+
     // A zombie prefab: name Zombie, FastZombie or HeavyZombie, with its AI script.
     public static GameObject Zombie(string name, Type ai)
     {

@@ -1,0 +1,90 @@
+using UnityEngine;
+using Xunit;
+
+// The zombie spawner in a level, read from the prefs as the zombie and gamemode windows save them.
+public class SpawnerTests : Scene
+{
+    static ZombieSpawner Level(string gamemode, int normal, int fast, int heavy)
+    {
+        PlayerPrefs.SetString("Gamemode", gamemode);
+        PlayerPrefs.SetInt("Normal Chanse", normal);
+        PlayerPrefs.SetInt("Fast Chanse", fast);
+        PlayerPrefs.SetInt("Heavy Chanse", heavy);
+        PlayerPrefs.SetInt("Warm Up Time", 2);
+        ZombieSpawner spawner = null;
+        World.Level(() => spawner = World.Spawner());
+        return spawner;
+    }
+
+    static GameObject[] Zombies() { return GameObject.FindGameObjectsWithTag("Zombie"); }
+
+    static int Count(string name) { return System.Array.FindAll(Zombies(), z => z.name == name).Length; }
+
+    [Theory]
+    [InlineData("Normal")]
+    [InlineData("Points")]
+    public void AfterTheWarmUpTheLimitStaysAliveOfTheKindsByTheirChances(string gamemode)
+    {
+        PlayerPrefs.SetInt("Zombie Limit", 8);
+        Level(gamemode, 50, 30, 20);
+        Host.Frames(80);
+        Assert.Empty(Zombies());
+        Host.Frames(20);
+        Assert.Equal(8, Zombies().Length);
+        Assert.True(Count("Zombie(Clone)") > Count("HeavyZombie(Clone)"));
+        Assert.Equal(Count("Zombie(Clone)"), PlayerPrefs.GetInt("NormalSpawned"));
+        Assert.Equal(Count("FastZombie(Clone)"), PlayerPrefs.GetInt("FastSpawned"));
+        Assert.Equal(Count("HeavyZombie(Clone)"), PlayerPrefs.GetInt("HeavySpawned"));
+        Object.Destroy(Zombies()[0]);
+        Host.Frames(3);
+        Assert.Equal(8, Zombies().Length);
+        Assert.Equal(9, PlayerPrefs.GetInt("NormalSpawned") + PlayerPrefs.GetInt("FastSpawned") + PlayerPrefs.GetInt("HeavySpawned"));
+    }
+
+    [Fact]
+    public void WavesGrowByTheMultiplierAfterTheDelayAndStopAtTheLimit()
+    {
+        PlayerPrefs.SetInt("First Wave", 2);
+        PlayerPrefs.SetFloat("Wave Multiplayer", 1.5f);
+        PlayerPrefs.SetInt("Wave Limit", 2);
+        PlayerPrefs.SetInt("Delay Between Waves", 3);
+        ZombieSpawner spawner = Level("Waves", 0, 100, 0);
+        Host.Frames(100);
+        Assert.Equal(2, Count("FastZombie(Clone)"));
+        Host.Frames(100);
+        Assert.Equal(2, Zombies().Length);
+        foreach (GameObject zombie in Zombies()) World.Get<FastAI>(zombie).health = 0;
+        Host.Frames(100);
+        Assert.Empty(Zombies());
+        Host.Frames(60);
+        Assert.Equal(3, Zombies().Length);
+        Assert.Equal(2, spawner.wave);
+        foreach (GameObject zombie in Zombies()) World.Get<FastAI>(zombie).health = 0;
+        Host.Frames(500);
+        Assert.Empty(Zombies());
+        Assert.Equal(5, PlayerPrefs.GetInt("FastSpawned"));
+        Assert.Equal(5, PlayerPrefs.GetInt("FastDeaths"));
+    }
+
+    [Fact]
+    public void ParadropZombiesComeFromAboveTheirSpawnPointByParachute()
+    {
+        PlayerPrefs.SetInt("Zombie Limit", 2);
+        Level("Paradrop", 0, 0, 100);
+        for (int i = 0; i < 100 && Zombies().Length < 2; i++) Host.Frame();
+        Host.Frame();
+        Assert.Equal(2, Count("HeavyZombie(Clone)"));
+        foreach (GameObject zombie in Zombies())
+        {
+            Assert.True(zombie.transform.position.y > 8);
+            Assert.True(zombie.transform.Find("Parachute").gameObject.activeInHierarchy);
+        }
+        Host.Frames(200);
+        foreach (GameObject zombie in Zombies())
+        {
+            Assert.InRange(zombie.transform.position.y, 0.9f, 1.1f);
+            Assert.False(zombie.transform.Find("Parachute").gameObject.activeInHierarchy);
+            Assert.False(World.Get<HeavyAI>(zombie).paraDropped);
+        }
+    }
+}
