@@ -88,3 +88,56 @@ public class SpawnerTests : Scene
         }
     }
 }
+
+// The player's health against the zombies that the spawner brings.
+public class PlayerHealthTests : Scene
+{
+    static void Suburb()
+    {
+        PlayerPrefs.SetString("Gamemode", "Normal");
+        PlayerPrefs.SetInt("Zombie Limit", 3);
+        PlayerPrefs.SetInt("Normal Chanse", 100);
+        Host.RegisterScene("Suburb", () => { World.Basics(); World.Spawner(); World.Player(); });
+        Host.LoadNow("Suburb");
+    }
+
+    static PlayerHealth Health() { return World.Get<PlayerHealth>(GameObject.Find("Player")); }
+
+    [Fact]
+    public void InfiniteHealthLeavesTheHealthWhole()
+    {
+        Suburb();
+        Host.Frame();
+        ((PauseMenu)GameObject.FindWithTag("PauseMenu").GetComponent(typeof(PauseMenu))).infHp = true;
+        Host.Frames(1000);
+        Assert.True(PlayerPrefs.GetInt("NormalAttacks") >= 10);
+        Assert.Equal(100, Health().health);
+        Assert.Equal(0, PlayerPrefs.GetInt("DamageTaken"));
+    }
+
+    [Fact]
+    public void ZombiesBlowsKillThePlayerOnceToTheDeathScreenWhichRestartsTheLevel()
+    {
+        PlayerPrefs.SetInt("MostDamageTakenInOneLife", 70);
+        PlayerPrefs.SetInt("LongestLife", 2);
+        Suburb();
+        for (int i = 0; i < 3000 && !GameObject.Find("DeathScreen(Clone)"); i++) Host.Frame();
+        int life = (int)Time.timeSinceLevelLoad;
+        Assert.True(life > 2);
+        Assert.True(Health().health <= 0);
+        Assert.Equal(1, PlayerPrefs.GetInt("Deaths"));
+        Assert.Equal(100, PlayerPrefs.GetInt("DamageTaken"));
+        Assert.Equal(100, PlayerPrefs.GetInt("MostDamageTakenInOneLife"));
+        Assert.Equal(life, PlayerPrefs.GetInt("LongestLife"));
+        Host.Frames(200);
+        Assert.Equal(1, PlayerPrefs.GetInt("Deaths"));
+        Assert.Equal(100, PlayerPrefs.GetInt("DamageTaken"));
+        Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "DeathScreen(Clone)");
+
+        Assert.True(GUI.Click("Restart Level"));
+        Host.Frame();
+        Assert.Equal("Suburb", Application.loadedLevelName);
+        Assert.Null(GameObject.Find("DeathScreen(Clone)"));
+        Assert.Equal(100, Health().health);
+    }
+}

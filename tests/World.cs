@@ -102,8 +102,9 @@ public static class World
     // The player: root "Player" and its chest (tagged PlayerChest) with fists and every weapon.
     public static PlayerChest Player()
     {
-        GameObject player = Obj("Player", null, typeof(CharacterController), typeof(SidescrollControl));
+        GameObject player = Obj("Player", null, typeof(CharacterController), typeof(SidescrollControl), typeof(PlayerHealth));
         player.tag = "Player";
+        Get<PlayerHealth>(player).deathScreen = Host.Prefab(Obj("DeathScreen", null, typeof(DeathScreen)));
         player.transform.position = new Vector3(0, 1, 0);
         GameObject chestObject = Obj("Chest", player.transform, typeof(Animation), typeof(PlayerChest));
         chestObject.tag = "PlayerChest";
