@@ -13,6 +13,16 @@ public class MenuTests : Scene
         return (MenuScreen)GameObject.FindWithTag("MainCamera").GetComponent(typeof(MenuScreen));
     }
 
+    // Past the first-time prompt, in the settings window that the button opens.
+    static MenuScreen Window(string button)
+    {
+        PlayerPrefs.SetInt("FirstTimePlaying", 1);
+        MenuScreen menu = Menu();
+        Press("Settings");
+        Press(button);
+        return menu;
+    }
+
     static void Press(string text)
     {
         Assert.True(GUI.Click(text), text);
@@ -86,12 +96,9 @@ public class MenuTests : Scene
     [Fact]
     public void ChestColourPickedShowsOnThePreview()
     {
-        PlayerPrefs.SetInt("FirstTimePlaying", 1);
         PlayerPrefs.SetInt("ChestUsingCurrent", 1);
         PlayerPrefs.SetInt("ChestUsingSleeves", 1);
-        MenuScreen menu = Menu();
-        Press("Settings");
-        Press("Customize Player");
+        MenuScreen menu = Window("Customize Player");
         Press("red");
         Assert.Equal("Red", PlayerPrefs.GetString("Chest Colour"));
         Host.Frames(2);
@@ -108,12 +115,9 @@ public class MenuTests : Scene
     [Fact]
     public void PreviewWearsTheChosenHeadAndQuitRestoresTheSavedChoices()
     {
-        PlayerPrefs.SetInt("FirstTimePlaying", 1);
         PlayerPrefs.SetString("Head Wear", "Cap");
         PlayerPrefs.SetString("Player Colour", "Green");
-        MenuScreen menu = Menu();
-        Press("Settings");
-        Press("Customize Player");
+        MenuScreen menu = Window("Customize Player");
         Press("arrowLeft");
         Press("cowboyHat");
         Assert.True(menu.previewPlayer.clone.transform.Find("Head/CowboyHat").gameObject.activeInHierarchy);
@@ -137,12 +141,9 @@ public class MenuTests : Scene
     [Fact]
     public void LegsToggleSwitchesLongAndShort()
     {
-        PlayerPrefs.SetInt("FirstTimePlaying", 1);
         PlayerPrefs.SetInt("LegsUsingCurrent", 1);
         PlayerPrefs.SetInt("LegsUsingDown", 1);
-        MenuScreen menu = Menu();
-        Press("Settings");
-        Press("Customize Player");
+        MenuScreen menu = Window("Customize Player");
         for (int i = 0; i < 3; i++) Press("arrowRight");
         Press("blue");
         Assert.NotNull(menu.previewPlayer.clone.transform.Find("Legs/Legs Down"));
@@ -157,10 +158,7 @@ public class MenuTests : Scene
     [Fact]
     public void ZombiePreviewWearsTheChestColourChosenInTheZombieWindow()
     {
-        PlayerPrefs.SetInt("FirstTimePlaying", 1);
-        MenuScreen menu = Menu();
-        Press("Settings");
-        Press("Customize Zombies");
+        MenuScreen menu = Window("Customize Zombies");
         Press("arrowRight");
         Press("arrowRight");
         Press("Cloth Attributes");
@@ -174,10 +172,7 @@ public class MenuTests : Scene
     [Fact]
     public void ZombieSaveWithChancesNotAt100ShowsTheInfoAndWritesNothing()
     {
-        PlayerPrefs.SetInt("FirstTimePlaying", 1);
-        Menu();
-        Press("Settings");
-        Press("Customize Zombies");
+        Window("Customize Zombies");
         Press("Zombie Limit");
         Press("plus");
         Press("Save");
@@ -195,11 +190,8 @@ public class MenuTests : Scene
     [Fact]
     public void GamemodeChosenAndSavedReadsBackAfterARestart()
     {
-        PlayerPrefs.SetInt("FirstTimePlaying", 1);
         PlayerPrefs.SetFloat("Wave Multiplayer", 1.5f);
-        Menu();
-        Press("Settings");
-        Press("Costomize Gamemodes");
+        Window("Costomize Gamemodes");
         Assert.Contains("Chosen!", Texts());
         Press("arrowRight");
         Assert.Contains("Delay Between Waves: 0", Texts());
