@@ -626,8 +626,9 @@ public class NormalAI : MonoBehaviour
     {
         if (collision.gameObject.tag == "BulletPistol")
         {
-            health -= ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
-            PlayerPrefs.SetInt("NormalDamageTaken", PlayerPrefs.GetInt("NormalDamageTaken") + (int)((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage);
+            float bulletDamage = ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
+            health -= bulletDamage;
+            PlayerPrefs.SetInt("NormalDamageTaken", PlayerPrefs.GetInt("NormalDamageTaken") + (int)bulletDamage);
             int x;
 
             if (target.transform.position.x > transform.position.x)

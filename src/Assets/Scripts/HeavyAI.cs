@@ -644,8 +644,9 @@ public class HeavyAI : MonoBehaviour
 	{
 		if (!(collision.gameObject.tag != "BulletPistol"))
 		{
-			health -= ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
-			PlayerPrefs.SetInt("HeavyDamageTaken", PlayerPrefs.GetInt("HeavyDamageTaken") + (int)((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage);
+			float bulletDamage = ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
+			health -= bulletDamage;
+			PlayerPrefs.SetInt("HeavyDamageTaken", PlayerPrefs.GetInt("HeavyDamageTaken") + (int)bulletDamage);
 			float num;
 			Vector3 vector;
 			float num2;

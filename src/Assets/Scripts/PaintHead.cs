@@ -13,9 +13,10 @@ public class PaintHead : MonoBehaviour
 
     public virtual void Start()
     {
+        string headWear = PlayerPrefs.GetString("Head Wear");
         foreach (Transform piece in transform)
         {
-            bool worn = piece.name == PlayerPrefs.GetString("Head Wear");
+            bool worn = piece.name == headWear;
             piece.gameObject.SetActiveRecursively(worn);
             if (worn && piece.name.EndsWith("Hair"))
             {

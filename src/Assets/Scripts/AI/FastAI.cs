@@ -611,8 +611,9 @@ public class FastAI : MonoBehaviour
 		{
 			return;
 		}
-		health -= ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
-		PlayerPrefs.SetInt("FastDamageTaken", PlayerPrefs.GetInt("FastDamageTaken") + (int)((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage);
+		float bulletDamage = ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
+		health -= bulletDamage;
+		PlayerPrefs.SetInt("FastDamageTaken", PlayerPrefs.GetInt("FastDamageTaken") + (int)bulletDamage);
 		int roll;
 		if (!(target.transform.position.x <= ((UnityEngine.Component)this).transform.position.x))
 		{
