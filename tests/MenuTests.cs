@@ -125,7 +125,6 @@ public class MenuTests : Scene
         Press("arrowRight");
         Press("shortHair");
         Press("redDye");
-        Press("shortHairRed");
         Transform hair = menu.previewPlayer.clone.transform.Find("Head/ShortHair");
         Assert.True(hair.gameObject.activeInHierarchy);
         Assert.Equal("Red", hair.renderer.material.mainTexture.name);

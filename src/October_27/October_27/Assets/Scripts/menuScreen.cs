@@ -1118,6 +1118,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY, itemPrevViewWide4th, itemPrevViewWide8th), brownDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Brown");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBrown;
 					straightHair = straightHairBrown;
@@ -1128,6 +1129,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th, itemPrevViewWide8th), redDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Red");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairRed;
 					straightHair = straightHairRed;
@@ -1138,6 +1140,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY, itemPrevViewWide4th ,itemPrevViewWide8th), blondDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Blond");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlond;
 					straightHair = straightHairBlond;
@@ -1148,6 +1151,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th , itemPrevViewWide8th), blackDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Black");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlack;
 					straightHair = straightHairBlack;
@@ -1165,6 +1169,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY, itemPrevViewWide4th, itemPrevViewWide8th), brownDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Brown");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBrown;
 					straightHair = straightHairBrown;
@@ -1175,6 +1180,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th, itemPrevViewWide8th), redDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Red");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairRed;
 					straightHair = straightHairRed;
@@ -1185,6 +1191,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY, itemPrevViewWide4th ,itemPrevViewWide8th), blondDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Blond");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlond;
 					straightHair = straightHairBlond;
@@ -1195,6 +1202,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th , itemPrevViewWide8th), blackDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Black");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlack;
 					straightHair = straightHairBlack;
@@ -1211,6 +1219,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY, itemPrevViewWide4th, itemPrevViewWide8th), brownDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Brown");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBrown;
 					straightHair = straightHairBrown;
@@ -1221,6 +1230,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th, itemPrevViewWide8th), redDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Red");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairRed;
 					straightHair = straightHairRed;
@@ -1231,6 +1241,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY, itemPrevViewWide4th ,itemPrevViewWide8th), blondDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Blond");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlond;
 					straightHair = straightHairBlond;
@@ -1241,6 +1252,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th , itemPrevViewWide8th), blackDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Black");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlack;
 					straightHair = straightHairBlack;
@@ -1258,6 +1270,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY, itemPrevViewWide4th, itemPrevViewWide8th), brownDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Brown");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBrown;
 					straightHair = straightHairBrown;
@@ -1268,6 +1281,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(leftSideBarX, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th, itemPrevViewWide8th), redDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Red");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairRed;
 					straightHair = straightHairRed;
@@ -1278,6 +1292,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY, itemPrevViewWide4th ,itemPrevViewWide8th), blondDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Blond");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlond;
 					straightHair = straightHairBlond;
@@ -1288,6 +1303,7 @@ public partial class MenuScreen : MonoBehaviour {
 				if(GUI.Button(new Rect(backgroundThirdX-itemPrevViewWide4th, backgroundThirdULY+itemPrevViewWide8th, itemPrevViewWide4th , itemPrevViewWide8th), blackDye, nullImageStyle)) {
 					audio.PlayOneShot(tap);
 					PlayerPrefs.SetString("Hair Colour", "Black");
+					previewPlayer.ReloadPreview();
 					
 					shortHair = shortHairBlack;
 					straightHair = straightHairBlack;
