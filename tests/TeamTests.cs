@@ -33,6 +33,26 @@ public class TeamTests : Scene
     }
 
     [Fact]
+    public void TeammateTurnsRoundToAZombieBehindIt()
+    {
+        GameObject zombiePrefab = null;
+        TeamAI team = Build(() =>
+        {
+            World.Basics();
+            World.Player();
+            zombiePrefab = World.Zombie("Zombie", typeof(NormalAI));
+            TeamAI t = World.Teammate();
+            t.transform.position = new Vector3(-4, 1, 0);
+            return t;
+        });
+        Host.Frames(60);
+        Assert.Equal(1, Mathf.RoundToInt(team.transform.forward.x));
+        World.Spawn(zombiePrefab, team.transform.position.x - 1.2f);
+        Host.Frames(3);
+        Assert.Equal(-1, Mathf.RoundToInt(team.transform.forward.x));
+    }
+
+    [Fact]
     public void TeammateTaggedPlayerDiesToAHeavyZombiesBlows()
     {
         GameObject heavy = null;
@@ -51,6 +71,6 @@ public class TeamTests : Scene
         Assert.False(team);
         Assert.Equal(10, PlayerPrefs.GetInt("HeavyAttacks"));
         Assert.Equal(1, PlayerPrefs.GetInt("TeamDeaths"));
-        Assert.NotNull(GameObject.Find("TeamRagdoll(Clone)"));
+        Assert.Equal(1, Mathf.RoundToInt(GameObject.Find("TeamRagdoll(Clone)").transform.forward.z));
     }
 }

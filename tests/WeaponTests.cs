@@ -96,7 +96,9 @@ public class WeaponTests : Scene
         GameObject.Find("Fragmenter").particleEmitter.Emit();
         Host.Frames(2);
         Assert.False(other);
-        Assert.Equal(2, System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "ZombieRagdoll(Clone)").Length);
+        GameObject[] ragdolls = System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "ZombieRagdoll(Clone)");
+        Assert.Equal(2, ragdolls.Length);
+        Assert.Single(ragdolls, r => r.transform.Find("MiddleSpine/Chest/Head").localScale == Vector3.zero && r.transform.Find("MiddleSpine/RightHips").localScale == Vector3.zero);
     }
 
     [Fact]
@@ -143,7 +145,7 @@ public class WeaponTests : Scene
         Assert.NotNull(GameObject.Find("Explosion(Clone)"));
         Assert.False(first);
         Assert.False(second);
-        Assert.Equal(1, PlayerPrefs.GetInt("GrenadeMostExploded"));
+        Assert.Equal(2, PlayerPrefs.GetInt("GrenadeMostExploded"));
         Assert.Equal(0, PlayerPrefs.GetInt("RocketLauncherMostExploded"));
         Assert.Equal(1, PlayerPrefs.GetInt("GrenadePinsReleased"));
         Assert.Equal(1, PlayerPrefs.GetInt("GrenadeGrenadesThrown"));

@@ -65,11 +65,15 @@ public class WorldTests : Scene
             ZombieAI ai = (ZombieAI)Make("Zombie", typeof(CharacterController), typeof(Animation)).AddComponent(typeof(ZombieAI));
             ai.transform.position = new Vector3(5, 1, 0);
             ai.player = player;
+            Make("Crate", typeof(BoxCollider)).transform.position = new Vector3(5, 0.5f, 1);
             return ai;
         });
         Host.Frames(100);
         Assert.InRange(zombie.transform.position.x, -10f, 4f);
-        Assert.True(zombie.animation.IsPlaying("ZombieWalk"));
+        Assert.True(zombie.animation.IsPlaying("ZombieWalk"), "jumped the crate once, then walks on");
+        zombie.player.transform.position = new Vector3(10, 1, 0);
+        Host.Frame();
+        Assert.Equal(180, Mathf.RoundToInt(zombie.transform.eulerAngles.y));
     }
 
     [Fact]

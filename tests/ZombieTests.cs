@@ -17,6 +17,30 @@ public class ZombieTests : Scene
         Assert.True(PlayerPrefs.GetInt(attacks) >= 1, attacks);
     }
 
+    // One Hit Kill and the shot that takes the last health both kill it, in the same frame.
+    [Theory]
+    [InlineData("Zombie", typeof(NormalAI), "NormalDeaths")]
+    [InlineData("FastZombie", typeof(FastAI), "FastDeaths")]
+    [InlineData("HeavyZombie", typeof(HeavyAI), "HeavyDeaths")]
+    public void ZombieKilledTwiceInAFrameCountsOneKillAndIsNeitherBurningNorExploded(string name, System.Type ai, string deaths)
+    {
+        GameObject prefab = null;
+        PlayerChest chest = World.Level(() => prefab = World.Zombie(name, ai));
+        World.Choose(chest, "One Handed", "pistol");
+        GameObject zombie = World.Spawn(prefab, 4);
+        Host.Frame();
+        ai.GetField("health").SetValue(zombie.GetComponent(ai), 25f);
+        World.Get<PauseMenu>(GameObject.Find("PauseMenu")).oneHitKill = true;
+        World.Get<Pistol>(chest.weapPistol).PistolAcitve();
+        Host.Frames(20);
+        Assert.False(zombie);
+        Assert.Equal(1, PlayerPrefs.GetInt(deaths));
+        Assert.Equal(1, PlayerPrefs.GetInt("PistolKills"));
+        WeaponStats stats = World.Get<WeaponStats>(GameObject.Find("WeaponStats"));
+        Assert.Equal(0, stats.mostBurning);
+        Assert.Equal(0, stats.mostExploded);
+    }
+
     [Fact]
     public void ZombieLegsTakeTheOnlyEnabledColourAndAttribute()
     {

@@ -288,12 +288,13 @@ namespace UnityEngine
         internal override void Tick()
         {
             if (!enabled || !moving) return;
-            // Walks on the ground plane it stands on, facing where it goes.
+            // Walks on the ground plane it stands on, facing where it goes; standing, it keeps its facing.
             Vector3 to = target - transform.position;
             to.y = 0;
             float step = speed * Time.deltaTime;
-            if (to.magnitude > 1e-4f) transform.rotation = Quaternion.LookRotation(to);
-            if (to.magnitude > stoppingDistance) transform.position += to.magnitude <= step ? to : to.normalized * step;
+            if (to.magnitude <= stoppingDistance || to.magnitude <= 1e-4f) return;
+            transform.rotation = Quaternion.LookRotation(to);
+            transform.position += to.magnitude <= step ? to : to.normalized * step;
         }
     }
 }

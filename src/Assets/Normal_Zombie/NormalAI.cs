@@ -481,7 +481,8 @@ public class NormalAI : MonoBehaviour
         }
 
         Vector3 curMovement = transform.position - previousPosition;
-        curSpeed = curMovement.magnitude / Time.deltaTime;
+        if (Time.deltaTime > 0)
+            curSpeed = curMovement.magnitude / Time.deltaTime;
         previousPosition = transform.position;
 
         if (jumpController.isGrounded)
@@ -669,6 +670,7 @@ public class NormalAI : MonoBehaviour
             {
                 ExplosionDismemberment();
                 weaponStats.mostExploded = weaponStats.mostExploded + 1;
+                weaponStats.HowManyExploded();
                 expOnce = false;
             }
             yield return null;
@@ -692,19 +694,19 @@ public class NormalAI : MonoBehaviour
             corpse = (GameObject)Instantiate(zombieRagdoll, transform.position, transform.rotation);
             ragdoll = corpse.GetComponent<RagdollPerformance>();
 
-            if (lostHead)
+            if (lostHead || loseHead)
                 ragdoll.hasHead = false;
 
-            if (lostArmLeft)
+            if (lostArmLeft || loseArmLeft)
                 ragdoll.hasArmLeft = false;
 
-            if (lostArmRight)
+            if (lostArmRight || loseArmRight)
                 ragdoll.hasArmRight = false;
 
-            if (lostLegLeft)
+            if (lostLegLeft || loseLegLeft)
                 ragdoll.hasLegLeft = false;
 
-            if (lostLegRight)
+            if (lostLegRight || loseLegRight)
                 ragdoll.hasLegRight = false;
 
             if (beenSetOnFire)
@@ -786,17 +788,19 @@ public class NormalAI : MonoBehaviour
                 points.GetComponent<AddingScore>().thisScore = 100;
             }
 
-            weaponStats.mostBurning = weaponStats.mostBurning - 1;
+            if (beenSetOnFire)
+                weaponStats.mostBurning = weaponStats.mostBurning - 1;
             weaponStats.HowManyBurning();
-            weaponStats.mostExploded = weaponStats.mostExploded - 1;
+            if (!expOnce)
+                weaponStats.mostExploded = weaponStats.mostExploded - 1;
             weaponStats.HowManyExploded();
+
+            weaponStats.SaveKill();
+            weaponStats.normalDeaths = weaponStats.normalDeaths + 1;
+            weaponStats.SaveZombieDeath();
 
             killed = true;
         }
-
-        weaponStats.SaveKill();
-        weaponStats.normalDeaths = weaponStats.normalDeaths + 1;
-        weaponStats.SaveZombieDeath();
 
         Destroy(gameObject);
     }
@@ -806,16 +810,18 @@ public class NormalAI : MonoBehaviour
         if (!killed)
         {
             GameObject corpse = (GameObject)Instantiate(zombieRagdoll, transform.position, transform.rotation);
-            weaponStats.mostBurning = weaponStats.mostBurning - 1;
+            if (beenSetOnFire)
+                weaponStats.mostBurning = weaponStats.mostBurning - 1;
             weaponStats.HowManyBurning();
-            weaponStats.mostExploded = weaponStats.mostExploded - 1;
+            if (!expOnce)
+                weaponStats.mostExploded = weaponStats.mostExploded - 1;
             weaponStats.HowManyExploded();
+
+            weaponStats.normalDeaths = weaponStats.normalDeaths + 1;
+            weaponStats.SaveZombieDeath();
 
             killed = true;
         }
-
-        weaponStats.normalDeaths = weaponStats.normalDeaths + 1;
-        weaponStats.SaveZombieDeath();
 
         Destroy(gameObject);
     }

@@ -524,7 +524,10 @@ public class HeavyAI : MonoBehaviour
 			}
 		}
 		Vector3 vector2 = transform.position - previousPosition;
-		curSpeed = vector2.magnitude / Time.deltaTime;
+		if (Time.deltaTime > 0f)
+		{
+			curSpeed = vector2.magnitude / Time.deltaTime;
+		}
 		previousPosition = transform.position;
 		if (jumpController.isGrounded)
 		{
@@ -689,6 +692,7 @@ public class HeavyAI : MonoBehaviour
 			{
 				ExplosionDismemberment();
 				weaponStats.mostExploded++;
+				weaponStats.HowManyExploded();
 				expOnce = false;
 			}
 			yield return null;
@@ -710,23 +714,23 @@ public class HeavyAI : MonoBehaviour
 		{
 			ragdoll = (GameObject)UnityEngine.Object.Instantiate(zombieRagdoll, transform.position, transform.rotation);
 			ragdollPerformance = (RagdollPerformance)ragdoll.GetComponent(typeof(RagdollPerformance));
-			if (lostHead)
+			if (lostHead || loseHead)
 			{
 				ragdollPerformance.hasHead = false;
 			}
-			if (lostArmLeft)
+			if (lostArmLeft || loseArmLeft)
 			{
 				ragdollPerformance.hasArmLeft = false;
 			}
-			if (lostArmRight)
+			if (lostArmRight || loseArmRight)
 			{
 				ragdollPerformance.hasArmRight = false;
 			}
-			if (lostLegLeft)
+			if (lostLegLeft || loseLegLeft)
 			{
 				ragdollPerformance.hasLegLeft = false;
 			}
-			if (lostLegRight)
+			if (lostLegRight || loseLegRight)
 			{
 				ragdollPerformance.hasLegRight = false;
 			}
@@ -813,15 +817,21 @@ public class HeavyAI : MonoBehaviour
 				((AddingScore)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
 				((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 130;
 			}
-			weaponStats.mostBurning--;
+			if (beenSetOnFire)
+			{
+				weaponStats.mostBurning--;
+			}
 			weaponStats.HowManyBurning();
-			weaponStats.mostExploded--;
+			if (!expOnce)
+			{
+				weaponStats.mostExploded--;
+			}
 			weaponStats.HowManyExploded();
+			weaponStats.SaveKill();
+			weaponStats.heavyDeaths++;
+			weaponStats.SaveZombieDeath();
 			killed = true;
 		}
-		weaponStats.SaveKill();
-		weaponStats.heavyDeaths++;
-		weaponStats.SaveZombieDeath();
 		UnityEngine.Object.Destroy(gameObject);
 	}
 
@@ -830,14 +840,20 @@ public class HeavyAI : MonoBehaviour
 		if (!killed)
 		{
 			UnityEngine.Object.Instantiate(zombieRagdoll, transform.position, transform.rotation);
-			weaponStats.mostBurning--;
+			if (beenSetOnFire)
+			{
+				weaponStats.mostBurning--;
+			}
 			weaponStats.HowManyBurning();
-			weaponStats.mostExploded--;
+			if (!expOnce)
+			{
+				weaponStats.mostExploded--;
+			}
 			weaponStats.HowManyExploded();
+			weaponStats.heavyDeaths++;
+			weaponStats.SaveZombieDeath();
 			killed = true;
 		}
-		weaponStats.heavyDeaths++;
-		weaponStats.SaveZombieDeath();
 		UnityEngine.Object.Destroy(gameObject);
 	}
 

@@ -80,7 +80,7 @@ public class TeamAI : MonoBehaviour
             this.target = this.shootTarget.gameObject;
             if (this.zombieBehind)
             {
-                this.transform.rotation = new Quaternion(this.transform.rotation.x, this.transform.rotation.y + (float) 180, this.transform.rotation.z, this.transform.rotation.w);
+                this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, this.transform.eulerAngles.y + (float) 180, this.transform.eulerAngles.z);
             }
         }
         else
@@ -106,7 +106,10 @@ public class TeamAI : MonoBehaviour
             }
         }
         Vector3 movement = this.transform.position - this.previousPosition;
-        this.curSpeed = movement.magnitude / Time.deltaTime;
+        if (Time.deltaTime > 0f)
+        {
+            this.curSpeed = movement.magnitude / Time.deltaTime;
+        }
         this.previousPosition = this.transform.position;
         if (this.jumpController.isGrounded)
         {
@@ -190,7 +193,7 @@ public class TeamAI : MonoBehaviour
 
     public virtual void Die()
     {
-        UnityEngine.Object.Instantiate(this.teamRagdoll, new Vector3(this.transform.position.x, this.transform.position.y - (float) 0.1, this.transform.position.z), Quaternion.Euler(this.transform.rotation.x, this.transform.rotation.y - (float) 90, this.transform.rotation.z));
+        UnityEngine.Object.Instantiate(this.teamRagdoll, new Vector3(this.transform.position.x, this.transform.position.y - (float) 0.1, this.transform.position.z), Quaternion.Euler(this.transform.eulerAngles.x, this.transform.eulerAngles.y - (float) 90, this.transform.eulerAngles.z));
         int teamDeaths = PlayerPrefs.GetInt("TeamDeaths") + 1;
         PlayerPrefs.SetInt("TeamDeaths", teamDeaths);
         UnityEngine.Object.Destroy(this.gameObject);

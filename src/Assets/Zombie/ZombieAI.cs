@@ -66,12 +66,12 @@ public class ZombieAI : MonoBehaviour
         Vector3 move = Vector3.zero;
         if (!(this.player.transform.position.x >= this.transform.position.x - (float) 0.5))
         {
-            this.transform.rotation = new Quaternion(this.transform.rotation.x, (float) 0, this.transform.rotation.z, this.transform.rotation.w);
+            this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, (float) 0, this.transform.eulerAngles.z);
             move = Vector3.right * -this.moveSpeed * (float) 0.2;
         }
         if (!(this.player.transform.position.x <= this.transform.position.x + (float) 0.5))
         {
-            this.transform.rotation = new Quaternion(this.transform.rotation.x, (float) 180, this.transform.rotation.z, this.transform.rotation.w);
+            this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, (float) 180, this.transform.eulerAngles.z);
             move = Vector3.right * this.moveSpeed * (float) 0.2;
         }
         if (this.character.isGrounded)
@@ -99,6 +99,7 @@ public class ZombieAI : MonoBehaviour
         if (this.character.isGrounded)
         {
             this.velocity = Vector3.zero;
+            this.jump = false;
         }
     }
 }

@@ -493,7 +493,10 @@ public class FastAI : MonoBehaviour
 		}
 		Vector3 delta;
 		delta = ((UnityEngine.Component)this).transform.position - previousPosition;
-		curSpeed = delta.magnitude / Time.deltaTime;
+		if (Time.deltaTime > 0f)
+		{
+			curSpeed = delta.magnitude / Time.deltaTime;
+		}
 		previousPosition = ((UnityEngine.Component)this).transform.position;
 		if (jumpController.isGrounded)
 		{
@@ -656,6 +659,7 @@ public class FastAI : MonoBehaviour
 			{
 				ExplosionDismemberment();
 				weaponStats.mostExploded = weaponStats.mostExploded + 1;
+				weaponStats.HowManyExploded();
 				expOnce = false;
 			}
 			yield return null;
@@ -680,23 +684,23 @@ public class FastAI : MonoBehaviour
 		{
 			ragdoll = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieRagdoll, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
 			perform = (RagdollPerformance)(object)ragdoll.GetComponent(typeof(RagdollPerformance));
-			if (lostHead)
+			if (lostHead || loseHead)
 			{
 				perform.hasHead = false;
 			}
-			if (lostArmLeft)
+			if (lostArmLeft || loseArmLeft)
 			{
 				perform.hasArmLeft = false;
 			}
-			if (lostArmRight)
+			if (lostArmRight || loseArmRight)
 			{
 				perform.hasArmRight = false;
 			}
-			if (lostLegLeft)
+			if (lostLegLeft || loseLegLeft)
 			{
 				perform.hasLegLeft = false;
 			}
-			if (lostLegRight)
+			if (lostLegRight || loseLegRight)
 			{
 				perform.hasLegRight = false;
 			}
@@ -783,15 +787,21 @@ public class FastAI : MonoBehaviour
 				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
 				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 110;
 			}
-			weaponStats.mostBurning = weaponStats.mostBurning - 1;
+			if (beenSetOnFire)
+			{
+				weaponStats.mostBurning = weaponStats.mostBurning - 1;
+			}
 			weaponStats.HowManyBurning();
-			weaponStats.mostExploded = weaponStats.mostExploded - 1;
+			if (!expOnce)
+			{
+				weaponStats.mostExploded = weaponStats.mostExploded - 1;
+			}
 			weaponStats.HowManyExploded();
+			weaponStats.SaveKill();
+			weaponStats.fastDeaths = weaponStats.fastDeaths + 1;
+			weaponStats.SaveZombieDeath();
 			killed = true;
 		}
-		weaponStats.SaveKill();
-		weaponStats.fastDeaths = weaponStats.fastDeaths + 1;
-		weaponStats.SaveZombieDeath();
 		Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
 	}
 
@@ -800,11 +810,14 @@ public class FastAI : MonoBehaviour
 		if (!killed)
 		{
 			Instantiate((UnityEngine.Object)fastZombieRagdoll, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			weaponStats.mostBurning = weaponStats.mostBurning - 1;
+			if (beenSetOnFire)
+			{
+				weaponStats.mostBurning = weaponStats.mostBurning - 1;
+			}
+			weaponStats.fastDeaths = weaponStats.fastDeaths + 1;
+			weaponStats.SaveZombieDeath();
 			killed = true;
 		}
-		weaponStats.fastDeaths = weaponStats.fastDeaths + 1;
-		weaponStats.SaveZombieDeath();
 		Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
 	}
 }
