@@ -25,12 +25,13 @@ public static class Program
             string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
             int n;
+            float x, y;
             string command = words[0];
             if (command == "quit") break;
             if (command == "esc") Input.QueueKey(KeyCode.Escape);
             else if (command == "wait" && words.Length == 2 && int.TryParse(words[1], out n)) { Run(n); continue; }
-            else if (command == "tap" && words.Length == 3) Input.QueueTouch(Number(words[1]), Number(words[2]), 1);
-            else if (command == "slide" && words.Length == 3 && int.TryParse(words[1], out n)) Report(GUI.Slide(n, Number(words[2])), line);
+            else if (command == "tap" && words.Length == 3 && Number(words[1], out x) && Number(words[2], out y)) Input.QueueTouch(x, y, 1);
+            else if (command == "slide" && words.Length == 3 && int.TryParse(words[1], out n) && Number(words[2], out x)) Report(GUI.Slide(n, x), line);
             else if (command == "dots") { Dots(); continue; }
             else if (words.Length == 1 && int.TryParse(command, out n)) Report(GUI.Click(n), line);
             else Report(GUI.Click(line.Trim()), line);
@@ -40,7 +41,7 @@ public static class Program
         return 0;
     }
 
-    static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }
+    static bool Number(string word, out float value) { return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out value); }
 
     static void Report(bool found, string what) { if (!found) Console.WriteLine("nothing to use for: " + what); }
 

@@ -413,6 +413,9 @@ public partial class MenuScreen : MonoBehaviour
                     playerWindow = true;
                     prevHat = PlayerPrefs.GetString("Head Wear");
                     prevColour = PlayerPrefs.GetString("Player Colour");
+                    prevLooks = System.Array.ConvertAll(lookKeys, key => PlayerPrefs.GetString(key));
+                    prevUsing = System.Array.ConvertAll(usingKeys, key => PlayerPrefs.GetInt(key));
+                    prevToggles = new bool[] { useChest, useSleeves, useSleevesLong, usePants, useShorts, useBoots, toAnkles };
                 }
                 if (GUI.Button(new Rect(leftButtonX, 10, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizeZombies, longNormalStyle))
                 {

@@ -97,6 +97,7 @@ public class LanguageTests : Scene
     {
         HUDSize pauseButton = null;
         Host.RegisterScene("MainMenu", () => { });
+        Host.Frames(20); // the level loads a while after the game started
         PauseMenu menu = Build(() =>
         {
             Speaking("eng");

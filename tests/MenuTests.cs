@@ -48,6 +48,22 @@ public class MenuTests : Scene
     }
 
     [Fact]
+    public void StartTakesCommandsPastABadNumberAndSavesThePrefs()
+    {
+        string prefs = System.IO.Path.GetTempFileName();
+        System.IO.TextReader input = System.Console.In;
+        System.IO.TextWriter output = System.Console.Out;
+        System.IO.StringWriter printed = new System.IO.StringWriter();
+        System.Console.SetIn(new System.IO.StringReader("tap a 1\nBack\nNo\nquit\n"));
+        System.Console.SetOut(printed);
+        try { Assert.Equal(0, Program.Main(new[] { prefs })); }
+        finally { System.Console.SetIn(input); System.Console.SetOut(output); }
+        Assert.Contains("nothing to use for: tap a 1", printed.ToString());
+        Assert.Contains("FirstTimePlaying", System.IO.File.ReadAllText(prefs));
+        System.IO.File.Delete(prefs);
+    }
+
+    [Fact]
     public void PlayOnAChosenMapLoadsItThroughTheLoadingScreen()
     {
         PlayerPrefs.SetInt("FirstTimePlaying", 1);
@@ -117,6 +133,9 @@ public class MenuTests : Scene
     {
         PlayerPrefs.SetString("Head Wear", "Cap");
         PlayerPrefs.SetString("Player Colour", "Green");
+        PlayerPrefs.SetString("Hair Colour", "Black");
+        PlayerPrefs.SetInt("LegsUsingCurrent", 1);
+        PlayerPrefs.SetInt("LegsUsingDown", 1);
         MenuScreen menu = Window("Customize Player");
         Press("arrowLeft");
         Press("cowboyHat");
@@ -132,9 +151,16 @@ public class MenuTests : Scene
         Press("arrowRight");
         Press("red");
         Assert.Equal("Red", PlayerPrefs.GetString("Player Colour"));
+        Press("arrowRight");
+        Press("arrowRight");
+        Press("blue");
+        Press("Short");
         Press("Quit");
         Assert.Equal("Cap", PlayerPrefs.GetString("Head Wear"));
         Assert.Equal("Green", PlayerPrefs.GetString("Player Colour"));
+        Assert.Equal("Black", PlayerPrefs.GetString("Hair Colour"));
+        Assert.Equal(1, PlayerPrefs.GetInt("LegsUsingDown"));
+        Assert.False(menu.useShorts);
     }
 
     [Fact]

@@ -89,6 +89,7 @@ public class PauseMenu : MonoBehaviour {
     public int curMidButtonOptions = -600;
     public int curMidButtonRestart = -700;
     public int curMidButtonQuit = -800;
+    public float levelStart;
     // Use this for initialization
     public virtual void  Start (){
         GameObject language_object = GameObject.FindWithTag("Language") as GameObject;
@@ -127,6 +128,7 @@ public class PauseMenu : MonoBehaviour {
             screen = "HUD";
         } else {
             Time.timeScale = 0;
+            levelStart = Time.realtimeSinceStartup;
         }
     }
     
@@ -173,7 +175,7 @@ public class PauseMenu : MonoBehaviour {
             }
         }
         
-        if(Time.realtimeSinceStartup > 0.1f && Time.realtimeSinceStartup < 0.3f && Time.timeScale == 0) Time.timeScale = 1;
+        if(Time.realtimeSinceStartup - levelStart > 0.1f && Time.realtimeSinceStartup - levelStart < 0.3f && Time.timeScale == 0) Time.timeScale = 1;
     }
 
     public virtual void OnGUI (){

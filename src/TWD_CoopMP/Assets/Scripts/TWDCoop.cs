@@ -213,6 +213,11 @@ public partial class MenuScreen : MonoBehaviour {
 	// What the player window restores on Quit: taken when it opens.
 	public string prevHat;
 	public string prevColour;
+	public static string[] lookKeys = { "Chest Colour", "Legs Colour", "Feet Colour", "Hair Colour" };
+	public static string[] usingKeys = { "ChestUsingCurrent", "ChestUsingSleeves", "LegsUsingCurrent", "LegsUsingDown", "FeetUsingCurrent", "FeetUsingUp" };
+	public string[] prevLooks;
+	public int[] prevUsing;
+	public bool[] prevToggles;
 	public bool useBoots;
 	public bool toAnkles = true;
 

@@ -1519,6 +1519,12 @@ public partial class MenuScreen : MonoBehaviour {
 			audio.PlayOneShot(tap);
 			PlayerPrefs.SetString("Head Wear", prevHat);
 			PlayerPrefs.SetString("Player Colour", prevColour);
+			for(int i = 0; i < lookKeys.Length; i++)
+				PlayerPrefs.SetString(lookKeys[i], prevLooks[i]);
+			for(int i = 0; i < usingKeys.Length; i++)
+				PlayerPrefs.SetInt(usingKeys[i], prevUsing[i]);
+			useChest = prevToggles[0]; useSleeves = prevToggles[1]; useSleevesLong = prevToggles[2]; usePants = prevToggles[3];
+			useShorts = prevToggles[4]; useBoots = prevToggles[5]; toAnkles = prevToggles[6];
 
 			PlayerPrefs.Save();
 			playerWindow = false;
