@@ -100,5 +100,14 @@ public class TouchTests : Scene
         Assert.True(ak.ammo < ak.clipCapacity);
         for (int i = 0; i < 20 && PlayerPrefs.GetInt("AK47TimesReloaded") == 0; i++) { Input.QueueTouch(600, 300, 40); Host.Frames(40); }
         Assert.Equal(1, PlayerPrefs.GetInt("AK47TimesReloaded"));
+        System.Collections.Generic.HashSet<string> damages = new System.Collections.Generic.HashSet<string>();
+        int criticals = PlayerPrefs.GetInt("AK47CriticalShots");
+        for (int i = 0; i < 400 && PlayerPrefs.GetInt("AK47CriticalShots") == criticals; i++)
+        {
+            Input.QueueTouch(600, 300, 1);
+            Host.Frame();
+            foreach (GameObject bullet in GameObject.FindGameObjectsWithTag("BulletPistol")) damages.Add(bullet.name);
+        }
+        Assert.Contains("22.5", damages);
     }
 }

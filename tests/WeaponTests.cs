@@ -61,6 +61,9 @@ public class WeaponTests : Scene
         RocketLauncher launcher = World.Get<RocketLauncher>(chest.weapRocketLauncher);
         launcher.RocketLauncherAcitve();
         Host.Frames(20);
+        Transform blast = GameObject.Find("Explosion(Clone)").transform;
+        Host.Frames(10);
+        Assert.False(blast.Find("Fire").particleEmitter.emit || blast.Find("Smoke").particleEmitter.emit);
         Assert.False(zombie);
         Assert.NotNull(GameObject.Find("ZombieRagdoll(Clone)"));
         Assert.True(crate.rigidbody.velocity.x > 0);
@@ -150,6 +153,9 @@ public class WeaponTests : Scene
         Assert.Equal(1, PlayerPrefs.GetInt("GrenadePinsReleased"));
         Assert.Equal(1, PlayerPrefs.GetInt("GrenadeGrenadesThrown"));
         Assert.NotNull(hand.curGrenade);
+        World.HoldThenTouchAgainAtOnce();
+        Assert.DoesNotContain(Host.log, line => line.Contains("NullReferenceException"));
+        Assert.Equal(2, PlayerPrefs.GetInt("GrenadePinsReleased"));
     }
 
     [Fact]
@@ -171,12 +177,20 @@ public class WeaponTests : Scene
         Assert.True(fire.transform.Find("FlameExplosion").particleEmitter.emit);
         Host.Frames(110);
         Assert.False(fire);
+        World.HoldThenTouchAgainAtOnce();
+        Assert.DoesNotContain(Host.log, line => line.Contains("NullReferenceException"));
+        Assert.Equal(2, PlayerPrefs.GetInt("MolotovMolotovsLit"));
     }
 
     [Fact]
     public void BulletThatHitsAWallCountsAMissForTheHeldWeapon()
     {
-        PlayerChest chest = World.Level(() => World.Obj("Wall", null, typeof(BoxCollider)).transform.position = new Vector3(4, 1.5f, 0));
+        PlayerChest chest = World.Level(() =>
+        {
+            GameObject wall = World.Obj("Wall", null, typeof(BoxCollider));
+            wall.tag = "Concrete";
+            wall.transform.position = new Vector3(4, 1.5f, 0);
+        });
         World.Choose(chest, "One Handed", "pistol");
         Pistol pistol = World.Get<Pistol>(chest.weapPistol);
         pistol.PistolAcitve();
@@ -184,5 +198,6 @@ public class WeaponTests : Scene
         Assert.Equal(1, PlayerPrefs.GetInt("PistolShotsFired"));
         Assert.Equal(1, PlayerPrefs.GetInt("PistolShotsMissed"));
         Assert.Empty(GameObject.FindGameObjectsWithTag("BulletPistol"));
+        Assert.Equal("hitSolid", World.Get<AudioSource>(GameObject.Find("One shot audio")).played[0].name);
     }
 }

@@ -41,6 +41,15 @@ public static class World
         Host.Frames(60);
     }
 
+    // Holds a throwable over its second's rate, lets go, and touches again before the next is in hand.
+    public static void HoldThenTouchAgainAtOnce()
+    {
+        Input.QueueTouch(600, 300, 60);
+        Host.Frames(61);
+        Input.QueueTouch(600, 300, 2);
+        Host.Frames(20);
+    }
+
     public static GameObject Spawn(GameObject prefab, float x)
     {
         return (GameObject)UnityEngine.Object.Instantiate(prefab, new Vector3(x, 1, 0), Quaternion.identity);
@@ -92,7 +101,7 @@ public static class World
     // The rocket's explosion: a trigger tagged Explosion, its Fire pushing rigidbodies away.
     public static GameObject Explosion()
     {
-        GameObject explosion = Trigger("Explosion", Vector3.one * 6, typeof(ParticleEmitter), typeof(Light), typeof(DissappearRightAfterLoadExp));
+        GameObject explosion = Trigger("Explosion", Vector3.one * 6, typeof(Light), typeof(DissappearRightAfterLoadExp));
         explosion.tag = "Explosion";
         Obj("Fire", explosion.transform, typeof(ParticleEmitter), typeof(ExplosionForce));
         Obj("Smoke", explosion.transform, typeof(ParticleEmitter));

@@ -59,7 +59,7 @@ public abstract class Firearm : MonoBehaviour {
 
 	public virtual IEnumerator ChargeReload ()
 	{
-		yield return new WaitForSeconds(1);
+		yield return new WaitForSeconds(1.5f);
 		once = false;
 	}
 

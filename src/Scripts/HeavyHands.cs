@@ -189,7 +189,7 @@ public class HeavyHands : MonoBehaviour
 			clone = (GameObject)UnityEngine.Object.Instantiate(criticalParticle, end.transform.position, transform.rotation);
 			if (name == "AK47")
 			{
-				((UnityEngine.Object)clone).name = RuntimeServices.op_Multiply(akDamage.ToString(), (int)multiplyer);
+				((UnityEngine.Object)clone).name = (akDamage * multiplyer).ToString();
 				akCritShots++;
 				PlayerPrefs.SetInt("AK47CriticalShots", akCritShots);
 				chest.animation["HeavyHandsFire"].speed = (float)2;
@@ -197,7 +197,7 @@ public class HeavyHands : MonoBehaviour
 			}
 			if (name == "M4A1")
 			{
-				((UnityEngine.Object)clone).name = RuntimeServices.op_Multiply(maDamage.ToString(), (int)multiplyer);
+				((UnityEngine.Object)clone).name = (maDamage * multiplyer).ToString();
 				maCritShots++;
 				PlayerPrefs.SetInt("M4A1CriticalShots", maCritShots);
 				chest.animation["DoubleHandFire"].speed = (float)2;
@@ -205,7 +205,7 @@ public class HeavyHands : MonoBehaviour
 			}
 			if (name == "MG42")
 			{
-				((UnityEngine.Object)clone).name = RuntimeServices.op_Multiply(mgDamage.ToString(), (int)multiplyer);
+				((UnityEngine.Object)clone).name = (mgDamage * multiplyer).ToString();
 				mgCritShots++;
 				PlayerPrefs.SetInt("MG42CriticalShots", mgCritShots);
 				chest.animation["HeavyHandsFire"].speed = (float)2;

@@ -45,7 +45,7 @@ public class MolotovHand : MonoBehaviour
 
 	public virtual void MolotovActive()
 	{
-		if (canLit)
+		if (canLit && (bool)((UnityEngine.Object)curMolotov))
 		{
 			chest.animation["throwBegin"].wrapMode = WrapMode.ClampForever;
 			chest.animation.Play("throwBegin");

@@ -12,11 +12,6 @@ namespace Boo.Lang.Runtime
         {
             return left + right;
         }
-
-        public static string op_Multiply(string text, int count)
-        {
-            return string.Concat(System.Linq.Enumerable.Repeat(text, System.Math.Max(count, 0)));
-        }
     }
 }
 

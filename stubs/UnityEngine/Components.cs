@@ -61,6 +61,14 @@ namespace UnityEngine
         public void Stop() { playingUntil = -1; }
         public void PlayOneShot(AudioClip c) { played.Add(c); }
         public void PlayOneShot(AudioClip c, float volumeScale) { played.Add(c); }
+        // A source of its own at the point, gone when the clip ends.
+        public static void PlayClipAtPoint(AudioClip c, Vector3 position)
+        {
+            GameObject go = new GameObject("One shot audio");
+            go.transform.position = position;
+            ((AudioSource)go.AddComponent(typeof(AudioSource))).PlayOneShot(c);
+            Object.Destroy(go, c.length);
+        }
         internal override void Cloned() { played = new List<AudioClip>(); }
     }
 

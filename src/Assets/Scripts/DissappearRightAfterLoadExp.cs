@@ -18,7 +18,8 @@ public class DissappearRightAfterLoadExp : MonoBehaviour {
 	
 	virtual public IEnumerator DisableEmitter () {
 		yield return new WaitForSeconds(0.2f);
-		(GetComponent(typeof(ParticleEmitter)) as ParticleEmitter).emit=false;
+		(transform.Find("Fire").GetComponent(typeof(ParticleEmitter)) as ParticleEmitter).emit=false;
+		(transform.Find("Smoke").GetComponent(typeof(ParticleEmitter)) as ParticleEmitter).emit=false;
 	}
 	
 	virtual public IEnumerator KillLight () {

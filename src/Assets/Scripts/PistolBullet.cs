@@ -21,13 +21,13 @@ public class PistolBullet : MonoBehaviour {
 	virtual public void Start () {
 		damage=float.Parse(transform.root.name);
 		weaponStats=GameObject.FindWithTag("WeaponStats").GetComponent(typeof(WeaponStats)) as WeaponStats;
+		StartCoroutine_Auto(CheckMiss());
+		Destroy(collider.transform.root.gameObject, 2);
 	}
 	
 	// Update is called once per frame
 	virtual public void Update () {
 		rigidbody.velocity = transform.TransformDirection(Vector3.right * 50);
-		StartCoroutine_Auto(CheckMiss());
-		Destroy(collider.transform.root.gameObject, 2);
 	}
 	
 	virtual public void OnDestroy () {
@@ -46,16 +46,16 @@ public class PistolBullet : MonoBehaviour {
 				Instantiate(bloodParticles, colPos, transform.rotation);
 				Instantiate(bloodParticles, colPos2, transform.rotation);
 			}
-			audio.PlayOneShot(hitBody);
+			AudioSource.PlayClipAtPoint(hitBody, transform.position);
 		}else{
 			Instantiate(brickParticles, collision.contacts[0].point, transform.rotation);
 			if(!stopAudio){
-					if(collision.gameObject.tag=="Glass") audio.PlayOneShot(hitGlass);
-					if(collision.gameObject.tag=="Metal") audio.PlayOneShot(hitMetal);
-					if(collision.gameObject.tag=="Grass" || collision.gameObject.tag=="Dirt" || collision.gameObject.tag=="Sand") audio.PlayOneShot(hitSandy);
-					if(collision.gameObject.tag=="Concrete") audio.PlayOneShot(hitSolid);
-					if(collision.gameObject.tag=="Water") audio.PlayOneShot(hitWater);
-					if(collision.gameObject.tag=="Wood") audio.PlayOneShot(hitWood);
+					if(collision.gameObject.tag=="Glass") AudioSource.PlayClipAtPoint(hitGlass, transform.position);
+					if(collision.gameObject.tag=="Metal") AudioSource.PlayClipAtPoint(hitMetal, transform.position);
+					if(collision.gameObject.tag=="Grass" || collision.gameObject.tag=="Dirt" || collision.gameObject.tag=="Sand") AudioSource.PlayClipAtPoint(hitSandy, transform.position);
+					if(collision.gameObject.tag=="Concrete") AudioSource.PlayClipAtPoint(hitSolid, transform.position);
+					if(collision.gameObject.tag=="Water") AudioSource.PlayClipAtPoint(hitWater, transform.position);
+					if(collision.gameObject.tag=="Wood") AudioSource.PlayClipAtPoint(hitWood, transform.position);
 			}
 			weaponStats.SaveMiss();
 		}

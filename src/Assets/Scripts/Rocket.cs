@@ -9,12 +9,12 @@ public class Rocket : MonoBehaviour {
 	// Use this for initialization
 	virtual public void Start () {
 		weaponStats=GameObject.FindWithTag("WeaponStats").GetComponent("WeaponStats") as WeaponStats;
+		StartCoroutine_Auto(CheckMiss());
+		Destroy(collider.transform.root.gameObject, 2);
 	}
 	// Update is called once per frame
 	virtual public void Update () {
 		rigidbody.velocity = transform.TransformDirection(Vector3.right * 40);
-		StartCoroutine_Auto(CheckMiss());
-		Destroy(collider.transform.root.gameObject, 2);
 	}
 	
 	virtual public void OnCollisionEnter (Collision collision) {

@@ -44,7 +44,7 @@ public class GrenadeHand : MonoBehaviour {
 	public virtual void GrenadeActive () {
 		
 		
-		if (canPin) {
+		if (canPin && curGrenade) {
 			chest.animation["throwBegin"].wrapMode = WrapMode.ClampForever;
 			chest.animation.Play("throwBegin");
 		

@@ -100,15 +100,6 @@ public class PlayerChest : MonoBehaviour
 
 	public PlayerChest()
 	{
-		chooseWindowX = Screen.width * 5 / 6;
-		chooseWindowY = chooseWindowX / 7;
-		chooseButton = chooseWindowX / 7;
-		
-		typeWindowX = Screen.width * 11 / 12;
-		typeWindowY = Screen.height / 8;
-		typeButtonX = typeWindowX/5;
-		typeButtonY = typeWindowY;
-		
 		playerFistsSpeed = 1;
 		
 		shoveRate = .3f;
@@ -697,6 +688,15 @@ public class PlayerChest : MonoBehaviour
 	
 	public virtual  void Start()
 	{
+		chooseWindowX = Screen.width * 5 / 6;
+		chooseWindowY = chooseWindowX / 7;
+		chooseButton = chooseWindowX / 7;
+		
+		typeWindowX = Screen.width * 11 / 12;
+		typeWindowY = Screen.height / 8;
+		typeButtonX = typeWindowX/5;
+		typeButtonY = typeWindowY;
+		
 		animation["FFist"].wrapMode = WrapMode.Once;
 		animation["FFist"].speed = 1.5f;
 		animation["SFist"].wrapMode = WrapMode.Once;
@@ -712,6 +712,7 @@ public class PlayerChest : MonoBehaviour
 		language = (Language)((GameObject)GameObject.FindWithTag("Language")).GetComponent(typeof(Language));
 		menu = (PauseMenu)((GameObject)GameObject.FindWithTag("PauseMenu")).GetComponent(typeof(PauseMenu));
 		fistsBlocks = PlayerPrefs.GetInt("FistsBlocks");
+		longestBlockingTime = PlayerPrefs.GetInt("FistsLongestTimeBlocking");
 	}
 
 	public virtual  void SoundStart()
