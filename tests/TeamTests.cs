@@ -3,19 +3,26 @@ using Xunit;
 
 public class TeamTests : Scene
 {
-    [Fact]
-    public void TeammateFollowsThePlayerFightsANearZombie()
+    GameObject zombiePrefab;
+
+    // The player, a zombie prefab to spawn, and a teammate at x.
+    TeamAI Teammate(float x)
     {
-        GameObject zombiePrefab = null;
-        TeamAI team = Build(() =>
+        return Build(() =>
         {
             World.Basics();
             World.Player();
             zombiePrefab = World.Zombie("Zombie", typeof(NormalAI));
             TeamAI t = World.Teammate();
-            t.transform.position = new Vector3(-8, 1, 0);
+            t.transform.position = new Vector3(x, 1, 0);
             return t;
         });
+    }
+
+    [Fact]
+    public void TeammateFollowsThePlayerFightsANearZombie()
+    {
+        TeamAI team = Teammate(-8);
         Host.Frames(100);
         Assert.InRange(team.transform.position.x, -3f, -1f);
         Assert.Null(World.Get<TeamDummyRotation>(team.rotationDummy).target);
@@ -35,16 +42,7 @@ public class TeamTests : Scene
     [Fact]
     public void TeammateTurnsRoundToAZombieBehindIt()
     {
-        GameObject zombiePrefab = null;
-        TeamAI team = Build(() =>
-        {
-            World.Basics();
-            World.Player();
-            zombiePrefab = World.Zombie("Zombie", typeof(NormalAI));
-            TeamAI t = World.Teammate();
-            t.transform.position = new Vector3(-4, 1, 0);
-            return t;
-        });
+        TeamAI team = Teammate(-4);
         Host.Frames(60);
         Assert.Equal(1, Mathf.RoundToInt(team.transform.forward.x));
         World.Spawn(zombiePrefab, team.transform.position.x - 1.2f);
