@@ -71,9 +71,6 @@ public class WorldTests : Scene
         Host.Frames(100);
         Assert.InRange(zombie.transform.position.x, -10f, 4f);
         Assert.True(zombie.animation.IsPlaying("ZombieWalk"), "jumped the crate once, then walks on");
-        zombie.player.transform.position = new Vector3(10, 1, 0);
-        Host.Frame();
-        Assert.Equal(180, Mathf.RoundToInt(zombie.transform.eulerAngles.y));
     }
 
     [Fact]

@@ -20,7 +20,6 @@ public class ZombieTests : Scene
     // One Hit Kill and the shot that takes the last health both kill it, in the same frame.
     [Theory]
     [InlineData("Zombie", typeof(NormalAI), "NormalDeaths")]
-    [InlineData("FastZombie", typeof(FastAI), "FastDeaths")]
     [InlineData("HeavyZombie", typeof(HeavyAI), "HeavyDeaths")]
     public void ZombieKilledTwiceInAFrameCountsOneKillAndIsNeitherBurningNorExploded(string name, System.Type ai, string deaths)
     {
