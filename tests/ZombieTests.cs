@@ -17,7 +17,8 @@ public class ZombieTests : Scene
         Assert.True(PlayerPrefs.GetInt(attacks) >= 1, attacks);
     }
 
-    // One Hit Kill and the shot that takes the last health both kill it, in the same frame.
+    // One Hit Kill and the shot that takes the last health both kill it, in the same frame; then
+    // one falls below the level.
     [Theory]
     [InlineData("Zombie", typeof(NormalAI), "NormalDeaths")]
     [InlineData("HeavyZombie", typeof(HeavyAI), "HeavyDeaths")]
@@ -36,6 +37,11 @@ public class ZombieTests : Scene
         Assert.Equal(1, PlayerPrefs.GetInt(deaths));
         Assert.Equal(1, PlayerPrefs.GetInt("PistolKills"));
         WeaponStats stats = World.Get<WeaponStats>(GameObject.Find("WeaponStats"));
+        Assert.Equal(0, stats.mostBurning);
+        Assert.Equal(0, stats.mostExploded);
+        World.Spawn(prefab, 4).transform.position = new Vector3(4, -21, 0);
+        Host.Frames(2);
+        Assert.Equal(2, PlayerPrefs.GetInt(deaths));
         Assert.Equal(0, stats.mostBurning);
         Assert.Equal(0, stats.mostExploded);
     }
