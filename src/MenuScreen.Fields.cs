@@ -1,5 +1,6 @@
 using UnityEngine;
 
+// MenuScreen's fields, its Start (the saved settings read in) and the stats type bar.
 [System.Serializable]
 public partial class MenuScreen : MonoBehaviour {
 
