@@ -1497,7 +1497,7 @@ public partial class MenuScreen : MonoBehaviour {
 					}
 					
 					if(!toAnkles && GUI.Button(new Rect(leftSideBarX + itemPrevViewWide/2, backgroundThirdULY, itemPrevViewWide/2, itemPrevViewWideHalf/2.5f), 
-					                           language.cur.toAkles, normalStyle)) {
+					                           language.cur.toAnkles, normalStyle)) {
 						audio.PlayOneShot(tap);
 						PlayerPrefs.SetInt("FeetUsingUp", 0);
 						previewPlayer.ReloadPreview();

@@ -911,10 +911,10 @@ public partial class MenuScreen : MonoBehaviour
 					if (GUI.Button(new Rect(horzombie, whVZombie + vxxzombie / 2.5f, hxxzombie / 2, vxxzombie / 2.5f), language.cur.overAnkles, normalStyle)) PlayerPrefs.SetInt("ZombieFeetAttribute OverAnkles", 0);
 				
 				if (!PlayerPrefs.HasKey("ZombieFeetAttribute ToAnkles") || PlayerPrefs.GetInt("ZombieFeetAttribute ToAnkles") != 1)
-					if (GUI.Button(new Rect(horzombie + hxxzombie / 2, whVZombie + vxxzombie / 2.5f, hxxzombie / 2, vxxzombie / 2.5f), language.cur.toAkles, normalStyleDeactivated)) PlayerPrefs.SetInt("ZombieFeetAttribute ToAnkles", 1);
+					if (GUI.Button(new Rect(horzombie + hxxzombie / 2, whVZombie + vxxzombie / 2.5f, hxxzombie / 2, vxxzombie / 2.5f), language.cur.toAnkles, normalStyleDeactivated)) PlayerPrefs.SetInt("ZombieFeetAttribute ToAnkles", 1);
 				
 				if (PlayerPrefs.GetInt("ZombieFeetAttribute ToAnkles") == 1)
-					if (GUI.Button(new Rect(horzombie + hxxzombie / 2, whVZombie + vxxzombie / 2.5f, hxxzombie / 2, vxxzombie / 2.5f), language.cur.toAkles, normalStyle)) PlayerPrefs.SetInt("ZombieFeetAttribute ToAnkles", 0);
+					if (GUI.Button(new Rect(horzombie + hxxzombie / 2, whVZombie + vxxzombie / 2.5f, hxxzombie / 2, vxxzombie / 2.5f), language.cur.toAnkles, normalStyle)) PlayerPrefs.SetInt("ZombieFeetAttribute ToAnkles", 0);
 			}
 		}
 		if (GUI.Button(new Rect(horzombie + hzResetZombie, vzombie - vzResetZombie, hzResetZombie, vzResetZombie), language.cur.save, normalStyle))

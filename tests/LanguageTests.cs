@@ -17,16 +17,16 @@ public class LanguageTests : Scene
         Language language = Build(() => Speaking("pl"));
         Host.Frame();
         Assert.Equal("Graj", language.cur.play);
-        Assert.Equal("Do kostek", language.cur.toAkles);
+        Assert.Equal("Do kostek", language.cur.toAnkles);
         Assert.Equal("Śmierci: ", language.cur.deaths);
         PlayerPrefs.SetString("Language", "esp");
         language.ChangedLanguage();
         Assert.Equal("Jugar", language.cur.play);
-        Assert.Equal("Hasta los tobillos", language.cur.toAkles);
+        Assert.Equal("Hasta los tobillos", language.cur.toAnkles);
         PlayerPrefs.SetString("Language", "eng");
         language.ChangedLanguage();
         Assert.Equal("Play", language.cur.play);
-        Assert.Equal("To Ankles", language.cur.toAkles);
+        Assert.Equal("To Ankles", language.cur.toAnkles);
     }
 
     [Fact]
