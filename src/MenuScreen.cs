@@ -403,11 +403,11 @@ public partial class MenuScreen : MonoBehaviour
             }
             float setButtonWidth = Screen.width / 2.25f;
             int setButtonHeight = Screen.height / 6;
-            float rightButtonX = Screen.width / 2 - (Screen.width / 4) - (setButtonWidth / 2);
-            float leftButtonX = Screen.width / 2 + (Screen.width / 4) - (setButtonWidth / 2);
+            float leftButtonX = Screen.width / 2 - (Screen.width / 4) - (setButtonWidth / 2);
+            float rightButtonX = Screen.width / 2 + (Screen.width / 4) - (setButtonWidth / 2);
             if (!playerWindow && !zombieWindow && !gamemodeWindow)
             {
-                if (GUI.Button(new Rect(rightButtonX, 10, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizePlayer, longNormalStyle))
+                if (GUI.Button(new Rect(leftButtonX, 10, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizePlayer, longNormalStyle))
                 {
                     audio.PlayOneShot(tap);
                     playerWindow = true;
@@ -417,12 +417,12 @@ public partial class MenuScreen : MonoBehaviour
                     prevUsing = System.Array.ConvertAll(usingKeys, key => PlayerPrefs.GetInt(key));
                     prevToggles = new bool[] { useChest, useSleeves, useSleevesLong, usePants, useShorts, useBoots, toAnkles };
                 }
-                if (GUI.Button(new Rect(leftButtonX, 10, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizeZombies, longNormalStyle))
+                if (GUI.Button(new Rect(rightButtonX, 10, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizeZombies, longNormalStyle))
                 {
                     audio.PlayOneShot(tap);
                     zombieWindow = true;
                 }
-                if (GUI.Button(new Rect(rightButtonX, 20 + setButtonHeight, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizeGamemodes, longNormalStyle))
+                if (GUI.Button(new Rect(leftButtonX, 20 + setButtonHeight, setButtonWidth * 1.05f, setButtonHeight), language.cur.customizeGamemodes, longNormalStyle))
                 {
                     audio.PlayOneShot(tap);
                     gamemodeWindow = true;

@@ -156,8 +156,8 @@ public class PlayerChest : MonoBehaviour
 		if (!leAmmoButton.IsFingerDown() && canUnBlock) {
 			this.UnBlock();
 		}
-		Vector3 dwn = this.transform.TransformDirection(Vector3.forward);
-		if (Physics.Raycast(raycastPosition.position, dwn, out hit, 0.5f)) {
+		Vector3 forward = this.transform.TransformDirection(Vector3.forward);
+		if (Physics.Raycast(raycastPosition.position, forward, out hit, 0.5f)) {
 			if (hit.transform.gameObject.tag == "Glass" || hit.transform.gameObject.tag == "Metal" || hit.transform.gameObject.tag == "Wood" || hit.transform.gameObject.tag == "Concrete" || hit.transform.gameObject.tag == "Dirt" || hit.transform.gameObject.tag == "Sand" || hit.transform.gameObject.tag == "Grass" || hit.transform.gameObject.tag == "Zombie") {
 				if (weapon != "fists" && weapon != "grenade" && weapon != "molotov" && !shoveInstead) {
 					this.BreakWeapon();

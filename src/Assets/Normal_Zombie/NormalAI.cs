@@ -214,12 +214,12 @@ public class NormalAI : MonoBehaviour
         if(target.transform.position.x > transform.position.x)
         {
             shoveDirection = "Left";
-            int x = UnityEngine.Random.Range(0, 4);
-            if (x >= 3)
+            int roll = UnityEngine.Random.Range(0, 4);
+            if (roll >= 3)
             {
                 audio.PlayOneShot(hit1);
             }
-            if (x < 2)
+            if (roll < 2)
             {
                 audio.PlayOneShot(hit2);
             }
@@ -630,19 +630,19 @@ public class NormalAI : MonoBehaviour
             float bulletDamage = ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
             health -= bulletDamage;
             PlayerPrefs.SetInt("NormalDamageTaken", PlayerPrefs.GetInt("NormalDamageTaken") + (int)bulletDamage);
-            int x;
+            int roll;
 
             if (target.transform.position.x > transform.position.x)
             {
                 float newPos = transform.position.x - 0.1f;
                 Vector3 v = transform.position;
                 transform.position = v = new Vector3(v.x = newPos, v.y, v.z);
-                x = UnityEngine.Random.Range(0, 4);
-                if (x >= 3)
+                roll = UnityEngine.Random.Range(0, 4);
+                if (roll >= 3)
                 {
                     audio.PlayOneShot(hit1);
                 }
-                if (x < 2)
+                if (roll < 2)
                 {
                     audio.PlayOneShot(hit2);
                 }

@@ -278,12 +278,12 @@ public class HeavyAI : MonoBehaviour
 		if (!(target.transform.position.x <= transform.position.x))
 		{
 			shoveDirection = "Left";
-			int num = UnityEngine.Random.Range(0, 4);
-			if (num >= 3)
+			int roll = UnityEngine.Random.Range(0, 4);
+			if (roll >= 3)
 			{
 				audio.PlayOneShot(hit1);
 			}
-			if (num < 2)
+			if (roll < 2)
 			{
 				audio.PlayOneShot(hit2);
 			}
@@ -507,7 +507,7 @@ public class HeavyAI : MonoBehaviour
 			lostLegRight = true;
 		}
 		hitKill = menu.oneHitKill;
-		Vector3 vector = Vector3.zero;
+		Vector3 move = Vector3.zero;
 		if (target == null || !navMeshAgent.hasPath)
 		{
 			((Behaviour)navMeshAgent).enabled = false;
@@ -523,10 +523,10 @@ public class HeavyAI : MonoBehaviour
 				animation["ZombieWalk"].speed = curSpeed - curSpeed / 8;
 			}
 		}
-		Vector3 vector2 = transform.position - previousPosition;
+		Vector3 delta = transform.position - previousPosition;
 		if (Time.deltaTime > 0f)
 		{
-			curSpeed = vector2.magnitude / Time.deltaTime;
+			curSpeed = delta.magnitude / Time.deltaTime;
 		}
 		previousPosition = transform.position;
 		if (jumpController.isGrounded)
@@ -536,8 +536,8 @@ public class HeavyAI : MonoBehaviour
 			{
 				jump = true;
 			}
-			float num = Vector2.Distance(target.transform.position, transform.position);
-			if (!(jump || num >= 5f || num <= 4f))
+			float distance = Vector2.Distance(target.transform.position, transform.position);
+			if (!(jump || distance >= 5f || distance <= 4f))
 			{
 				if (!(target.transform.position.z <= transform.position.z - 0.5f))
 				{
@@ -596,12 +596,12 @@ public class HeavyAI : MonoBehaviour
 			animation["InAir"].wrapMode = WrapMode.ClampForever;
 			animation.CrossFade("InAir", 1f);
 			velocity.y += Physics.gravity.y * Time.deltaTime;
-			vector.x *= inAirMultiplier;
+			move.x *= inAirMultiplier;
 		}
-		vector += velocity;
-		vector += Physics.gravity;
-		vector *= Time.deltaTime;
-		jumpController.Move(vector);
+		move += velocity;
+		move += Physics.gravity;
+		move *= Time.deltaTime;
+		jumpController.Move(move);
 		if (jumpController.isGrounded)
 		{
 			jump = false;
@@ -660,12 +660,12 @@ public class HeavyAI : MonoBehaviour
 				vector = transform.position;
 				vector.x = num;
 				transform.position = vector;
-				int num3 = UnityEngine.Random.Range(0, 4);
-				if (num3 >= 3)
+				int roll = UnityEngine.Random.Range(0, 4);
+				if (roll >= 3)
 				{
 					audio.PlayOneShot(hit1);
 				}
-				if (num3 < 2)
+				if (roll < 2)
 				{
 					audio.PlayOneShot(hit2);
 				}

@@ -47,9 +47,9 @@ public class HUDSize : MonoBehaviour
 
         if(gameObject.name == "UseButton")
         {
-            float i = opacity / 2;
+            float alpha = opacity / 2;
             Color color = guiTexture.color;
-            color.a = i;
+            color.a = alpha;
             guiTexture.color = color;
             if (size == 5)
             {
@@ -90,9 +90,9 @@ public class HUDSize : MonoBehaviour
 
         if ((GUITexture)gameObject.GetComponent(typeof(GUITexture)))
         {
-            float i = opacity / 2;
+            float alpha = opacity / 2;
             Color color = ((GUITexture)gameObject.GetComponent(typeof(GUITexture))).color;
-            color.a = i;
+            color.a = alpha;
             ((GUITexture)gameObject.GetComponent(typeof(GUITexture))).color = color;
         }
 
