@@ -149,33 +149,33 @@ public class FastAI : MonoBehaviour
 
 	public virtual void Start()
 	{
-		burn1 = (Igniter)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames1")).GetComponent(typeof(Igniter));
-		burn2 = (Igniter)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames2")).GetComponent(typeof(Igniter));
-		burn3 = (Igniter)(object)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Burning/Flames3")).GetComponent(typeof(Igniter));
+		burn1 = (Igniter)transform.Find("Burning/Flames1").GetComponent(typeof(Igniter));
+		burn2 = (Igniter)transform.Find("Burning/Flames2").GetComponent(typeof(Igniter));
+		burn3 = (Igniter)transform.Find("Burning/Flames3").GetComponent(typeof(Igniter));
 		gamemode = PlayerPrefs.GetString("Gamemode");
-		head = ((UnityEngine.Component)this).transform.Find("Character/MiddleSpine/Chest/Head");
-		armLeft = ((UnityEngine.Component)this).transform.Find("Character/MiddleSpine/Chest/LeftArm");
-		armRight = ((UnityEngine.Component)this).transform.Find("Character/MiddleSpine/Chest/RightArm");
-		legLeft = ((UnityEngine.Component)this).transform.Find("Character/MiddleSpine/LeftHips");
-		legRight = ((UnityEngine.Component)this).transform.Find("Character/MiddleSpine/RightHips");
-		menu = (PauseMenu)(object)GameObject.FindWithTag("PauseMenu").GetComponent(typeof(PauseMenu));
-		jumpController = (UnityEngine.CharacterController)(object)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.CharacterController));
-		navMeshAgent = (UnityEngine.NavMeshAgent)(object)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.NavMeshAgent));
-		para = ((UnityEngine.Component)this).transform.Find("Parachute");
-		((UnityEngine.Component)para).gameObject.SetActiveRecursively(false);
+		head = transform.Find("Character/MiddleSpine/Chest/Head");
+		armLeft = transform.Find("Character/MiddleSpine/Chest/LeftArm");
+		armRight = transform.Find("Character/MiddleSpine/Chest/RightArm");
+		legLeft = transform.Find("Character/MiddleSpine/LeftHips");
+		legRight = transform.Find("Character/MiddleSpine/RightHips");
+		menu = (PauseMenu)GameObject.FindWithTag("PauseMenu").GetComponent(typeof(PauseMenu));
+		jumpController = (UnityEngine.CharacterController)GetComponent(typeof(UnityEngine.CharacterController));
+		navMeshAgent = (UnityEngine.NavMeshAgent)GetComponent(typeof(UnityEngine.NavMeshAgent));
+		para = transform.Find("Parachute");
+		para.gameObject.SetActiveRecursively(false);
 		target = GameObject.Find("Player");
-		((UnityEngine.Component)this).animation.wrapMode = UnityEngine.WrapMode.Loop;
-		weaponStats = (WeaponStats)(object)GameObject.FindWithTag("WeaponStats").GetComponent(typeof(WeaponStats));
+		animation.wrapMode = UnityEngine.WrapMode.Loop;
+		weaponStats = (WeaponStats)GameObject.FindWithTag("WeaponStats").GetComponent(typeof(WeaponStats));
 		deaths = weaponStats.fastDeaths;
-		((MonoBehaviour)this).InvokeRepeating("LimbParticles", (float)0, 0.7f);
+		InvokeRepeating("LimbParticles", 0, 0.7f);
 		if (paraDropped)
 		{
 			jump = true;
-			((UnityEngine.Component)para).gameObject.SetActiveRecursively(true);
+			para.gameObject.SetActiveRecursively(true);
 		}
 		else
 		{
-			((UnityEngine.Component)para).gameObject.SetActiveRecursively(false);
+			para.gameObject.SetActiveRecursively(false);
 		}
 	}
 
@@ -183,23 +183,23 @@ public class FastAI : MonoBehaviour
 	{
 		if (loseHead)
 		{
-			Instantiate((UnityEngine.Object)blood, ((UnityEngine.Component)head).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			Instantiate(blood, head.transform.position, transform.rotation);
 		}
 		if (loseArmLeft)
 		{
-			Instantiate((UnityEngine.Object)blood, ((UnityEngine.Component)armLeft).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			Instantiate(blood, armLeft.transform.position, transform.rotation);
 		}
 		if (loseArmRight)
 		{
-			Instantiate((UnityEngine.Object)blood, ((UnityEngine.Component)armRight).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			Instantiate(blood, armRight.transform.position, transform.rotation);
 		}
 		if (loseLegLeft)
 		{
-			Instantiate((UnityEngine.Object)blood, ((UnityEngine.Component)legLeft).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			Instantiate(blood, legLeft.transform.position, transform.rotation);
 		}
 		if (loseLegRight)
 		{
-			Instantiate((UnityEngine.Object)blood, ((UnityEngine.Component)legRight).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			Instantiate(blood, legRight.transform.position, transform.rotation);
 		}
 	}
 
@@ -207,27 +207,27 @@ public class FastAI : MonoBehaviour
 	{
 		if (!lostHead)
 		{
-			disHead = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieHead, ((UnityEngine.Component)head).transform.position, ((UnityEngine.Component)head).transform.rotation);
+			disHead = (GameObject)Instantiate(fastZombieHead, head.transform.position, head.transform.rotation);
 			lostHead = true;
 		}
 		if (!lostArmLeft)
 		{
-			arm = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieArm, ((UnityEngine.Component)armLeft).transform.position, ((UnityEngine.Component)armLeft).transform.rotation);
+			arm = (GameObject)Instantiate(fastZombieArm, armLeft.transform.position, armLeft.transform.rotation);
 			lostArmLeft = true;
 		}
 		if (!lostArmRight)
 		{
-			arm = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieArm, ((UnityEngine.Component)armRight).transform.position, ((UnityEngine.Component)armRight).transform.rotation);
+			arm = (GameObject)Instantiate(fastZombieArm, armRight.transform.position, armRight.transform.rotation);
 			lostArmRight = true;
 		}
 		if (!lostLegLeft)
 		{
-			leg = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieLeg, ((UnityEngine.Component)legLeft).transform.position, ((UnityEngine.Component)legLeft).transform.rotation);
+			leg = (GameObject)Instantiate(fastZombieLeg, legLeft.transform.position, legLeft.transform.rotation);
 			lostLegLeft = true;
 		}
 		if (!lostLegRight)
 		{
-			leg = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieLeg, ((UnityEngine.Component)legRight).transform.position, ((UnityEngine.Component)legRight).transform.rotation);
+			leg = (GameObject)Instantiate(fastZombieLeg, legRight.transform.position, legRight.transform.rotation);
 			lostLegRight = true;
 		}
 	}
@@ -256,17 +256,17 @@ public class FastAI : MonoBehaviour
 	{
 		shoveOverride = true;
 		int roll;
-		if (!(target.transform.position.x <= ((UnityEngine.Component)this).transform.position.x))
+		if (!(target.transform.position.x <= transform.position.x))
 		{
 			shoveDirection = "Left";
 			roll = UnityEngine.Random.Range(0, 4);
 			if (roll >= 3)
 			{
-				((UnityEngine.Component)this).audio.PlayOneShot(hit1);
+				audio.PlayOneShot(hit1);
 			}
 			if (roll < 2)
 			{
-				((UnityEngine.Component)this).audio.PlayOneShot(hit2);
+				audio.PlayOneShot(hit2);
 			}
 		}
 		else
@@ -298,13 +298,13 @@ public class FastAI : MonoBehaviour
 		if (loseHead && !lostHead)
 		{
 			head.localScale = Vector3.zero;
-			disHead = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieHead, ((UnityEngine.Component)head).transform.position, ((UnityEngine.Component)head).transform.rotation);
+			disHead = (GameObject)Instantiate(fastZombieHead, head.transform.position, head.transform.rotation);
 			if (gamemode == "Points")
 			{
-				points = (GameObject)(object)Instantiate((UnityEngine.Object)addScore, Vector3.zero, ((UnityEngine.Component)this).transform.rotation);
-				screenPos = Camera.main.WorldToScreenPoint(((UnityEngine.Component)this).gameObject.transform.position);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 15;
+				points = (GameObject)Instantiate(addScore, Vector3.zero, transform.rotation);
+				screenPos = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 15;
 			}
 			StartCoroutine_Auto(HeadDie());
 			LimbParticles();
@@ -325,24 +325,24 @@ public class FastAI : MonoBehaviour
 				if (chestAttribute == "Long")
 				{
 					limbClothing.clothLeftElbow.transform.parent = null;
-					Destroy((UnityEngine.Object)limbClothing.clothLeftElbow, (float)4);
+					Destroy(limbClothing.clothLeftElbow, 4);
 				}
-				Destroy((UnityEngine.Object)limbClothing.clothLeftArm, (float)4);
+				Destroy(limbClothing.clothLeftArm, 4);
 			}
 			armLeft.localScale = Vector3.zero;
-			arm = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieArm, ((UnityEngine.Component)armLeft).transform.position, ((UnityEngine.Component)armLeft).transform.rotation);
+			arm = (GameObject)Instantiate(fastZombieArm, armLeft.transform.position, armLeft.transform.rotation);
 			if (gamemode == "Points")
 			{
-				points = (GameObject)(object)Instantiate((UnityEngine.Object)addScore, Vector3.zero, ((UnityEngine.Component)this).transform.rotation);
-				screenPos = Camera.main.WorldToScreenPoint(((UnityEngine.Component)this).gameObject.transform.position);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
+				points = (GameObject)Instantiate(addScore, Vector3.zero, transform.rotation);
+				screenPos = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
 				if (lostArmRight)
 				{
-					((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 20;
+					((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 20;
 				}
 				else
 				{
-					((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 10;
+					((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 10;
 				}
 			}
 			LimbParticles();
@@ -363,24 +363,24 @@ public class FastAI : MonoBehaviour
 				if (chestAttribute == "Long")
 				{
 					limbClothing.clothRightElbow.transform.parent = null;
-					Destroy((UnityEngine.Object)limbClothing.clothRightElbow, (float)4);
+					Destroy(limbClothing.clothRightElbow, 4);
 				}
-				Destroy((UnityEngine.Object)limbClothing.clothRightArm, (float)4);
+				Destroy(limbClothing.clothRightArm, 4);
 			}
 			armRight.localScale = Vector3.zero;
-			arm = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieArm, ((UnityEngine.Component)armRight).transform.position, ((UnityEngine.Component)armRight).transform.rotation);
+			arm = (GameObject)Instantiate(fastZombieArm, armRight.transform.position, armRight.transform.rotation);
 			if (gamemode == "Points")
 			{
-				points = (GameObject)(object)Instantiate((UnityEngine.Object)addScore, Vector3.zero, ((UnityEngine.Component)this).transform.rotation);
-				screenPos = Camera.main.WorldToScreenPoint(((UnityEngine.Component)this).gameObject.transform.position);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
+				points = (GameObject)Instantiate(addScore, Vector3.zero, transform.rotation);
+				screenPos = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
 				if (lostArmLeft)
 				{
-					((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 20;
+					((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 20;
 				}
 				else
 				{
-					((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 10;
+					((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 10;
 				}
 			}
 			LimbParticles();
@@ -401,9 +401,9 @@ public class FastAI : MonoBehaviour
 				if (legsAttribute == "Long")
 				{
 					limbClothing.clothLeftKnee.transform.parent = null;
-					Destroy((UnityEngine.Object)limbClothing.clothLeftKnee, (float)4);
+					Destroy(limbClothing.clothLeftKnee, 4);
 				}
-				Destroy((UnityEngine.Object)limbClothing.clothLeftHips, (float)4);
+				Destroy(limbClothing.clothLeftHips, 4);
 			}
 			if (usingFeet)
 			{
@@ -419,16 +419,16 @@ public class FastAI : MonoBehaviour
 				{
 					limbClothing.clothLeftFootUp.transform.parent = limbClothing.clothLeftFoot.transform;
 				}
-				Destroy((UnityEngine.Object)limbClothing.clothLeftFoot, (float)4);
+				Destroy(limbClothing.clothLeftFoot, 4);
 			}
 			legLeft.localScale = Vector3.zero;
-			leg = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieLeg, ((UnityEngine.Component)legLeft).transform.position, ((UnityEngine.Component)legLeft).transform.rotation);
+			leg = (GameObject)Instantiate(fastZombieLeg, legLeft.transform.position, legLeft.transform.rotation);
 			if (gamemode == "Points")
 			{
-				points = (GameObject)(object)Instantiate((UnityEngine.Object)addScore, Vector3.zero, ((UnityEngine.Component)this).transform.rotation);
-				screenPos = Camera.main.WorldToScreenPoint(((UnityEngine.Component)this).gameObject.transform.position);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 10;
+				points = (GameObject)Instantiate(addScore, Vector3.zero, transform.rotation);
+				screenPos = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 10;
 			}
 			LimbParticles();
 			lostLegLeft = true;
@@ -448,9 +448,9 @@ public class FastAI : MonoBehaviour
 				if (legsAttribute == "Long")
 				{
 					limbClothing.clothRightKnee.transform.parent = null;
-					Destroy((UnityEngine.Object)limbClothing.clothRightKnee, (float)4);
+					Destroy(limbClothing.clothRightKnee, 4);
 				}
-				Destroy((UnityEngine.Object)limbClothing.clothRightHips, (float)4);
+				Destroy(limbClothing.clothRightHips, 4);
 			}
 			if (usingFeet)
 			{
@@ -466,16 +466,16 @@ public class FastAI : MonoBehaviour
 				{
 					limbClothing.clothRightFootUp.transform.parent = limbClothing.clothRightFoot.transform;
 				}
-				Destroy((UnityEngine.Object)limbClothing.clothRightFoot, (float)4);
+				Destroy(limbClothing.clothRightFoot, 4);
 			}
 			legRight.localScale = Vector3.zero;
-			leg = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieLeg, ((UnityEngine.Component)legRight).transform.position, ((UnityEngine.Component)legRight).transform.rotation);
+			leg = (GameObject)Instantiate(fastZombieLeg, legRight.transform.position, legRight.transform.rotation);
 			if (gamemode == "Points")
 			{
-				points = (GameObject)(object)Instantiate((UnityEngine.Object)addScore, Vector3.zero, ((UnityEngine.Component)this).transform.rotation);
-				screenPos = Camera.main.WorldToScreenPoint(((UnityEngine.Component)this).gameObject.transform.position);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 10;
+				points = (GameObject)Instantiate(addScore, Vector3.zero, transform.rotation);
+				screenPos = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 10;
 			}
 			LimbParticles();
 			lostLegRight = true;
@@ -483,45 +483,45 @@ public class FastAI : MonoBehaviour
 		hitKill = menu.oneHitKill;
 		Vector3 move;
 		move = Vector3.zero;
-		if ((UnityEngine.Object)target == (UnityEngine.Object)null || !navMeshAgent.hasPath)
+		if (target == null || !navMeshAgent.hasPath)
 		{
-			((UnityEngine.Behaviour)navMeshAgent).enabled = false;
+			navMeshAgent.enabled = false;
 		}
-		if (!(((UnityEngine.Component)this).transform.rotation.y > 90f) && !(((UnityEngine.Component)this).transform.rotation.y <= -90f) && (double)Time.timeScale != 0.0)
+		if (!(transform.rotation.y > 90f) && !(transform.rotation.y <= -90f) && Time.timeScale != 0)
 		{
-			((UnityEngine.Component)this).animation["PlayerRun"].speed = curSpeed - curSpeed / 8f;
+			animation["PlayerRun"].speed = curSpeed - curSpeed / 8f;
 		}
 		Vector3 delta;
-		delta = ((UnityEngine.Component)this).transform.position - previousPosition;
+		delta = transform.position - previousPosition;
 		if (Time.deltaTime > 0f)
 		{
 			curSpeed = delta.magnitude / Time.deltaTime;
 		}
-		previousPosition = ((UnityEngine.Component)this).transform.position;
+		previousPosition = transform.position;
 		if (jumpController.isGrounded)
 		{
-			((UnityEngine.Component)this).animation.Stop("InAir");
+			animation.Stop("InAir");
 			if (navMeshAgent.isOnOffMeshLink)
 			{
 				jump = true;
 			}
 			float distance;
-			distance = Vector2.Distance((Vector2)target.transform.position, (Vector2)((UnityEngine.Component)this).transform.position);
-			if (!(jump || distance >= (float)4 || distance <= (float)3))
+			distance = Vector2.Distance(target.transform.position, transform.position);
+			if (!(jump || distance >= 4 || distance <= 3))
 			{
-				if (!(target.transform.position.z <= ((UnityEngine.Component)this).transform.position.z - 0.5f) && !(target.transform.position.z >= ((UnityEngine.Component)this).transform.position.z + 0.5f) && !(target.transform.position.y <= ((UnityEngine.Component)this).transform.position.y - 1f) && !(target.transform.position.y >= ((UnityEngine.Component)this).transform.position.y + 1f))
+				if (!(target.transform.position.z <= transform.position.z - 0.5f) && !(target.transform.position.z >= transform.position.z + 0.5f) && !(target.transform.position.y <= transform.position.y - 1f) && !(target.transform.position.y >= transform.position.y + 1f))
 				{
 					jump = true;
 				}
 			}
 			if (jump)
 			{
-				((UnityEngine.Behaviour)navMeshAgent).enabled = false;
+				navMeshAgent.enabled = false;
 				if (!shoveOverride)
 				{
-					if (!(target.transform.position.x >= ((UnityEngine.Component)this).transform.position.x))
+					if (!(target.transform.position.x >= transform.position.x))
 					{
-						if (!(target.transform.position.y >= ((UnityEngine.Component)this).transform.position.y - 0.2f))
+						if (!(target.transform.position.y >= transform.position.y - 0.2f))
 						{
 							velocity.x = -2.5f;
 						}
@@ -530,9 +530,9 @@ public class FastAI : MonoBehaviour
 							velocity.x = -5f;
 						}
 					}
-					if (!(target.transform.position.x <= ((UnityEngine.Component)this).transform.position.x))
+					if (!(target.transform.position.x <= transform.position.x))
 					{
-						if (!(target.transform.position.y >= ((UnityEngine.Component)this).transform.position.y - 0.2f))
+						if (!(target.transform.position.y >= transform.position.y - 0.2f))
 						{
 							velocity.x = 2.5f;
 						}
@@ -557,15 +557,15 @@ public class FastAI : MonoBehaviour
 			}
 			else
 			{
-				((UnityEngine.Component)this).animation.Stop("InAir");
-				((UnityEngine.Component)this).animation.CrossFade("PlayerRun");
+				animation.Stop("InAir");
+				animation.CrossFade("PlayerRun");
 			}
 		}
 		else
 		{
-			((UnityEngine.Component)this).animation.Stop("PlayerRun");
-			((UnityEngine.Component)this).animation["InAir"].wrapMode = UnityEngine.WrapMode.ClampForever;
-			((UnityEngine.Component)this).animation.CrossFade("InAir", (float)1);
+			animation.Stop("PlayerRun");
+			animation["InAir"].wrapMode = UnityEngine.WrapMode.ClampForever;
+			animation.CrossFade("InAir", 1);
 			velocity.y = velocity.y + UnityEngine.Physics.gravity.y * Time.deltaTime;
 			move.x = move.x * inAirMultiplier;
 		}
@@ -578,31 +578,31 @@ public class FastAI : MonoBehaviour
 			jump = false;
 			if (paraDropped)
 			{
-				((UnityEngine.Component)para).gameObject.SetActiveRecursively(false);
+				para.gameObject.SetActiveRecursively(false);
 				paraDropped = false;
 			}
 			if (shoveOverride)
 			{
 				shoveOverride = false;
 			}
-			((UnityEngine.Behaviour)navMeshAgent).enabled = true;
+			navMeshAgent.enabled = true;
 			velocity = Vector3.zero;
 		}
-		if ((UnityEngine.Object)target != (UnityEngine.Object)null && !jump && jumpController.isGrounded)
+		if (target != null && !jump && jumpController.isGrounded)
 		{
 			navMeshAgent.destination = target.transform.position;
 		}
 		RaycastHit hitInfo;
 		hitInfo = default(RaycastHit);
-		if (Physics.Raycast(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.forward, out hitInfo, 1.5f) && ((UnityEngine.Component)hitInfo.collider).gameObject.tag == "Player" && (double)Time.timeScale != 0.0)
+		if (Physics.Raycast(transform.position, transform.forward, out hitInfo, 1.5f) && hitInfo.collider.gameObject.tag == "Player" && Time.timeScale != 0)
 		{
-			((ZombieChest)(object)chest.GetComponent(typeof(ZombieChest))).PlayerInfront();
+			((ZombieChest)chest.GetComponent(typeof(ZombieChest))).PlayerInfront();
 		}
 		if (!(health > 0f))
 		{
 			Die();
 		}
-		if (!(((UnityEngine.Component)this).transform.position.y > -20f))
+		if (!(transform.position.y > -20f))
 		{
 			DieFall();
 		}
@@ -618,32 +618,32 @@ public class FastAI : MonoBehaviour
 		health -= bulletDamage;
 		PlayerPrefs.SetInt("FastDamageTaken", PlayerPrefs.GetInt("FastDamageTaken") + (int)bulletDamage);
 		int roll;
-		if (!(target.transform.position.x <= ((UnityEngine.Component)this).transform.position.x))
+		if (!(target.transform.position.x <= transform.position.x))
 		{
 			Vector3 pushed;
 			float newX;
-			newX = ((UnityEngine.Component)this).transform.position.x - 0.1f;
-			pushed = ((UnityEngine.Component)this).transform.position;
+			newX = transform.position.x - 0.1f;
+			pushed = transform.position;
 			pushed.x = newX;
-			((UnityEngine.Component)this).transform.position = pushed;
+			transform.position = pushed;
 			roll = UnityEngine.Random.Range(0, 4);
 			if (roll >= 3)
 			{
-				((UnityEngine.Component)this).audio.PlayOneShot(hit1);
+				audio.PlayOneShot(hit1);
 			}
 			if (roll < 2)
 			{
-				((UnityEngine.Component)this).audio.PlayOneShot(hit2);
+				audio.PlayOneShot(hit2);
 			}
 		}
 		else
 		{
 			Vector3 pushedBack;
 			float backX;
-			backX = ((UnityEngine.Component)this).transform.position.x + 0.1f;
-			pushedBack = ((UnityEngine.Component)this).transform.position;
+			backX = transform.position.x + 0.1f;
+			pushedBack = transform.position;
 			pushedBack.x = backX;
-			((UnityEngine.Component)this).transform.position = pushedBack;
+			transform.position = pushedBack;
 		}
 		if (hitKill)
 		{
@@ -653,7 +653,7 @@ public class FastAI : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider trigger)
 	{
-		if (((UnityEngine.Component)trigger).gameObject.tag == "Explosion")
+		if (trigger.gameObject.tag == "Explosion")
 		{
 			if (expOnce)
 			{
@@ -670,7 +670,7 @@ public class FastAI : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator HeadDie()
 	{
-		yield return new UnityEngine.WaitForSeconds((float)3);
+		yield return new UnityEngine.WaitForSeconds(3);
 		Die();
 		yield break;
 	}
@@ -682,8 +682,8 @@ public class FastAI : MonoBehaviour
 		perform = null;
 		if (!killed)
 		{
-			ragdoll = (GameObject)(object)Instantiate((UnityEngine.Object)fastZombieRagdoll, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-			perform = (RagdollPerformance)(object)ragdoll.GetComponent(typeof(RagdollPerformance));
+			ragdoll = (GameObject)Instantiate(fastZombieRagdoll, transform.position, transform.rotation);
+			perform = (RagdollPerformance)ragdoll.GetComponent(typeof(RagdollPerformance));
 			if (lostHead || loseHead)
 			{
 				perform.hasHead = false;
@@ -712,7 +712,7 @@ public class FastAI : MonoBehaviour
 			{
 				perform.dissolve = true;
 			}
-			if (!(target.transform.position.x >= ((UnityEngine.Component)this).transform.position.x))
+			if (!(target.transform.position.x >= transform.position.x))
 			{
 				if (whatToKnock == "Head")
 				{
@@ -782,10 +782,10 @@ public class FastAI : MonoBehaviour
 			}
 			if (gamemode == "Points")
 			{
-				points = (GameObject)(object)Instantiate((UnityEngine.Object)addScore, Vector3.zero, ((UnityEngine.Component)this).transform.rotation);
-				screenPos = Camera.main.WorldToScreenPoint(((UnityEngine.Component)this).gameObject.transform.position);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
-				((AddingScore)(object)points.GetComponent(typeof(AddingScore))).thisScore = 110;
+				points = (GameObject)Instantiate(addScore, Vector3.zero, transform.rotation);
+				screenPos = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).zomPos = new Vector2(screenPos.x, screenPos.y);
+				((AddingScore)points.GetComponent(typeof(AddingScore))).thisScore = 110;
 			}
 			if (beenSetOnFire)
 			{
@@ -802,14 +802,14 @@ public class FastAI : MonoBehaviour
 			weaponStats.SaveZombieDeath();
 			killed = true;
 		}
-		Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+		Destroy(gameObject);
 	}
 
 	public virtual void DieFall()
 	{
 		if (!killed)
 		{
-			Instantiate((UnityEngine.Object)fastZombieRagdoll, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			Instantiate(fastZombieRagdoll, transform.position, transform.rotation);
 			if (beenSetOnFire)
 			{
 				weaponStats.mostBurning = weaponStats.mostBurning - 1;
@@ -818,6 +818,6 @@ public class FastAI : MonoBehaviour
 			weaponStats.SaveZombieDeath();
 			killed = true;
 		}
-		Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+		Destroy(gameObject);
 	}
 }
