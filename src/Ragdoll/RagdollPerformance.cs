@@ -585,15 +585,12 @@ public class RagdollPerformance : MonoBehaviour
 			knockMultiplayer = 4;
 		if (slowDeath)
 			StartCoroutine(ZombieIsDyingForSlowMode());
-		burn1 = (Igniter)((Transform)transform.Find("Burning/Flames1")).GetComponent(typeof(Igniter));
-		burn2 = (Igniter)((Transform)transform.Find("Burning/Flames2")).GetComponent(typeof(Igniter));
-		burn3 = (Igniter)((Transform)transform.Find("Burning/Flames3")).GetComponent(typeof(Igniter));
-		float loweredY = ((float)transform.position.y - (float)0.15f);
+		burn1 = (Igniter)transform.Find("Burning/Flames1").GetComponent(typeof(Igniter));
+		burn2 = (Igniter)transform.Find("Burning/Flames2").GetComponent(typeof(Igniter));
+		burn3 = (Igniter)transform.Find("Burning/Flames3").GetComponent(typeof(Igniter));
 		Vector3 position = transform.position;
-		float newY;
-		position.y = (float)(newY = loweredY);
-		Vector3 newPosition;
-		transform.position = newPosition = position;
+		position.y -= 0.15f;
+		transform.position = position;
 		head = transform.Find("MiddleSpine/Chest/Head");
 		armLeft = transform.Find("MiddleSpine/Chest/LeftArm");
 		armRight = transform.Find("MiddleSpine/Chest/RightArm");
@@ -628,20 +625,18 @@ public class RagdollPerformance : MonoBehaviour
 
 	public virtual void Knockhead()
 	{
-		float force;
-		force = default(float);
-		force = (UnityEngine.Random.Range(1200, 2000) * knockMultiplayer);
+		float force = UnityEngine.Random.Range(1200, 2000) * knockMultiplayer;
 		if (knockBack == "HeadRight")
 		{
 			((ZombieKnockback)knockHead.GetComponent(typeof(ZombieKnockback))).KnockbackRight();
 			if (diedInAir)
-				rigidbody.AddForce(new Vector3((float)-force, (float)0, (float)0));
+				rigidbody.AddForce(new Vector3(-force, 0, 0));
 		}
 		if (knockBack == "HeadLeft")
 		{
 			((ZombieKnockback)knockHead.GetComponent(typeof(ZombieKnockback))).KnockbackLeft();
 			if (diedInAir)
-				rigidbody.AddForce(new Vector3((float)force, (float)0, (float)0));
+				rigidbody.AddForce(new Vector3(force, 0, 0));
 		}
 	}
 
@@ -660,13 +655,11 @@ public class RagdollPerformance : MonoBehaviour
 	}
 	public virtual void Knocklegs()
 	{
-		float force;
-		force = default(float);
-		force = (UnityEngine.Random.Range(1200, 1700) * knockMultiplayer);
+		float force = UnityEngine.Random.Range(1200, 1700) * knockMultiplayer;
 		if (knockBack == "LegsRight")
-			rigidbody.AddForce(new Vector3((float)force, (float)0, (float)0));
+			rigidbody.AddForce(new Vector3(force, 0, 0));
 		if (knockBack == "LegsLeft")
-			rigidbody.AddForce(new Vector3((float)-force, (float)0, (float)0));
+			rigidbody.AddForce(new Vector3(-force, 0, 0));
 	}
 
 	public virtual void ActivateBurn()
@@ -678,43 +671,43 @@ public class RagdollPerformance : MonoBehaviour
 
 	public virtual IEnumerator ActivateDissolution()
 	{
-		((PaintZombie)((Transform)transform.Find("Renderer")).GetComponent(typeof(PaintZombie))).DissolveColor();
-		rigidbody.drag = (float)30;
-		rigidbody.velocity = Vector3.up * (float)8;
-		((Transform)transform.Find("MiddleSpine")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/Chest/Head")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/Chest/LeftArm")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/Chest/LeftArm/LeftElbow")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/Chest/RightArm")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/Chest/RightArm/RightElbow")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/LeftHips")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/LeftHips/LeftKnee")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/RightHips")).rigidbody.useGravity = false;
-		((Transform)transform.Find("MiddleSpine/RightHips/RightKnee")).rigidbody.useGravity = false;
+		((PaintZombie)transform.Find("Renderer").GetComponent(typeof(PaintZombie))).DissolveColor();
+		rigidbody.drag = 30;
+		rigidbody.velocity = Vector3.up * 8;
+		transform.Find("MiddleSpine").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/Chest/Head").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/Chest/LeftArm").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/Chest/LeftArm/LeftElbow").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/Chest/RightArm").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/Chest/RightArm/RightElbow").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/LeftHips").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/LeftHips/LeftKnee").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/RightHips").rigidbody.useGravity = false;
+		transform.Find("MiddleSpine/RightHips/RightKnee").rigidbody.useGravity = false;
 		yield return new WaitForSeconds(1.7f);
 		audio.PlayOneShot(dissolution);
 	}
 
 	public virtual void Update()
 	{
-		if (!(((double)gameObject.rigidbody.velocity.y >= (double)1)) && once == false)
+		if (!(gameObject.rigidbody.velocity.y >= 1) && once == false)
 		{
 			StartCoroutine(Disappear());
 			once = true;
 		}
-		if (slowTime && (double)Time.timeScale == 1)
-			Time.timeScale = (float)0.175f;
+		if (slowTime && Time.timeScale == 1)
+			Time.timeScale = 0.175f;
 	}
 
 	public virtual IEnumerator Disappear()
 	{
 		{
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			if (dissolve)
-				UnityEngine.Object.Instantiate(dissolveParticles, ((Transform)head).transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(dissolveParticles, head.transform.position, transform.rotation);
 			else
-				UnityEngine.Object.Instantiate(disappear, ((Transform)head).transform.position, transform.rotation);
-			UnityEngine.Object.Destroy(gameObject, (float)0.5f);
+				UnityEngine.Object.Instantiate(disappear, head.transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject, 0.5f);
 		}
 	}
 	public virtual void Main()
