@@ -106,10 +106,10 @@ public class Laser : MonoBehaviour
 		ammo--;
 		((ParticleEmitter)end.GetComponent(typeof(ParticleEmitter))).emit = true;
 		laserLine.EnableLaser();
-		((Component)this).audio.PlayOneShot(fireSound);
+		audio.PlayOneShot(fireSound);
 		laserBlasterLasers++;
 		PlayerPrefs.SetInt("LaserBlasterLasers", laserBlasterLasers);
-		chest.animation["DoubleHandFire"].speed = (float)2;
+		chest.animation["DoubleHandFire"].speed = 2;
 		chest.animation.Play("DoubleHandFire");
 		yield return null;
 		((ParticleEmitter)end.GetComponent(typeof(ParticleEmitter))).emit = false;
@@ -122,10 +122,10 @@ public class Laser : MonoBehaviour
 		((PlayerChest)chest.GetComponent(typeof(PlayerChest))).noSoundReload = true;
 		if (clipOnce)
 		{
-			UnityEngine.Object.Instantiate(laserBlasterClip, clipLocation.position, Quaternion.Euler((float)0, (float)0, (float)0));
+			UnityEngine.Object.Instantiate(laserBlasterClip, clipLocation.position, Quaternion.Euler(0, 0, 0));
 			clipOnce = false;
 		}
-		chest.animation["DoubleHandReload"].speed = (float)2;
+		chest.animation["DoubleHandReload"].speed = 2;
 		chest.animation.Play("DoubleHandReload");
 		yield return new WaitForSeconds(0.5f);
 		laserBlasterReloads++;

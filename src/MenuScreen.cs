@@ -72,19 +72,19 @@ public partial class MenuScreen : MonoBehaviour
                 canMenu = false;
                 statsShow = true;
             }
-            if (curLang == "eng" && GUI.Button(new Rect(Screen.width - (buttonWidth / 3), Screen.height - (buttonHeight / 1.35f), buttonWidth / 3, buttonHeight / 2), (Texture)language.engFlag, nullImageStyle))
+            if (curLang == "eng" && GUI.Button(new Rect(Screen.width - (buttonWidth / 3), Screen.height - (buttonHeight / 1.35f), buttonWidth / 3, buttonHeight / 2), language.engFlag, nullImageStyle))
             {
                 audio.PlayOneShot(tap);
                 unPause = false;
                 langLook = true;
             }
-            if (curLang == "pl" && GUI.Button(new Rect(Screen.width - (buttonWidth / 3), Screen.height - (buttonHeight / 1.35f), buttonWidth / 3, buttonHeight / 2), (Texture)language.plFlag, nullImageStyle))
+            if (curLang == "pl" && GUI.Button(new Rect(Screen.width - (buttonWidth / 3), Screen.height - (buttonHeight / 1.35f), buttonWidth / 3, buttonHeight / 2), language.plFlag, nullImageStyle))
             {
                 audio.PlayOneShot(tap);
                 unPause = false;
                 langLook = true;
             }
-            if (curLang == "esp" && GUI.Button(new Rect(Screen.width - (buttonWidth / 3), Screen.height - (buttonHeight / 1.35f), buttonWidth / 3, buttonHeight / 2), (Texture)language.espFlag, nullImageStyle))
+            if (curLang == "esp" && GUI.Button(new Rect(Screen.width - (buttonWidth / 3), Screen.height - (buttonHeight / 1.35f), buttonWidth / 3, buttonHeight / 2), language.espFlag, nullImageStyle))
             {
                 audio.PlayOneShot(tap);
                 unPause = false;
@@ -110,7 +110,7 @@ public partial class MenuScreen : MonoBehaviour
             Rect langFlagRus = new Rect(Screen.width - (langButtonHeight * 1.3f), ((langButtonHeight / 2) * 6) + (Screen.width / 25 * 5), langButtonHeight, langButtonHeight);
             Rect langButtonEsp = new Rect(Screen.width / 2, ((langButtonHeight / 2) * 7) + (Screen.width / 25 * 6), langButtonWidth, langButtonHeight);
             Rect langFlagEsp = new Rect(Screen.width - (langButtonHeight * 1.3f), ((langButtonHeight / 2) * 7) + (Screen.width / 25 * 6), langButtonHeight, langButtonHeight);
-            GUI.Label(new Rect(langFlagEng), (Texture)language.engFlag, nullImageStyle);
+            GUI.Label(new Rect(langFlagEng), language.engFlag, nullImageStyle);
             if (curLang != "eng")
             {
                 if (GUI.Button(new Rect(langButtonEng), "English(English)", langDeselectedActive))
@@ -123,7 +123,7 @@ public partial class MenuScreen : MonoBehaviour
             }
             else
                 GUI.Label(new Rect(langButtonEng), "English(English)", longNormalStyle);
-            GUI.Label(new Rect(langFlagFr), (Texture)language.frFlag, nullImageStyle);
+            GUI.Label(new Rect(langFlagFr), language.frFlag, nullImageStyle);
             if (curLang != "fr")
             {
                 if (GUI.Button(new Rect(langButtonFr), "French: Not Avaliable", langDeselected))
@@ -132,7 +132,7 @@ public partial class MenuScreen : MonoBehaviour
             }
             else
                 GUI.Label(new Rect(langButtonFr), "French: Not Avaliable", longNormalStyle);
-            GUI.Label(new Rect(langFlagGer), (Texture)language.gerFlag, nullImageStyle);
+            GUI.Label(new Rect(langFlagGer), language.gerFlag, nullImageStyle);
             if (curLang != "ger")
             {
                 if (GUI.Button(new Rect(langButtonGer), "German: Coming Soon", langDeselected))
@@ -141,7 +141,7 @@ public partial class MenuScreen : MonoBehaviour
             }
             else
                 GUI.Label(new Rect(langButtonGer), "German: Coming Soon", longNormalStyle);
-            GUI.Label(new Rect(langFlagIt), (Texture)language.itFlag, nullImageStyle);
+            GUI.Label(new Rect(langFlagIt), language.itFlag, nullImageStyle);
             if (curLang != "it")
             {
                 if (GUI.Button(new Rect(langButtonIt), "Italian: Not Avaliable", langDeselected))
@@ -150,7 +150,7 @@ public partial class MenuScreen : MonoBehaviour
             }
             else
                 GUI.Label(new Rect(langButtonIt), "Italian: Not Avaliable", longNormalStyle);
-            GUI.Label(new Rect(langFlagPl), (Texture)language.plFlag, nullImageStyle);
+            GUI.Label(new Rect(langFlagPl), language.plFlag, nullImageStyle);
             if (curLang != "pl")
             {
                 if (GUI.Button(new Rect(langButtonPl), "Polish(Polski)", langDeselectedActive))
@@ -163,7 +163,7 @@ public partial class MenuScreen : MonoBehaviour
             }
             else
                 GUI.Label(new Rect(langButtonPl), "Polish(Polski)", longNormalStyle);
-            GUI.Label(new Rect(langFlagRus), (Texture)language.rusFlag, nullImageStyle);
+            GUI.Label(new Rect(langFlagRus), language.rusFlag, nullImageStyle);
             if (curLang != "rus")
             {
                 if (GUI.Button(new Rect(langButtonRus), "Russian: Not Avaliable", langDeselected))
@@ -172,7 +172,7 @@ public partial class MenuScreen : MonoBehaviour
             }
             else
                 GUI.Label(new Rect(langButtonRus), "Russian: Not Avaliable", longNormalStyle);
-            GUI.Label(new Rect(langFlagEsp), (Texture)language.espFlag, nullImageStyle);
+            GUI.Label(new Rect(langFlagEsp), language.espFlag, nullImageStyle);
             if (curLang != "esp")
             {
                 if (GUI.Button(new Rect(langButtonEsp), "Spanish(Español)", langDeselectedActive))

@@ -709,8 +709,8 @@ public class PlayerChest : MonoBehaviour
 		else {
 			normalStyle.font = normalFontNormal;
 		}
-		language = (Language)((GameObject)GameObject.FindWithTag("Language")).GetComponent(typeof(Language));
-		menu = (PauseMenu)((GameObject)GameObject.FindWithTag("PauseMenu")).GetComponent(typeof(PauseMenu));
+		language = (Language)GameObject.FindWithTag("Language").GetComponent(typeof(Language));
+		menu = (PauseMenu)GameObject.FindWithTag("PauseMenu").GetComponent(typeof(PauseMenu));
 		fistsBlocks = PlayerPrefs.GetInt("FistsBlocks");
 		longestBlockingTime = PlayerPrefs.GetInt("FistsLongestTimeBlocking");
 	}
@@ -955,7 +955,7 @@ public class PlayerChest : MonoBehaviour
 		}
 		if (weaponType == "shoulder") {
 		}
-		heldWeapon = (GameObject)GameObject.FindWithTag("HeldWeapon");
+		heldWeapon = GameObject.FindWithTag("HeldWeapon");
 		canThrowActive = true;
 		this.AmmoFeedback();
 	}

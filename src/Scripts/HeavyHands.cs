@@ -84,11 +84,11 @@ public class HeavyHands : MonoBehaviour
 
 	public bool noRld;
 
-	public float akDamage = (float)15;
+	public float akDamage = 15;
 
-	public float maDamage = (float)13;
+	public float maDamage = 13;
 
-	public float mgDamage = (float)18;
+	public float mgDamage = 18;
 
 	public virtual void Start()
 	{
@@ -173,15 +173,15 @@ public class HeavyHands : MonoBehaviour
 			clone = (GameObject)UnityEngine.Object.Instantiate(particle, end.transform.position, transform.rotation);
 			if (name == "AK47")
 			{
-				((UnityEngine.Object)clone).name = akDamage.ToString();
+				clone.name = akDamage.ToString();
 			}
 			if (name == "M4A1")
 			{
-				((UnityEngine.Object)clone).name = maDamage.ToString();
+				clone.name = maDamage.ToString();
 			}
 			if (name == "MG42")
 			{
-				((UnityEngine.Object)clone).name = mgDamage.ToString();
+				clone.name = mgDamage.ToString();
 			}
 		}
 		if (!(criticalChanse < 0.85f))
@@ -189,26 +189,26 @@ public class HeavyHands : MonoBehaviour
 			clone = (GameObject)UnityEngine.Object.Instantiate(criticalParticle, end.transform.position, transform.rotation);
 			if (name == "AK47")
 			{
-				((UnityEngine.Object)clone).name = (akDamage * multiplyer).ToString();
+				clone.name = (akDamage * multiplyer).ToString();
 				akCritShots++;
 				PlayerPrefs.SetInt("AK47CriticalShots", akCritShots);
-				chest.animation["HeavyHandsFire"].speed = (float)2;
+				chest.animation["HeavyHandsFire"].speed = 2;
 				chest.animation.Play("HeavyHandsFire");
 			}
 			if (name == "M4A1")
 			{
-				((UnityEngine.Object)clone).name = (maDamage * multiplyer).ToString();
+				clone.name = (maDamage * multiplyer).ToString();
 				maCritShots++;
 				PlayerPrefs.SetInt("M4A1CriticalShots", maCritShots);
-				chest.animation["DoubleHandFire"].speed = (float)2;
+				chest.animation["DoubleHandFire"].speed = 2;
 				chest.animation.Play("DoubleHandFire");
 			}
 			if (name == "MG42")
 			{
-				((UnityEngine.Object)clone).name = (mgDamage * multiplyer).ToString();
+				clone.name = (mgDamage * multiplyer).ToString();
 				mgCritShots++;
 				PlayerPrefs.SetInt("MG42CriticalShots", mgCritShots);
-				chest.animation["HeavyHandsFire"].speed = (float)2;
+				chest.animation["HeavyHandsFire"].speed = 2;
 				chest.animation.Play("HeavyHandsFire");
 			}
 		}
@@ -217,24 +217,24 @@ public class HeavyHands : MonoBehaviour
 		{
 			akShots++;
 			PlayerPrefs.SetInt("AK47ShotsFired", akShots);
-			chest.animation["HeavyHandsFire"].speed = (float)2;
+			chest.animation["HeavyHandsFire"].speed = 2;
 			chest.animation.Play("HeavyHandsFire");
 		}
 		if (name == "M4A1")
 		{
 			maShots++;
 			PlayerPrefs.SetInt("M4A1ShotsFired", maShots);
-			chest.animation["DoubleHandFire"].speed = (float)2;
+			chest.animation["DoubleHandFire"].speed = 2;
 			chest.animation.Play("DoubleHandFire");
 		}
 		if (name == "MG42")
 		{
 			mgShots++;
 			PlayerPrefs.SetInt("MG42ShotsFired", mgShots);
-			chest.animation["HeavyHandsFire"].speed = (float)2;
+			chest.animation["HeavyHandsFire"].speed = 2;
 			chest.animation.Play("HeavyHandsFire");
 		}
-		((Component)this).audio.Play();
+		audio.Play();
 	}
 
 	public virtual IEnumerator Reload()
@@ -244,20 +244,20 @@ public class HeavyHands : MonoBehaviour
 		((PlayerChest)chest.GetComponent(typeof(PlayerChest))).noSoundReload = true;
 		if (name == "M4A1")
 		{
-			clip = (GameObject)UnityEngine.Object.Instantiate(maClip, clipLocation.position, Quaternion.Euler((float)0, (float)0, (float)0));
-			chest.animation["DoubleHandReload"].speed = (float)(1 + reloadSpeedMultiplayer);
+			clip = (GameObject)UnityEngine.Object.Instantiate(maClip, clipLocation.position, Quaternion.Euler(0, 0, 0));
+			chest.animation["DoubleHandReload"].speed = 1 + reloadSpeedMultiplayer;
 			chest.animation.Play("DoubleHandReload");
 		}
 		if (name == "AK47")
 		{
-			clip = (GameObject)UnityEngine.Object.Instantiate(akClip, clipLocation.position, Quaternion.Euler((float)0, (float)0, (float)0));
-			chest.animation["heavyHandsReload"].speed = (float)(1 + reloadSpeedMultiplayer);
+			clip = (GameObject)UnityEngine.Object.Instantiate(akClip, clipLocation.position, Quaternion.Euler(0, 0, 0));
+			chest.animation["heavyHandsReload"].speed = 1 + reloadSpeedMultiplayer;
 			chest.animation.Play("heavyHandsReload");
 		}
 		if (name == "MG42")
 		{
-			clip = (GameObject)UnityEngine.Object.Instantiate(mgClip, clipLocation.position, Quaternion.Euler((float)0, (float)0, (float)0));
-			chest.animation["heavyHandsReload"].speed = (float)(1 + reloadSpeedMultiplayer);
+			clip = (GameObject)UnityEngine.Object.Instantiate(mgClip, clipLocation.position, Quaternion.Euler(0, 0, 0));
+			chest.animation["heavyHandsReload"].speed = 1 + reloadSpeedMultiplayer;
 			chest.animation.Play("heavyHandsReload");
 		}
 		yield return new WaitForSeconds(0.5f);

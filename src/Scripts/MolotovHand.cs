@@ -36,7 +36,7 @@ public class MolotovHand : MonoBehaviour
 	public virtual void MolotovStart()
 	{
 		chest = GameObject.FindWithTag("PlayerChest");
-		if ((bool)((UnityEngine.Object)curMolotov))
+		if (curMolotov)
 		{
 			CleanMolotovs();
 		}
@@ -45,7 +45,7 @@ public class MolotovHand : MonoBehaviour
 
 	public virtual void MolotovActive()
 	{
-		if (canLit && (bool)((UnityEngine.Object)curMolotov))
+		if (canLit && curMolotov)
 		{
 			chest.animation["throwBegin"].wrapMode = WrapMode.ClampForever;
 			chest.animation.Play("throwBegin");
@@ -62,7 +62,7 @@ public class MolotovHand : MonoBehaviour
 		if (canThrow)
 		{
 			ammo--;
-			if ((bool)((UnityEngine.Object)curMolotov))
+			if (curMolotov)
 			{
 				((Molotov)curMolotov.GetComponent(typeof(Molotov))).StartCoroutine_Auto(((Molotov)curMolotov.GetComponent(typeof(Molotov))).Throwed());
 				molotovsThrown++;
@@ -95,19 +95,19 @@ public class MolotovHand : MonoBehaviour
 
 	public virtual IEnumerator ChargePin()
 	{
-		yield return new WaitForSeconds((float)throwingRate);
+		yield return new WaitForSeconds(throwingRate);
 		canLit = true;
 	}
 
 	public virtual IEnumerator ChargeThrow()
 	{
-		yield return new WaitForSeconds((float)throwingRate);
+		yield return new WaitForSeconds(throwingRate);
 		canThrow = true;
 	}
 
 	public virtual void CleanMolotovs()
 	{
-		UnityEngine.Object.Destroy(((Component)transform.Find("Molotov(Clone)")).gameObject);
+		UnityEngine.Object.Destroy(transform.Find("Molotov(Clone)").gameObject);
 	}
 
 	public virtual void Main()

@@ -510,7 +510,7 @@ public class HeavyAI : MonoBehaviour
 		Vector3 move = Vector3.zero;
 		if (target == null || !navMeshAgent.hasPath)
 		{
-			((Behaviour)navMeshAgent).enabled = false;
+			navMeshAgent.enabled = false;
 		}
 		if (transform.rotation.y <= 90 && transform.rotation.y > -90)
 		{
@@ -559,7 +559,7 @@ public class HeavyAI : MonoBehaviour
 			}
 			if (jump)
 			{
-				((Behaviour)navMeshAgent).enabled = false;
+				navMeshAgent.enabled = false;
 				if (!shoveOverride)
 				{
 					if (!(target.transform.position.x >= transform.position.x))
@@ -614,7 +614,7 @@ public class HeavyAI : MonoBehaviour
 			{
 				shoveOverride = false;
 			}
-			((Behaviour)navMeshAgent).enabled = true;
+			navMeshAgent.enabled = true;
 			velocity = Vector3.zero;
 		}
 		if (target != null && !jump && jumpController.isGrounded)

@@ -75,19 +75,19 @@ public class TeamAI : MonoBehaviour
     {
         Vector3 move = Vector3.zero;
         this.shootTarget = ((TeamDummyRotation) this.rotationDummy.GetComponent(typeof(TeamDummyRotation))).target;
-        if ((bool) this.shootTarget)
+        if (this.shootTarget)
         {
             this.target = this.shootTarget.gameObject;
             if (this.zombieBehind)
             {
-                this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, this.transform.eulerAngles.y + (float) 180, this.transform.eulerAngles.z);
+                this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, this.transform.eulerAngles.y + 180, this.transform.eulerAngles.z);
             }
         }
         else
         {
             this.target = GameObject.Find("Player");
         }
-        if (!(bool) this.target)
+        if (!this.target)
         {
             this.navMeshAgent.enabled = false;
         }
@@ -95,13 +95,13 @@ public class TeamAI : MonoBehaviour
         {
             if (!(this.transform.rotation.y <= -90f))
             {
-                if ((double) Time.timeScale == 0.0)
+                if (Time.timeScale == 0)
                 {
-                    this.animation["PlayerWalk"].speed = (float) 0;
+                    this.animation["PlayerWalk"].speed = 0;
                 }
                 else
                 {
-                    this.animation["PlayerWalk"].speed = this.curSpeed - this.curSpeed / (float) 8;
+                    this.animation["PlayerWalk"].speed = this.curSpeed - this.curSpeed / 8;
                 }
             }
         }
@@ -114,7 +114,7 @@ public class TeamAI : MonoBehaviour
         if (this.jumpController.isGrounded)
         {
             this.animation.Stop("InAir");
-            if ((bool) this.navMeshAgent.isOnOffMeshLink)
+            if (this.navMeshAgent.isOnOffMeshLink)
             {
                 this.jump = true;
             }
@@ -154,8 +154,8 @@ public class TeamAI : MonoBehaviour
         else
         {
             this.animation.Stop("PlayerWalk");
-            ((AnimationState) this.animation["InAir"]).wrapMode = WrapMode.ClampForever;
-            this.animation.CrossFade("InAir", (float) 1);
+            this.animation["InAir"].wrapMode = WrapMode.ClampForever;
+            this.animation.CrossFade("InAir", 1);
             this.velocity.y += Physics.gravity.y * Time.deltaTime;
             move.x *= this.inAirMultiplier;
         }
@@ -169,7 +169,7 @@ public class TeamAI : MonoBehaviour
             this.navMeshAgent.enabled = true;
             this.velocity = Vector3.zero;
         }
-        if ((bool) this.target && !this.jump && this.jumpController.isGrounded)
+        if (this.target && !this.jump && this.jumpController.isGrounded)
         {
             this.navMeshAgent.destination = this.target.transform.position;
         }
@@ -193,7 +193,7 @@ public class TeamAI : MonoBehaviour
 
     public virtual void Die()
     {
-        UnityEngine.Object.Instantiate(this.teamRagdoll, new Vector3(this.transform.position.x, this.transform.position.y - (float) 0.1, this.transform.position.z), Quaternion.Euler(this.transform.eulerAngles.x, this.transform.eulerAngles.y - (float) 90, this.transform.eulerAngles.z));
+        UnityEngine.Object.Instantiate(this.teamRagdoll, new Vector3(this.transform.position.x, this.transform.position.y - 0.1f, this.transform.position.z), Quaternion.Euler(this.transform.eulerAngles.x, this.transform.eulerAngles.y - 90, this.transform.eulerAngles.z));
         int teamDeaths = PlayerPrefs.GetInt("TeamDeaths") + 1;
         PlayerPrefs.SetInt("TeamDeaths", teamDeaths);
         UnityEngine.Object.Destroy(this.gameObject);

@@ -23,7 +23,7 @@ public class TeamDummyRotation : MonoBehaviour
                 this.target = zombie.transform;
             }
         }
-        if ((bool) this.target)
+        if (this.target)
         {
             this.transform.LookAt(this.target);
         }

@@ -35,7 +35,7 @@ public class ZombieAI : MonoBehaviour
     {
         bool groundBelow = true;
         RaycastHit raycastHit = default(RaycastHit);
-        if (Physics.Raycast(new Vector3(this.transform.position.x - (float) 0.1, this.transform.position.y - this.transform.localScale.y / (float) 2, 0), -Vector2.up, out raycastHit, (float) 3))
+        if (Physics.Raycast(new Vector3(this.transform.position.x - 0.1f, this.transform.position.y - this.transform.localScale.y / 2, 0), -Vector2.up, out raycastHit, 3))
         {
             groundBelow = true;
         }
@@ -45,7 +45,7 @@ public class ZombieAI : MonoBehaviour
         }
         bool obstacleAhead = false;
         RaycastHit raycastHit2 = default(RaycastHit);
-        if (Physics.Raycast(new Vector3(this.transform.position.x, this.transform.position.y - this.transform.localScale.y / (float) 2, 0), Vector3.forward, out raycastHit2, (float) 2))
+        if (Physics.Raycast(new Vector3(this.transform.position.x, this.transform.position.y - this.transform.localScale.y / 2, 0), Vector3.forward, out raycastHit2, 2))
         {
             obstacleAhead = true;
             print("sometin");
@@ -58,21 +58,21 @@ public class ZombieAI : MonoBehaviour
         if (obstacleAhead)
         {
             RaycastHit raycastHit3 = default(RaycastHit);
-            if (!(bool) Physics.Raycast(new Vector3(this.transform.position.x, this.transform.position.y - this.transform.localScale.y / (float) 2 / (float) 3 + (float) 0.1, 0), Vector3.right, out raycastHit3, (float) 1))
+            if (!Physics.Raycast(new Vector3(this.transform.position.x, this.transform.position.y - this.transform.localScale.y / 2 / 3 + 0.1f, 0), Vector3.right, out raycastHit3, 1))
             {
                 this.jump = true;
             }
         }
         Vector3 move = Vector3.zero;
-        if (!(this.player.transform.position.x >= this.transform.position.x - (float) 0.5))
+        if (!(this.player.transform.position.x >= this.transform.position.x - 0.5f))
         {
-            this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, (float) 0, this.transform.eulerAngles.z);
-            move = Vector3.right * -this.moveSpeed * (float) 0.2;
+            this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, 0, this.transform.eulerAngles.z);
+            move = Vector3.right * -this.moveSpeed * 0.2f;
         }
-        if (!(this.player.transform.position.x <= this.transform.position.x + (float) 0.5))
+        if (!(this.player.transform.position.x <= this.transform.position.x + 0.5f))
         {
-            this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, (float) 180, this.transform.eulerAngles.z);
-            move = Vector3.right * this.moveSpeed * (float) 0.2;
+            this.transform.rotation = Quaternion.Euler(this.transform.eulerAngles.x, 180, this.transform.eulerAngles.z);
+            move = Vector3.right * this.moveSpeed * 0.2f;
         }
         if (this.character.isGrounded)
         {
@@ -87,7 +87,7 @@ public class ZombieAI : MonoBehaviour
         else
         {
             this.animation.Stop("ZombieWalk");
-            ((AnimationState) this.animation["InAir"]).wrapMode = WrapMode.ClampForever;
+            this.animation["InAir"].wrapMode = WrapMode.ClampForever;
             this.animation.CrossFade("InAir");
             this.velocity.y += Physics.gravity.y * Time.deltaTime;
             move.x *= this.inAirMultiplier;

@@ -18,10 +18,10 @@ public class CameraMovement : MonoBehaviour
 
     public virtual void Update()
     {
-        if ((bool) this.target)
+        if (this.target)
         {
             Vector3 viewportPoint = this.camera.WorldToViewportPoint(this.target.position);
-            Vector3 offset = this.target.position - this.camera.ViewportToWorldPoint(new Vector3((float) 0.5, (float) 0.5, viewportPoint.z));
+            Vector3 offset = this.target.position - this.camera.ViewportToWorldPoint(new Vector3(0.5f, 0.5f, viewportPoint.z));
             Vector3 destination = this.transform.position + offset;
             this.transform.position = Vector3.SmoothDamp(this.transform.position, destination, ref velocity, this.dampTime);
         }

@@ -8,6 +8,6 @@ public class DrowJoystickDummy : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GUI.Label(new Rect((float) 100, (float) (Screen.height - 25), (float) 300, (float) 1), (Texture) texture);
+        GUI.Label(new Rect(100, Screen.height - 25, 300, 1), texture);
     }
 }

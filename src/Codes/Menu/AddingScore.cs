@@ -34,14 +34,14 @@ public class AddingScore : MonoBehaviour
 
     public virtual IEnumerator Start()
     {
-        scorePos = new Vector2((float) (Screen.width / 2), (float) Screen.height);
+        scorePos = new Vector2(Screen.width / 2, Screen.height);
         text = (GUIText) gameObject.GetComponent(typeof(GUIText));
-        text.material.color = new Color((float) 255, (float) 0, (float) 0);
+        text.material.color = new Color(255, 0, 0);
         text.text = string.Empty + thisScore;
         text.pixelOffset = new Vector2(zomPos.x, zomPos.y + 25);
         score = (Score) GameObject.FindWithTag("Score").GetComponent(typeof(Score));
         goingUp = true;
-        yield return (object) new WaitForSeconds(1.25f);
+        yield return new WaitForSeconds(1.25f);
         goingUp = false;
         goToScore = true;
     }
@@ -74,7 +74,7 @@ public class AddingScore : MonoBehaviour
             Vector2 pixelOffset2 = text.pixelOffset;
             pixelOffset2.y = text.pixelOffset.y + scorePos.y * Time.deltaTime * 2 * this.yMultiplayer;
             text.pixelOffset = pixelOffset2;
-            if ((double) text.pixelOffset.y >= (double) Screen.height)
+            if (text.pixelOffset.y >= Screen.height)
             {
                 this.EndAdding();
             }

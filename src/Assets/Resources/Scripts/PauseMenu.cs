@@ -92,8 +92,7 @@ public class PauseMenu : MonoBehaviour {
     public float levelStart;
     // Use this for initialization
     public virtual void  Start (){
-        GameObject language_object = GameObject.FindWithTag("Language") as GameObject;
-        language = language_object.GetComponent(typeof(Language)) as Language;
+        language = GameObject.FindWithTag("Language").GetComponent(typeof(Language)) as Language;
         
         guiSize = PlayerPrefs.GetInt("GUISize");
         guiOpacity = PlayerPrefs.GetFloat("GUIOpacity");
