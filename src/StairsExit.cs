@@ -46,12 +46,9 @@ public class StairsExit : MonoBehaviour
 	{
 		if (showText && Input.GetKeyUp(KeyCode.Escape))
 		{
-			int layer;
 			Vector3 position = player.transform.position;
-			float z;
-			position.z = z = layer = 0;
-			Vector3 newPosition;
-			player.transform.position = newPosition = position;
+			position.z = 0;
+			player.transform.position = position;
 		}
 	}
 }

@@ -40,12 +40,9 @@ public class StairsUse : MonoBehaviour
 	{
 		if (showText && Input.GetKeyUp(KeyCode.Escape))
 		{
-			int layer;
 			Vector3 position = player.transform.position;
-			float z;
-			position.z = z = layer = 1;
-			Vector3 newPosition;
-			player.transform.position = newPosition = position;
+			position.z = 1;
+			player.transform.position = position;
 		}
 	}
 }

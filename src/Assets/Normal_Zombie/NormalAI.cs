@@ -634,9 +634,9 @@ public class NormalAI : MonoBehaviour
 
             if (target.transform.position.x > transform.position.x)
             {
-                float newPos = transform.position.x - 0.1f;
-                Vector3 v = transform.position;
-                transform.position = v = new Vector3(v.x = newPos, v.y, v.z);
+                Vector3 pushed = transform.position;
+                pushed.x -= 0.1f;
+                transform.position = pushed;
                 roll = UnityEngine.Random.Range(0, 4);
                 if (roll >= 3)
                 {
@@ -649,9 +649,9 @@ public class NormalAI : MonoBehaviour
             }
             else
             {
-                float newPos = transform.position.x + 0.1f;
-                Vector3 v = transform.position;
-                transform.position = v = new Vector3(v.x = newPos, v.y, v.z);
+                Vector3 pushedBack = transform.position;
+                pushedBack.x += 0.1f;
+                transform.position = pushedBack;
             }
             
             if (hitKill)

@@ -7,15 +7,13 @@ public class DissappearRightAfterLoad : MonoBehaviour {
 		(GetComponent(typeof(ParticleEmitter)) as ParticleEmitter).emit=true;
 		if(GameObject.Find("Player").transform.position.x<transform.position.x){
 			(GetComponent(typeof(ParticleEmitter)) as ParticleEmitter).worldVelocity=new Vector3(-1, -2.5f, 0);
-			float thisPos=transform.position.x-0.25f;
 			Vector3 v= transform.position;
-			v.x= thisPos ;
+			v.x-=0.25f;
 			transform.position= v;
 		}else{
 			(GetComponent(typeof(ParticleEmitter)) as ParticleEmitter).worldVelocity=new Vector3(1, -2.5f, 0);
-			float thisPos=transform.position.x+0.25f;
 			Vector3 v= transform.position;
-			v.x= thisPos ;
+			v.x+=0.25f;
 			transform.position= v;
 		}
 		StartCoroutine_Auto(DisableEmitter());

@@ -645,21 +645,16 @@ public class HeavyAI : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		if (!(collision.gameObject.tag != "BulletPistol"))
+		if (collision.gameObject.tag == "BulletPistol")
 		{
 			float bulletDamage = ((PistolBullet)collision.gameObject.GetComponent(typeof(PistolBullet))).damage;
 			health -= bulletDamage;
 			PlayerPrefs.SetInt("HeavyDamageTaken", PlayerPrefs.GetInt("HeavyDamageTaken") + (int)bulletDamage);
-			float num;
-			Vector3 vector;
-			float num2;
-			Vector3 vector2;
 			if (!(target.transform.position.x <= transform.position.x))
 			{
-				num = transform.position.x - 0.1f;
-				vector = transform.position;
-				vector.x = num;
-				transform.position = vector;
+				Vector3 pushed = transform.position;
+				pushed.x -= 0.1f;
+				transform.position = pushed;
 				int roll = UnityEngine.Random.Range(0, 4);
 				if (roll >= 3)
 				{
@@ -672,10 +667,9 @@ public class HeavyAI : MonoBehaviour
 			}
 			else
 			{
-				num2 = transform.position.x + 0.05f;
-				vector2 = transform.position;
-				vector2.x = num2;
-				transform.position = vector2;
+				Vector3 pushedBack = transform.position;
+				pushedBack.x += 0.05f;
+				transform.position = pushedBack;
 			}
 			if (hitKill)
 			{
@@ -686,7 +680,7 @@ public class HeavyAI : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter(Collider trigger)
 	{
-		if (!(trigger.gameObject.tag != "Explosion"))
+		if (trigger.gameObject.tag == "Explosion")
 		{
 			if (expOnce)
 			{

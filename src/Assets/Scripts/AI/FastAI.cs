@@ -481,8 +481,7 @@ public class FastAI : MonoBehaviour
 			lostLegRight = true;
 		}
 		hitKill = menu.oneHitKill;
-		Vector3 move;
-		move = Vector3.zero;
+		Vector3 move = Vector3.zero;
 		if (target == null || !navMeshAgent.hasPath)
 		{
 			navMeshAgent.enabled = false;
@@ -491,8 +490,7 @@ public class FastAI : MonoBehaviour
 		{
 			animation["PlayerRun"].speed = curSpeed - curSpeed / 8f;
 		}
-		Vector3 delta;
-		delta = transform.position - previousPosition;
+		Vector3 delta = transform.position - previousPosition;
 		if (Time.deltaTime > 0f)
 		{
 			curSpeed = delta.magnitude / Time.deltaTime;
@@ -505,8 +503,7 @@ public class FastAI : MonoBehaviour
 			{
 				jump = true;
 			}
-			float distance;
-			distance = Vector2.Distance(target.transform.position, transform.position);
+			float distance = Vector2.Distance(target.transform.position, transform.position);
 			if (!(jump || distance >= 4 || distance <= 3))
 			{
 				if (!(target.transform.position.z <= transform.position.z - 0.5f) && !(target.transform.position.z >= transform.position.z + 0.5f) && !(target.transform.position.y <= transform.position.y - 1f) && !(target.transform.position.y >= transform.position.y + 1f))
@@ -593,7 +590,6 @@ public class FastAI : MonoBehaviour
 			navMeshAgent.destination = target.transform.position;
 		}
 		RaycastHit hitInfo;
-		hitInfo = default(RaycastHit);
 		if (Physics.Raycast(transform.position, transform.forward, out hitInfo, 1.5f) && hitInfo.collider.gameObject.tag == "Player" && Time.timeScale != 0)
 		{
 			((ZombieChest)chest.GetComponent(typeof(ZombieChest))).PlayerInfront();
@@ -620,11 +616,8 @@ public class FastAI : MonoBehaviour
 		int roll;
 		if (!(target.transform.position.x <= transform.position.x))
 		{
-			Vector3 pushed;
-			float newX;
-			newX = transform.position.x - 0.1f;
-			pushed = transform.position;
-			pushed.x = newX;
+			Vector3 pushed = transform.position;
+			pushed.x -= 0.1f;
 			transform.position = pushed;
 			roll = UnityEngine.Random.Range(0, 4);
 			if (roll >= 3)
@@ -638,11 +631,8 @@ public class FastAI : MonoBehaviour
 		}
 		else
 		{
-			Vector3 pushedBack;
-			float backX;
-			backX = transform.position.x + 0.1f;
-			pushedBack = transform.position;
-			pushedBack.x = backX;
+			Vector3 pushedBack = transform.position;
+			pushedBack.x += 0.1f;
 			transform.position = pushedBack;
 		}
 		if (hitKill)
@@ -677,13 +667,10 @@ public class FastAI : MonoBehaviour
 
 	public virtual void Die()
 	{
-		GameObject ragdoll;
-		RagdollPerformance perform;
-		perform = null;
 		if (!killed)
 		{
-			ragdoll = (GameObject)Instantiate(fastZombieRagdoll, transform.position, transform.rotation);
-			perform = (RagdollPerformance)ragdoll.GetComponent(typeof(RagdollPerformance));
+			GameObject ragdoll = (GameObject)Instantiate(fastZombieRagdoll, transform.position, transform.rotation);
+			RagdollPerformance perform = (RagdollPerformance)ragdoll.GetComponent(typeof(RagdollPerformance));
 			if (lostHead || loseHead)
 			{
 				perform.hasHead = false;

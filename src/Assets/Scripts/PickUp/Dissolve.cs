@@ -16,15 +16,15 @@ public class Dissolve : MonoBehaviour {
 		if(other.tag == "Zombie" )		{
 		if(other.transform.root.name == "Zombie" || other.transform.root.name == "Zombie(Clone)" ){
 		
-		(((NormalAI)other.GetComponent(typeof(NormalAI)))).dissolve = true;
+		((NormalAI)other.GetComponent(typeof(NormalAI))).dissolve = true;
 			
 		}
 		if(other.transform.root.name == "FastZombie" || other.transform.root.name == "FastZombie(Clone)" ){			
-		(((FastAI)other.GetComponent(typeof(FastAI)))).dissolve = true;
+		((FastAI)other.GetComponent(typeof(FastAI))).dissolve = true;
 		
 		}
 		if(other.transform.root.name == "HeavyZombie" || other.transform.root.name == "HeavyZombie(Clone)" ){
-		(((HeavyAI)other.GetComponent(typeof(HeavyAI)))).dissolve = true;
+		((HeavyAI)other.GetComponent(typeof(HeavyAI))).dissolve = true;
 		}
 		
 			if (added == false) {

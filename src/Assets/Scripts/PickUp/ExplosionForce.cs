@@ -13,24 +13,18 @@ public class ExplosionForce : MonoBehaviour {
 	public WeaponStats weaponStats;
 	
 	public virtual void Start () {
-		weaponStats = ((WeaponStats)(GameObject.FindWithTag("WeaponStats").GetComponent(typeof(WeaponStats))));
+		weaponStats = (WeaponStats)GameObject.FindWithTag("WeaponStats").GetComponent(typeof(WeaponStats));
 		Vector3 explosionPos = this.transform.position;
 		Collider[] colliders = Physics.OverlapSphere(explosionPos, radius);
-		{
-			Collider[] tempArray1 = colliders;
-			int tempVar2 = 0;
-			int tempVar3 = (tempArray1).Length;
-			for (; tempVar2 < tempVar3; tempVar2++) {
-				Collider hit = tempArray1[tempVar2];
-				if (!((hit))) {
-					continue;
-				}
-				
-				if (((hit).rigidbody)) {
-					(hit).rigidbody.AddExplosionForce(power, explosionPos, radius, 3.0f);
-				}
-				
+		foreach (Collider hit in colliders) {
+			if (!hit) {
+				continue;
 			}
+			
+			if (hit.rigidbody) {
+				hit.rigidbody.AddExplosionForce(power, explosionPos, radius, 3.0f);
+			}
+			
 		}
 	}
 }

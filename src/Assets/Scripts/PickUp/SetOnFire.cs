@@ -15,13 +15,13 @@ public class SetOnFire : MonoBehaviour {
 	public virtual void OnParticleCollision (GameObject other ) {
 		if(other.tag == "Zombie" ) {
 		if(other.transform.root.name == "Zombie" || other.transform.root.name == "Zombie(Clone)" ){
-		(((NormalAI)other.GetComponent(typeof(NormalAI)))).setOnFire = true;
+		((NormalAI)other.GetComponent(typeof(NormalAI))).setOnFire = true;
 		}
 		if(other.transform.root.name == "FastZombie" || other.transform.root.name == "FastZombie(Clone)" ){
-		(((FastAI)other.GetComponent(typeof(FastAI)))).setOnFire = true;
+		((FastAI)other.GetComponent(typeof(FastAI))).setOnFire = true;
 		}
 		if(other.transform.root.name == "HeavyZombie" || other.transform.root.name == "HeavyZombie(Clone)" ){
-		(((HeavyAI)other.GetComponent(typeof(HeavyAI)))).setOnFire = true;
+		((HeavyAI)other.GetComponent(typeof(HeavyAI))).setOnFire = true;
 		}
 		
 		if (added == false) {

@@ -9,16 +9,12 @@ public class HandFist : MonoBehaviour {
 	public GameObject shove;
 	
 	public virtual void HandAttack () {
-		GameObject inst = null;
-		
-		inst = ((GameObject)(GameObject.Instantiate(fist, this.transform.position, this.transform.rotation)));
+		GameObject inst = (GameObject)GameObject.Instantiate(fist, this.transform.position, this.transform.rotation);
 		inst.transform.parent = this.transform;
 	}
 	
 	public virtual void ShoveAttack () {
-		GameObject inst = null;
-		
-		inst = ((GameObject)(GameObject.Instantiate(shove, this.transform.position, this.transform.rotation)));
+		GameObject inst = (GameObject)GameObject.Instantiate(shove, this.transform.position, this.transform.rotation);
 		inst.transform.parent = this.transform;
 	}
 }

@@ -5,10 +5,9 @@ public class LockZ : UnityEngine.MonoBehaviour
 {
 	public virtual void Update()
 	{
-		int z = 0;
-		UnityEngine.Vector3 vector = transform.position;
-		vector.z = z;
-		transform.position = vector;
+		UnityEngine.Vector3 position = transform.position;
+		position.z = 0;
+		transform.position = position;
 	}
 
 	public virtual void Main()
