@@ -7,19 +7,19 @@ public partial class MenuScreen : MonoBehaviour
 		string[] gamemodes = { "Normal", "Waves", "Paradrop", "Points" };
 		string[] names = { language.cur.normal, language.cur.waves, language.cur.paradrop, language.cur.points };
 
-		var hgamemode = Screen.width * 15 / 16;
-		var vgamemode = Screen.height * 8 / 9;
-		var whVGamemode = vgamemode / 6;
-		var wvgamemode = hgamemode / 6;
-		var premgamemode = hgamemode / 5;
+		var backgroundThirdX = Screen.width * 15 / 16;
+		var backgroundThirdY = Screen.height * 8 / 9;
+		var backgroundThirdULY = backgroundThirdY / 6;
+		var topBarLeftArrowX = backgroundThirdX / 6;
+		var topBarSixthX = backgroundThirdX / 5;
 
 		GUI.skin = null;
-		if (GUI.Button(new Rect(wvgamemode / 10 / 2, whVGamemode / 10 / 2, wvgamemode * 9 / 10, whVGamemode * 9 / 10), arrowLeft, nullImageStyle) && itemTypePosMultiplayerGamemode != 1)
+		if (GUI.Button(new Rect(topBarLeftArrowX / 10 / 2, backgroundThirdULY / 10 / 2, topBarLeftArrowX * 9 / 10, backgroundThirdULY * 9 / 10), arrowLeft, nullImageStyle) && itemTypePosMultiplayerGamemode != 1)
 		{
 			audio.PlayOneShot(tap);
 			itemTypePosMultiplayerGamemode ++;
 		}
-		if (GUI.Button(new Rect(hgamemode - wvgamemode + wvgamemode / 10 / 2, whVGamemode / 10 / 2, wvgamemode * 9 / 10, whVGamemode * 9 / 10), arrowRight, nullImageStyle) && itemTypePosMultiplayerGamemode != -2)
+		if (GUI.Button(new Rect(backgroundThirdX - topBarLeftArrowX + topBarLeftArrowX / 10 / 2, backgroundThirdULY / 10 / 2, topBarLeftArrowX * 9 / 10, backgroundThirdULY * 9 / 10), arrowRight, nullImageStyle) && itemTypePosMultiplayerGamemode != -2)
 		{
 			audio.PlayOneShot(tap);
 			itemTypePosMultiplayerGamemode --;
@@ -28,14 +28,14 @@ public partial class MenuScreen : MonoBehaviour
 
 		for (int i = 0; i < gamemodes.Length; i++)
 			if (i + itemTypePosMultiplayerGamemode >= 0 && i + itemTypePosMultiplayerGamemode <= 2)
-				GUI.Label(new Rect(premgamemode * (1 + i + itemTypePosMultiplayerGamemode), 0, premgamemode, whVGamemode), names[i], nullStyle);
+				GUI.Label(new Rect(topBarSixthX * (1 + i + itemTypePosMultiplayerGamemode), 0, topBarSixthX, backgroundThirdULY), names[i], nullStyle);
 		itemShowGamemode = gamemodes[1 - itemTypePosMultiplayerGamemode];
 
-		var hxgamemode = hgamemode / 2;
-		var vxgamemode = (vgamemode - whVGamemode) / 6;
+		var settingX = backgroundThirdX / 2;
+		var settingY = (backgroundThirdY - backgroundThirdULY) / 6;
 		if (gamemode == itemShowGamemode)
-			GUI.Label(new Rect(hgamemode / 4, whVGamemode, hxgamemode, vxgamemode), language.cur.chosen, nullStyle);
-		else if (GUI.Button(new Rect(hgamemode / 4, whVGamemode, hxgamemode, vxgamemode), language.cur.chooseGamemode, longNormalStyle))
+			GUI.Label(new Rect(backgroundThirdX / 4, backgroundThirdULY, settingX, settingY), language.cur.chosen, nullStyle);
+		else if (GUI.Button(new Rect(backgroundThirdX / 4, backgroundThirdULY, settingX, settingY), language.cur.chooseGamemode, longNormalStyle))
 		{
 			audio.PlayOneShot(tap);
 			gamemode = itemShowGamemode;
@@ -47,11 +47,11 @@ public partial class MenuScreen : MonoBehaviour
 			string[] values = { string.Empty + waveDelay, string.Empty + firstWave, waveMultiplayer.ToString("0.0"), string.Empty + waveLimit };
 			for (int i = 0; i < settings.Length; i++)
 			{
-				var ygamemode = whVGamemode + vxgamemode * (i + 1);
-				GUI.Label(new Rect(0, ygamemode, hxgamemode, vxgamemode), settings[i] + ": " + values[i], nullStyle);
+				var settingTop = backgroundThirdULY + settingY * (i + 1);
+				GUI.Label(new Rect(0, settingTop, settingX, settingY), settings[i] + ": " + values[i], nullStyle);
 				int step = 0;
-				if (GUI.Button(new Rect(hxgamemode, ygamemode, hxgamemode / 4, vxgamemode), minus, normalStyle)) step = -1;
-				if (GUI.Button(new Rect(hxgamemode + hxgamemode / 4, ygamemode, hxgamemode / 4, vxgamemode), plus, normalStyle)) step = 1;
+				if (GUI.Button(new Rect(settingX, settingTop, settingX / 4, settingY), minus, normalStyle)) step = -1;
+				if (GUI.Button(new Rect(settingX + settingX / 4, settingTop, settingX / 4, settingY), plus, normalStyle)) step = 1;
 				if (step != 0) audio.PlayOneShot(tap);
 				if (i == 0) waveDelay = Mathf.Max(0, waveDelay + step);
 				if (i == 1) firstWave = Mathf.Max(1, firstWave + step);
@@ -60,7 +60,7 @@ public partial class MenuScreen : MonoBehaviour
 			}
 		}
 
-		if (GUI.Button(new Rect(hxgamemode + hxgamemode / 2, vgamemode - vxgamemode, hxgamemode / 2, vxgamemode), language.cur.save, normalStyle))
+		if (GUI.Button(new Rect(settingX + settingX / 2, backgroundThirdY - settingY, settingX / 2, settingY), language.cur.save, normalStyle))
 		{
 			audio.PlayOneShot(tap);
 			PlayerPrefs.SetString("Gamemode", gamemode);
@@ -71,7 +71,7 @@ public partial class MenuScreen : MonoBehaviour
 			PlayerPrefs.Save();
 			gamemodeWindow = false;
 		}
-		if (GUI.Button(new Rect(hxgamemode, vgamemode - vxgamemode, hxgamemode / 2, vxgamemode), language.cur.quit, normalStyle))
+		if (GUI.Button(new Rect(settingX, backgroundThirdY - settingY, settingX / 2, settingY), language.cur.quit, normalStyle))
 		{
 			audio.PlayOneShot(tap);
 			gamemode = oldGamemode;
